@@ -1,0 +1,727 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Support.V4.View;
+using Android.Widget;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using Fenvovex.ROC.Mobile.ProxyClasses;
+using Android.Views;
+using Android.Graphics;
+using System.Text.RegularExpressions;
+using TinyMessenger;
+
+namespace Fenvovex.ROC.Mobile.Droid
+{
+    [Activity(NoHistory = false, Theme = "@style/Theme.Welcome")]
+    public class AddUser : AppBaseActivity
+    {
+
+        private CheckBox IsAdminCB;
+        private TextView CustomerLabel;
+        private TextView RecipientsNameLabel, RecipientsEmailLabel;
+        private EditText NameTextBox, Email;
+        private Button ButtonCreate;
+
+        private ListView _listView;
+
+
+        public List<Users> AllUsers { get; set; }
+        public List<Users> UserList { get; set; }
+        public bool IsAdmin { get; set; }
+
+
+        LinearLayout view;
+
+        Button ButtonPending, ButtonAccepted,ButtonOverdue;
+
+        TinyMessageSubscriptionToken MessageToken;
+
+        private WaitingHelper _waitingHelper;
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (MessageToken != null)
+                MessageHub.Current.Unsubscribe<UserMessage>(MessageToken);
+
+            MessageToken = MessageHub.Current.Subscribe<UserMessage>(HandlePostMessage);
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            MessageHub.Current.Unsubscribe<UserMessage>(MessageToken);
+        }
+
+        protected async override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            SetContentView(Resource.Layout.adduser_layout);
+
+            CustomerLabel = FindViewById<TextView>(Resource.Id.customerTextView);
+            RecipientsNameLabel = FindViewById<TextView>(Resource.Id.recipientsNameLabel);
+            RecipientsEmailLabel = FindViewById<TextView>(Resource.Id.recipientsEmailLabel);
+            NameTextBox = FindViewById<EditText>(Resource.Id.RecipientNameTextBox);
+            Email = FindViewById<EditText>(Resource.Id.emailEditText);
+            IsAdminCB = FindViewById<CheckBox>(Resource.Id.addAsAdmin);
+            ButtonCreate = FindViewById<Button>(Resource.Id.send_invite);
+            _listView = FindViewById<ListView>(Resource.Id.search_user_listview);
+            view = FindViewById<LinearLayout>(Resource.Id.Add_User_View);
+            ButtonPending = FindViewById<Button>(Resource.Id.buttonPending);
+            ButtonAccepted = FindViewById<Button>(Resource.Id.buttonAccepted);
+            ButtonOverdue = FindViewById<Button>(Resource.Id.buttonOverdue);
+
+            _waitingHelper = new WaitingHelper(this);
+            AddContentView(_waitingHelper.SpinnerView, new ViewGroup.LayoutParams(
+                            ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+            _waitingHelper.SpinnerView.Visibility = ViewStates.Gone;
+
+
+            view.Click += delegate { LayoutHelper.HideKeyboard(this); };
+            IsAdminCB.Click += delegate { LayoutHelper.HideKeyboard(this); IsAdmin = IsAdminCB.Checked; RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black); };
+
+            ButtonPending.Click += Pending;
+            ButtonAccepted.Click += Accepted;
+            ButtonOverdue.Click += Overdue;
+
+            ButtonCreate.Click += PostUser;
+
+            NavigationHelper navHelper = new NavigationHelper(this);
+            navHelper.SetUpBackButton(null, base.GetString(Resource.String.cancelText), base.GetString(Resource.String.accountTitle));
+            navHelper.SetupLoggedInNav(FindViewById<LinearLayout>(Resource.Id.MainNav), MemberNavState.Account);
+
+            await GetCustomer();
+            await GetData(0);
+            
+        }
+
+
+        public void HandlePostMessage(UserMessage message)
+        {
+            switch(message._type)
+            {
+                case 0:
+                         SetAlert(base.GetString(Resource.String.cancelUserInvititation),message._type,message);
+                         break;
+
+                case 1:
+                        SetAlert(base.GetString(Resource.String.resendUserInvititation), message._type, message);
+                        break;
+
+                case 2:
+                        SetAlert(base.GetString(Resource.String.removeUser), message._type, message);
+                        break;
+
+                case 3:
+                        SetAlert(base.GetString(Resource.String.demoteUser), message._type, message);
+                        break;
+
+                case 4:
+                        SetAlert(base.GetString(Resource.String.promoteUser), message._type, message);
+                        break;
+
+                default:
+                    System.Console.WriteLine("Default case");
+                    break;
+            }
+        }
+
+
+        private void SetAlert(string sMesssage, int iType, UserMessage data)
+        {
+            AlertDialog.Builder alert = new AlertDialog.Builder(this);
+            alert.SetTitle(sMesssage);
+            
+
+            alert.SetPositiveButton(GetString(Resource.String.okText), (senderAlert, args) =>
+            {
+                switch (data._type)
+                {
+                    case 0:
+                        System.Console.WriteLine("Cancel Invite");
+                        UserInfo_Droid theUser = UserInfo<UserInfo_Droid>.Instance;
+                        CustomerDataRepository customerRepo = new CustomerDataRepository();
+                        
+
+                        System.Threading.Tasks.Task.Run(async () => {
+                            CustomerId testId = await customerRepo.GetMy(theUser.AUTH_TOKEN);
+
+                            PostUserModel testmodel = new PostUserModel()
+                            {
+                                CustomerCode = testId.Number,
+                                InvitationId = data._users.Id
+                            };
+                            await customerRepo.CancelInvite(theUser.AUTH_TOKEN, testmodel);
+
+                           await GetData(0);
+
+                        });
+
+                        break;
+
+                    case 1:
+                        System.Console.WriteLine("Resend Invite");
+                        UserInfo_Droid theUser1 = UserInfo<UserInfo_Droid>.Instance;
+                        CustomerDataRepository customerRepo1 = new CustomerDataRepository();
+
+
+                        System.Threading.Tasks.Task.Run(async () => {
+                            CustomerId testId = await customerRepo1.GetMy(theUser1.AUTH_TOKEN);
+
+                            PostUserModel testmodel = new PostUserModel()
+                            {
+                                CustomerCode = testId.Number,
+                                InvitationId = data._users.Id
+                            };
+                            await customerRepo1.ResendInvite(theUser1.AUTH_TOKEN, testmodel);
+
+                                await GetData(0);
+
+                        });
+                        break;
+
+                    case 2:
+                        System.Console.WriteLine("Remove User");
+                        UserInfo_Droid theUser2 = UserInfo<UserInfo_Droid>.Instance;
+                        CustomerDataRepository customerRepo2 = new CustomerDataRepository();
+
+
+                        System.Threading.Tasks.Task.Run(async () => {
+                            CustomerId testId = await customerRepo2.GetMy(theUser2.AUTH_TOKEN);
+
+                            UserAdminStatusModel testmodel = new UserAdminStatusModel()
+                            {
+                                CustomerCode = testId.Number,
+                                UserId = data._users.UserId
+                            };
+                            await customerRepo2.RemoveUser(theUser2.AUTH_TOKEN, testmodel);
+
+                                await GetData(1);
+
+                        });
+
+                        break;
+
+                    case 3:
+                        System.Console.WriteLine("Demote User");
+                        UserInfo_Droid theUser3 = UserInfo<UserInfo_Droid>.Instance;
+                        CustomerDataRepository customerRepo3 = new CustomerDataRepository();
+
+
+                        System.Threading.Tasks.Task.Run(async () => {
+                            CustomerId testId = await customerRepo3.GetMy(theUser3.AUTH_TOKEN);
+
+                            UserAdminStatusModel testmodel = new UserAdminStatusModel()
+                            {
+                                CustomerCode = testId.Number,
+                                UserId = data._users.UserId
+                            };
+                            await customerRepo3.DemoteUser(theUser3.AUTH_TOKEN, testmodel);
+
+                            await GetData(1);
+
+                        });
+                        break;
+
+                    case 4:
+                        System.Console.WriteLine("Promote User");
+                        UserInfo_Droid theUser4 = UserInfo<UserInfo_Droid>.Instance;
+                        CustomerDataRepository customerRepo4 = new CustomerDataRepository();
+
+
+                        System.Threading.Tasks.Task.Run(async () => {
+                            CustomerId testId = await customerRepo4.GetMy(theUser4.AUTH_TOKEN);
+
+                            UserAdminStatusModel testmodel = new UserAdminStatusModel()
+                            {
+                                CustomerCode = testId.Number,
+                                UserId = data._users.UserId
+                            };
+                            await customerRepo4.PromoteUser(theUser4.AUTH_TOKEN, testmodel);
+
+                            await GetData(1);
+
+                        });
+                        break;
+
+                    default:
+                        System.Console.WriteLine("Default case");
+                        break;
+                }
+            });
+
+            alert.SetNegativeButton(GetString(Resource.String.cancelText), (senderAlert, args) => {
+               
+            });
+
+            RunOnUiThread(() => {
+                alert.Show();
+            });
+        }
+
+        private async void Pending(object sender, EventArgs e)
+        {
+            RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+            ButtonPending.SetBackgroundColor(Color.Black);
+            ButtonAccepted.SetBackgroundColor(Color.ParseColor("#F4630A"));
+            ButtonOverdue.SetBackgroundColor(Color.ParseColor("#F4630A"));
+            await GetData(0);
+        }
+
+
+        private async void Accepted(object sender, EventArgs e)
+        {
+            RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+            ButtonAccepted.SetBackgroundColor(Color.Black);
+            ButtonPending.SetBackgroundColor(Color.ParseColor("#F4630A"));
+            ButtonOverdue.SetBackgroundColor(Color.ParseColor("#F4630A"));
+            await GetData(1);
+        }
+
+        private async void Overdue(object sender, EventArgs e)
+        {
+            RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+            ButtonOverdue.SetBackgroundColor(Color.Black);
+            ButtonPending.SetBackgroundColor(Color.ParseColor("#F4630A"));
+            ButtonAccepted.SetBackgroundColor(Color.ParseColor("#F4630A"));
+
+            await GetData(2);
+        }
+
+        private async Task GetData(int iType)
+        {
+            LoadingOverlayOn(_waitingHelper);
+            UserInfo_Droid theUser = UserInfo<UserInfo_Droid>.Instance;
+            InviteRepository testRepo = new InviteRepository();
+
+            CustomerInviteModel model = await testRepo.GetData(theUser.AUTH_TOKEN);
+
+            AllUsers = model.Users;
+
+            UpdateList(model.Users, iType);
+
+
+
+        }
+
+        private void UpdateList(List<Users> list, int iType)
+        {
+
+            switch (iType)
+            {
+                case 0:
+                    UserList = list.FindAll(x => x.Accepted == false);
+                    break;
+                case 1:
+                    UserList = list.FindAll(x => x.Accepted == true && x.UserId != 0);
+                    break;
+                case 2:
+                    UserList = list.FindAll(x => x.ExpiredDays >= 15 && x.Accepted == false);
+                    break;
+                default:
+                    UserList = list;
+                    break;
+            }
+
+
+            this.RunOnUiThread(() => { _listView.Adapter = new AddUserAdapter(this, UserList, iType); });
+            LoadingOverlayOff(_waitingHelper);
+        }
+
+        private async Task GetCustomer()
+        {
+            UserInfo_Droid theUser = UserInfo<UserInfo_Droid>.Instance;
+            CustomerDataRepository customerRepo = new CustomerDataRepository();
+
+
+            CustomerId testId = await customerRepo.GetMy(theUser.AUTH_TOKEN);
+
+            CustomerLabel.Text = testId.Number + " " + testId.Name;
+        }
+
+        private void PostUser(object sender, EventArgs e)
+        {
+            LayoutHelper.HideKeyboard(this);
+            Regex _regex = new Regex("^[a-zA-Z0-9_.+-]+@[a-zA-Z0-9-]+\\.[a-zA-Z0-9-.]+$");
+            RecipientsNameLabel.Text = base.GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = base.GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+
+            if (NameTextBox.Text == string.Empty)
+            {
+                RecipientsNameLabel.Text = base.GetString(Resource.String.nameerror); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Red);
+                return;
+            }
+
+            if (Email.Text == string.Empty)
+            {
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.emailError);
+                RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
+                return;
+            }
+
+            if (AllUsers.Find(s => s.RecipientEmail.ToLower() == Email.Text.ToLower()) != null)
+            {
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.inviteExistError);
+                RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
+                return;
+            }
+
+            if (Email.Text.Contains("@fenvovex."))
+            {
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.fenvovexEmail);
+                RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
+                return;
+            }
+
+            if (!_regex.Match(Email.Text).Success)
+            {
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.emailError);
+                RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
+                return;
+            }
+
+            System.Threading.Tasks.Task.Run(async () => {
+                UserInfo_Droid theUser = UserInfo<UserInfo_Droid>.Instance;
+                CustomerDataRepository customerRepo = new CustomerDataRepository();
+
+
+                CustomerId testId = await customerRepo.GetMy(theUser.AUTH_TOKEN);
+
+                CreateUserModel testmodel = new CreateUserModel()
+                {
+                    CustomerCode = testId.Number,
+                    CustomerName = testId.Name,
+                    InviteAsAdmin = IsAdmin,
+                    RecipientEmail = Email.Text.ToLower(),
+                    RecipientName = NameTextBox.Text,
+                    IsMobile = true
+                };
+
+                RunOnUiThread(() =>
+                {
+                    NameTextBox.SetText("", Android.Widget.TextView.BufferType.Editable);
+                    Email.SetText("", Android.Widget.TextView.BufferType.Editable);
+                    IsAdminCB.Checked = false;
+                    ButtonPending.Selected = true;
+                    ButtonPending.SetBackgroundColor(Color.Black);
+                    ButtonAccepted.SetBackgroundColor(Color.ParseColor("#F4630A"));
+                    ButtonOverdue.SetBackgroundColor(Color.ParseColor("#F4630A"));
+                });
+
+                IsAdmin = false;
+               var res = await customerRepo.CreateInvite(theUser.AUTH_TOKEN, testmodel);
+                if (res)
+                {
+                    AlertDialog.Builder alert = new AlertDialog.Builder(this);
+                    alert.SetTitle(GetString(Resource.String.sendInvite));
+                    alert.SetNegativeButton(GetString(Resource.String.doneOptionText), (senderAlert, args) => {});
+
+                    RunOnUiThread(() =>
+                    {
+                        alert.Show();
+                    });
+                }
+
+                await GetData(0);
+
+            });
+        }
+
+       
+
+        private void LoadingOverlayOn(WaitingHelper waitingHelper)
+        {
+            RunOnUiThread(new Action(() =>
+            {
+                waitingHelper.SpinnerView.Visibility = ViewStates.Visible;
+                waitingHelper.StartAnimation();
+            }));
+        }
+
+        private void LoadingOverlayOff(WaitingHelper waitingHelper)
+        {
+            RunOnUiThread(new Action(() =>
+            {
+                waitingHelper.StopAnimation();
+                waitingHelper.SpinnerView.Visibility = ViewStates.Gone;
+            }));
+        }
+
+
+    }
+
+
+    public class ItemModel
+    {
+        public Users Users { get; set; }
+        public int Position { get; set; }
+        public int BtnLeftType { get; set; }
+        public int BtnRightType { get; set; }
+    }
+
+
+    public class AddUserAdapter : BaseAdapter
+    {
+
+        private readonly Activity _context;
+        private List<Users> _collectionViewModel;
+        public int IType { get; set; }
+        private ItemModel _itemModel;
+        public List<Users> CollectionViewModel
+        {
+            get => _collectionViewModel;
+            set => _collectionViewModel = value;
+        }
+        private readonly IList<View> _views = new List<View>();
+
+        public AddUserAdapter(Activity context, List<Users> data, int iType)
+        {
+            _context = context;
+            _collectionViewModel = data;
+            IType = iType;
+        }
+
+        public Users GetItemAtPosition(int position)
+        {
+            return _collectionViewModel[position];
+        }
+
+        public override Java.Lang.Object GetItem(int position)
+        {
+            return null;
+        }
+
+        public override long GetItemId(int id)
+        {
+            return id;
+        }
+
+        public override int Count
+        {
+            get
+            {
+                if (_collectionViewModel != null)
+                    return _collectionViewModel.Count;
+
+                return 0;
+            }
+        }
+
+        Users item;
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            return GetCustomView(position, convertView, parent, false);
+        }
+
+
+        private View GetCustomView(int position, View convertView, ViewGroup parent, bool dropdown)
+        {
+
+            item = _collectionViewModel[position];
+
+            int BtnLeft = 0, BtnRight = 0;
+
+            var inflater = LayoutInflater.From(_context);
+            var view = convertView ?? inflater.Inflate(Resource.Layout.customview_mylist, parent, false);
+            var btnLeft = view.FindViewById<ImageView>(Resource.Id.newLeftButton);
+            var btnRight = view.FindViewById<ImageView>(Resource.Id.newRightButton);
+            var btnAdmin = view.FindViewById<TextView>(Resource.Id.textLabel1);
+            var bgColor = view.FindViewById<TableLayout>(Resource.Id.rowlayout);
+
+
+            if (IsOdd(position))
+            {
+                bgColor.SetBackgroundColor(Android.Graphics.Color.White);
+            }
+            else
+            {
+                bgColor.SetBackgroundColor(Android.Graphics.Color.WhiteSmoke);
+            }
+
+            view.FindViewById<TextView>(Resource.Id.mainLabel).Text = item.RecipientName;
+            view.FindViewById<TextView>(Resource.Id.subLabel).Text = item.RecipientEmail;
+            var tvDateSent = view.FindViewById<TextView>(Resource.Id.rightLabel);
+
+            tvDateSent.Text = item.DateSent.ToString("dd/MM/yyyy");
+            tvDateSent.SetTextColor(Color.Black);
+            switch (IType)
+            {
+                case 0:
+                    {
+                        btnAdmin.Visibility = ViewStates.Gone;
+                        btnLeft.Visibility = ViewStates.Visible;
+                        if (item.Accepted) btnLeft.SetImageResource(Resource.Mipmap.ic_ok_checkbox_icon_48x48);
+                            else btnLeft.SetImageResource(Resource.Mipmap.ic_cancel_x_48x48);
+                        BtnLeft = 0;
+                        BtnRight = 1;
+                        break;
+                    }
+                case 1:
+                    {
+                        btnRight.SetImageResource(Resource.Mipmap.ic_remove_icon_interface_48x48);
+                        btnAdmin.Visibility = ViewStates.Visible;
+                        btnLeft.Visibility = ViewStates.Gone;
+                        BtnRight = 2;
+                        if (item.Admin) { btnAdmin.Text = _context.GetString(Resource.String.administratorLevel); BtnLeft = 3; } else { btnAdmin.Text = _context.GetString(Resource.String.basicUserLevel); BtnLeft = 4; }
+                        if (item.UserId != 0) { btnRight.Visibility = ViewStates.Visible; btnAdmin.Visibility = ViewStates.Visible; }
+                            else { BtnLeft = 2; btnRight.Visibility = ViewStates.Gone; btnAdmin.Visibility = ViewStates.Visible; btnAdmin.Text = _context.GetString(Resource.String.peindingText); }
+                        break;
+                    }
+                case 2:
+                    {
+                        btnAdmin.Visibility = ViewStates.Visible;
+                        btnLeft.Visibility = ViewStates.Gone;
+                        tvDateSent.SetTextColor(Color.Red);
+                        if (item.Accepted) btnLeft.SetImageResource(Resource.Mipmap.ic_ok_checkbox_icon_48x48);
+                        else btnLeft.SetImageResource(Resource.Mipmap.ic_cancel_x_48x48);
+                        BtnLeft = 0;
+                        BtnRight = 1;
+                        break;
+                    }
+
+
+            }
+
+            string sValue = position.ToString() + "|" + BtnLeft.ToString() + "|" + BtnRight.ToString();
+ 
+            btnLeft.Tag  = sValue;
+            btnLeft.Click -= LeftImage_Click;
+            btnLeft.Click += LeftImage_Click;
+
+            btnRight.Tag = sValue;
+            btnRight.Click -= RightImage_Click;
+            btnRight.Click += RightImage_Click;
+
+            btnAdmin.Tag = sValue;
+            btnAdmin.Click -= LeftImage_Click;
+            btnAdmin.Click += LeftImage_Click;
+
+
+            if (!_views.Contains(view))
+                _views.Add(view);
+
+            return view;
+        }
+
+
+        public bool IsOdd(int value)
+        {
+
+            return value % 2 != 0;
+
+        }
+
+
+        private void ClearViews()
+        {
+            foreach (var view in _views)
+            {
+                view.Dispose();
+            }
+
+            _views.Clear();
+        }
+
+
+        private void LeftImage_Click(object sender, EventArgs e)
+        {
+
+            int Position = 0;
+            int BtnLeft = 0;
+            int BtnRight = 0;
+
+            if (sender.GetType() == typeof(ImageView)) {
+                string[] linkageData = ((ImageView)sender).Tag.ToString().Split('|');
+                Position = int.Parse(linkageData[0]);
+                BtnLeft = int.Parse(linkageData[1]);
+                BtnRight = int.Parse(linkageData[2]);
+            } else if (sender.GetType() == typeof(TextView))
+            {
+                string[] linkageData = ((TextView)sender).Tag.ToString().Split('|');
+                Position = int.Parse(linkageData[0]);
+                BtnLeft = int.Parse(linkageData[1]);
+                BtnRight = int.Parse(linkageData[2]);
+            }
+
+            if (BtnLeft == 2) return; 
+
+            Users item = GetItemAtPosition(Position);
+
+            _itemModel = new ItemModel
+            {
+                Users = item,
+                BtnLeftType = BtnLeft,
+                BtnRightType = BtnRight,
+                Position = Position
+            };
+
+
+            UserMessage userMessage = new UserMessage(_itemModel.Users, _itemModel.BtnLeftType);
+            MessageHub.Current.PublishAsync(userMessage);
+           
+        }
+        private void RightImage_Click(object sender, EventArgs e)
+        {
+
+            int Position = 0;
+            int BtnLeft = 0;
+            int BtnRight = 0;
+
+            if (sender.GetType() == typeof(ImageView))
+            {
+                string[] linkageData = ((ImageView)sender).Tag.ToString().Split('|');
+                Position = int.Parse(linkageData[0]);
+                BtnLeft = int.Parse(linkageData[1]);
+                BtnRight = int.Parse(linkageData[2]);
+            }
+
+            Users item = GetItemAtPosition(Position);
+
+            _itemModel = new ItemModel
+            {
+                Users = item,
+                BtnLeftType = BtnLeft,
+                BtnRightType = BtnRight,
+                Position = Position
+            };
+
+
+            UserMessage userMessage = new UserMessage(_itemModel.Users, _itemModel.BtnRightType);
+            MessageHub.Current.PublishAsync(userMessage);
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            ClearViews();
+            base.Dispose(disposing);
+        }
+    }
+
+
+    public class MessageHub
+    {
+        static TinyMessengerHub current;
+        public static TinyMessengerHub Current => current ?? (current = new TinyMessengerHub());
+    }
+
+    public class UserMessage : ITinyMessage
+    {
+        public object Sender { get; private set; }
+        public Users _users { get; private set; }
+
+        public int _type { get; private set; }
+
+        public UserMessage(Users user, int Type)
+        {
+            this._users = user;
+            this._type = Type;
+        }
+    }
+
+}

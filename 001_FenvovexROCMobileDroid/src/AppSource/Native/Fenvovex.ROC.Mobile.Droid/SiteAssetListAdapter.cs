@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Fenvovex.ROC.Mobile.ProxyClasses;
+
+namespace Fenvovex.ROC.Mobile.Droid
+{
+	public class SiteAssetListAdapter : BaseAdapter 
+	{
+		Android.App.Activity _context;
+		Dictionary <Site, List <Asset>> _collectionViewModel;
+		int _dp;
+
+		public Dictionary<Site, List<Asset>> CollectionViewModel
+		{
+			get { return _collectionViewModel; }
+		}
+
+		public SiteAssetListAdapter(Android.App.Activity context, Dictionary <Site, List <Asset>> data)
+		{
+			_context = context;
+			_collectionViewModel = data;
+			var metrics = _context.Resources.DisplayMetrics;
+			_dp = (int)(265 * metrics.Density + 0.5f);
+			metrics.Dispose();
+			metrics = null;
+		}
+
+		public List <Asset> GetItemAtPosition(Site position)
+		{
+			return _collectionViewModel[position];
+		}
+
+		public override Java.Lang.Object GetItem(int position)
+		{
+			return null;
+		}
+
+		public override long GetItemId(int id)
+		{
+			return id;
+		}
+        
+		public override int Count
+		{
+			get
+			{
+				return _collectionViewModel != null ? _collectionViewModel.Count : 0;
+			}
+		}
+
+		public override View GetView(int position, View convertView, ViewGroup parent)
+		{
+			return GetCustomView(position, convertView, parent);
+		}
+
+
+
+		private View GetCustomView(int position, View convertView, ViewGroup parent)
+		{
+			var site = _collectionViewModel.ToArray()[position].Key;
+			var theAssets = _collectionViewModel[site];
+
+			var inflater = LayoutInflater.From(_context);
+			var view = convertView ?? inflater.Inflate(Resource.Layout.SiteListItem, parent, false);
+
+			var title = view.FindViewById<TextView>(Resource.Id.siteTitle);
+			title.Text = site.Name;
+
+			title.Click += (sender, e) =>
+			{
+				var assetDetailViewIntent = new Intent(_context, typeof(SiteDetail));
+				assetDetailViewIntent.PutExtra("ChosenAsset", theAssets[0].PlantNumberNoAlias);
+				assetDetailViewIntent.PutExtra("FromList", "1");
+				_context.StartActivity(assetDetailViewIntent);
+			};
+
+			var assetList = view.FindViewById<ListView>(Resource.Id.listSiteAssets);
+
+			if (assetList.Adapter != null)
+			{
+				assetList.Adapter.Dispose();
+				assetList.Adapter = null;
+			}
+
+			assetList.Adapter = new AssetListAdapter(_context, theAssets);
+
+			assetList.ItemClick += (sender, args) =>
+			{					
+				var siteDetailViewIntent = new Intent(_context, typeof(AssetDetail));
+				var siteDetail = ((AssetListAdapter)((ListView)sender).Adapter).GetItemAtPosition(args.Position);
+				siteDetailViewIntent.PutExtra("ChosenAsset", siteDetail.PlantNumberNoAlias);
+				_context.StartActivity(siteDetailViewIntent);
+			};
+
+			assetList.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, _dp * theAssets.Count());
+
+			return view;
+		}
+
+		void ClearViews()
+		{
+			_collectionViewModel = null;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			ClearViews();
+			base.Dispose(disposing);
+		}
+	}
+}

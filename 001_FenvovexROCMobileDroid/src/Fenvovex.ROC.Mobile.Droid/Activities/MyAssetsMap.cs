@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Android.Gms.Maps.Model;
+using Android.Gms.Maps;
+using Android.Graphics;
+
+namespace Fenvovex.ROC.Mobile.Droid
+{
+	[Activity (NoHistory = false, Theme = "@style/Theme.Welcome")]		
+	public class MyAssetsMap : AppBaseActivity, IOnMapReadyCallback, GoogleMap.IOnInfoWindowClickListener
+	{
+		List<Site> _sites = new List<Site> ();
+		List<Marker> _mList = new List<Marker>();
+		List<Asset> _assets = new List<Asset> ();
+		MapFragment _mapFragment;
+		GoogleMap _gMap;
+		ImageButton _assetSearchButton;
+		UserInfo_Droid _theUser;
+		int _siteId;
+
+	
+		protected override async void OnCreate (Bundle savedInstanceState)
+		{
+			base.OnCreate (savedInstanceState);
+			SetContentView(Resource.Layout.MyAssetsMap);			
+			_theUser = UserInfo<UserInfo_Droid>.Instance;
+			_assetSearchButton = FindViewById<ImageButton> (Resource.Id.assetSearch);
+			Button myAssetList = FindViewById<Button> (Resource.Id.myAssetsList);
+
+			if (Intent.GetStringExtra ("ChosenSite") != null && !String.IsNullOrEmpty(Intent.GetStringExtra ("ChosenSite")))			
+				_siteId = Int32.Parse (Intent.GetStringExtra ("ChosenSite"));
+
+
+
+			_assetSearchButton.Click += HandleAssetSearch;	
+			myAssetList.Click += HandleMyAssetList;	
+
+			var navHelper = new NavigationHelper(this);
+			navHelper.SetupLoggedInNav(FindViewById<RelativeLayout> (Resource.Id.navView), MemberNavState.MyAssets);
+		
+			await RefreshDataAsync();
+		}
+
+
+
+		public void OnMapReady (GoogleMap googleMap)
+		{
+			_gMap = googleMap;			
+			if (_siteId == 0) {
+				AddMarkers();   //Present ALL assets cluster pins
+				_gMap.SetInfoWindowAdapter(new GoogleMaps_InfoWindowAdapter(this, _mList, GoogleMapPinType.Sites));
+			} else {
+				//If a site has been selected (from the AssetDetail page or MyASsets list)...
+				AddAssetMarkers();				
+				_gMap.SetInfoWindowAdapter (new GoogleMaps_InfoWindowAdapter (this, _mList, GoogleMapPinType.Assets));
+			}
+			_gMap.SetOnInfoWindowClickListener(this);
+		}
+
+		void AddAssetMarkers ()
+		{
+			try {				
+				foreach (var theSite in _assets) {									
+					//for each asset, set the pin and a position data					
+					MarkerOptions pin = new MarkerOptions ();
+					pin.SetPosition (new LatLng (theSite.Position.Latitude, theSite.Position.Longitude))
+						.SetTitle (theSite.Category + " " + theSite.PlantNumberNoAlias)												
+						.SetSnippet (theSite.RunStatus + "######" + theSite.PlantNumberNoAlias) //Separator
+						.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.pin));
+					_mList.Add (_gMap.AddMarker (pin));
+					
+					//Zoom					
+					LatLng sydney = new LatLng(theSite.Position.Latitude, theSite.Position.Longitude);					
+					_gMap.MoveCamera(CameraUpdateFactory.NewLatLng(sydney));					
+					_gMap.AnimateCamera(CameraUpdateFactory.ZoomTo(13));
+					
+					var cameraPosition = new CameraPosition.Builder()
+		                    .Target(sydney)
+		                    .Zoom(13)                   
+		                    .Build();
+			 
+					_gMap.AnimateCamera(CameraUpdateFactory.NewCameraPosition(cameraPosition));
+				}
+			}
+			catch (TimeoutException) {
+				Toast.MakeText(BaseContext, GetString(Resource.String.serverError), ToastLength.Long).Show();
+			}
+		}
+
+		void AddMarkers()
+		{
+			try {				
+				foreach (var theSite in _sites) {									
+				
+					//for each site, set the pin and a position data						
+					MarkerOptions pin = new MarkerOptions ();
+					pin.SetPosition (new LatLng (theSite.Position.Latitude, theSite.Position.Longitude))
+						.SetTitle (theSite.Name);
+
+					//Pluralise
+					string units = (theSite.Assets.Count > 1) ? GetString(Resource.String.units) : GetString(Resource.String.unit);
+					//Site can be identified by second part of snippet as id is hidden from user...
+					pin.SetSnippet (theSite.Assets.Count.ToString () + " " + units +"######" + theSite.Assets [0].PlantNumber); //Separator
+					
+					
+					//Set relevant asset/site/scp pins in their initial state
+					var theMapDrawable = IconHelper.DrawTextToBitmap (this.BaseContext, Resource.Drawable.bubble, theSite.Assets.Count.ToString ());			
+					pin.SetIcon(BitmapDescriptorFactory.FromBitmap(theMapDrawable));					
+
+					_mList.Add (_gMap.AddMarker (pin));
+				}				
+
+				//Zoom					
+				if (_sites != null && _sites.Count > 0) {
+					LatLng sydney = new LatLng (_sites [0].Position.Latitude, _sites [0].Position.Longitude);
+					_gMap.MoveCamera (CameraUpdateFactory.NewLatLng (sydney));
+
+					var cameraPosition = new CameraPosition.Builder ()
+			                    .Target (sydney)
+			                    .Zoom (6)                   
+			                    .Build ();
+				 
+					_gMap.AnimateCamera (CameraUpdateFactory.NewCameraPosition (cameraPosition));	
+				}
+			}
+			catch (TimeoutException) {
+				Toast.MakeText(BaseContext, GetString(Resource.String.serverError), ToastLength.Long).Show();
+			}
+		}
+
+		public void OnInfoWindowClick (Marker marker)
+		{			
+			//Go to site
+			String name = marker.Snippet.Split (new string[]{"######"}, StringSplitOptions.RemoveEmptyEntries) [1];
+			Android.Content.Intent intent = new Android.Content.Intent (this.BaseContext, typeof(SiteDetail));
+			intent.PutExtra ("ChosenAsset", name);
+			this.StartActivity (intent);
+		}
+	
+		void HandleAssetSearch (object sender, EventArgs e)
+		{
+			Android.Content.Intent intent = new Android.Content.Intent (this, typeof(AssetSearch));			
+			this.StartActivity (intent);
+		}
+		void HandleMyAssetList (object sender, EventArgs e)
+		{
+			Android.Content.Intent intent = new Android.Content.Intent (this, typeof(MyAssets));
+			intent.AddFlags(Android.Content.ActivityFlags.ClearTop);
+			this.StartActivity(intent);
+		}
+		
+		async Task RefreshDataAsync ()
+		{
+			var repository = new CustomerDataRepository ();
+			var loginResult = await repository.GetData (_theUser.AUTH_TOKEN);
+
+			if (loginResult != null)
+			{
+				var scale = StringHelpers.ComputeTempScale (_theUser.Preferences.MetricUnit);
+				//What do we have to show on the map?
+				if (_siteId == 0) {   //User has not clicked on an Asset listing, and so would like to see all sites.
+					_sites = loginResult.Sites (scale);	
+				} else {  //Display the assets rather than the sites.
+					_assets = loginResult.Assets (scale);
+				}				
+			}
+			
+			_mapFragment = FragmentManager.FindFragmentById<MapFragment> (Resource.Id.map_me);
+			_mapFragment.GetMapAsync(this);
+		}			
+	}
+}

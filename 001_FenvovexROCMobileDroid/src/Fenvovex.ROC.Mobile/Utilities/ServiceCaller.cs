@@ -1,0 +1,278 @@
+using Android.Locations;
+using Android.Runtime;
+using BELRANIXSales;
+using Java.Util;
+using Newtonsoft.Json;
+using System;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace Fenvovex.ROC.Mobile
+{
+    public static class ServiceCaller
+    {
+        public static event EventHandler UnauthorizedFromService;
+        public static string CustomerCode { get; set; }
+
+        public static async Task<T> GetDataFromReg<T>(string access_token, string apiPath)
+        {
+            if (!NetworkManager.Instance.HasInternetConnection())
+            {
+                return default(T);
+            }
+
+            var path = $"{Constants.FENVOVEX_REG_API_URL}{apiPath}";
+
+            using (var request = new HttpClient())
+            {
+                System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
+                request.DefaultRequestHeaders.Accept.Clear();
+                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                if (access_token != null)
+                {
+                    request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                }
+                var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
+                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+
+                try
+                {
+                    var response = await request.GetAsync(path);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        // Get the response
+                        using (var s = await response.Content.ReadAsStreamAsync())
+                        {
+                            var o = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
+                            return o;
+                        }
+                    }
+                    else
+                    {
+                        Console.WriteLine($"Timeout calling {apiPath}");
+                    }
+                }
+                catch (AggregateException ae)
+                {
+                    foreach (Exception e in ae.InnerExceptions)
+                    {
+                        WebException we = e as WebException;
+                        if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
+                        {
+                            if (UnauthorizedFromService != null)
+                            {
+                                UnauthorizedFromService(null, EventArgs.Empty);
+                            }
+                        }
+                        Console.WriteLine($"Exception calling {apiPath}: {e.Message}");
+                    }
+                }
+            }
+            return default(T);
+        }
+
+        public static async Task<T> GetData<T>(string access_token, string apiPath)
+        {
+            if (!NetworkManager.Instance.HasInternetConnection())
+            {
+                return default(T);
+            }
+
+            var path = $"{Constants.API_URL}{apiPath}";
+
+            using (var request = new HttpClient())
+            {
+                System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
+                request.DefaultRequestHeaders.Accept.Clear();
+                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                if (access_token != null)
+                {
+                    request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                }
+                if (!String.IsNullOrEmpty(CustomerCode))
+                {
+                    request.DefaultRequestHeaders.Add(Constants.API_CUSTOMER, CustomerCode);
+                }
+                var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
+                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+
+                try
+                {
+                    var response = await request.GetAsync(path);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        // Get the response
+                        using (var s = await response.Content.ReadAsStreamAsync())
+                        {
+                            var o = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
+                            return o;
+                        }
+                    }
+                    else
+                    {
+                        Console.WriteLine($"Timeout calling {apiPath}");
+                    }
+                }
+                catch (Exception e)
+                {
+                    if (e is AggregateException aggregateException)
+                    {
+                        foreach (var exception in aggregateException.InnerExceptions)
+                        {
+                            HandleUnauthorisedResponses(exception);
+                        }
+                    }
+                    HandleUnauthorisedResponses(e);
+                }
+            }
+            return default(T);
+        }
+
+        private static void HandleUnauthorisedResponses(Exception ex)
+        {
+            WebException we = ex as WebException;
+            if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
+            {
+                if (UnauthorizedFromService != null)
+                {
+                    UnauthorizedFromService(null, EventArgs.Empty);
+                }
+            }
+        }
+
+        public static bool CheckCertPin(object sender, X509Certificate certificate, X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
+        {
+            if (certificate == null)
+            {
+                return false;
+            }
+
+            var publicKey = certificate.GetPublicKeyString();
+            if (publicKey == Constants.THUMBNAIL || publicKey == Constants.THUMBNAIL_NEW)
+            {
+                return true;
+            }
+
+            if (string.IsNullOrEmpty(Constants.THUMBNAIL))
+            {
+                return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
+            }
+
+            return false;
+        }
+
+        public static async Task<T> PostData<T>(string access_token, string apiPath, object requestData)
+        {
+            if (!NetworkManager.Instance.HasInternetConnection())
+            {
+                return default(T);
+            }
+
+            var path = $"{Constants.API_URL}{apiPath}";
+
+            using (var request = new HttpClient())
+            {
+                System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
+                request.DefaultRequestHeaders.Accept.Clear();
+                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                if (!String.IsNullOrEmpty(CustomerCode))
+                {
+                    request.DefaultRequestHeaders.Add(Constants.API_CUSTOMER, CustomerCode);
+                }
+                var requestBody = requestData != null ? JsonConvert.SerializeObject(requestData) : "";
+                var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
+                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+
+                try
+                {
+                    var response = await request.PostAsync(path, new StringContent(requestBody, Encoding.UTF8, "application/json"));
+                    if (response.IsSuccessStatusCode)
+                    {
+                        // Get the response
+                        using (var s = await response.Content.ReadAsStreamAsync())
+                        {
+                            var o = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
+                            return o;
+                        }
+                    }
+                    else
+                    {
+                        Console.WriteLine($"Timeout calling {apiPath}");
+                    }
+                }
+                catch (AggregateException ae)
+                {
+                    foreach (Exception e in ae.InnerExceptions)
+                    {
+                        WebException we = e as WebException;
+                        if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
+                        {
+                            if (UnauthorizedFromService != null)
+                            {
+                                UnauthorizedFromService(null, EventArgs.Empty);
+                            }
+                        }
+                        Console.WriteLine($"Exception calling {apiPath}: {e.Message}");
+                    }
+                }
+            }
+            return default(T);
+        }
+
+        public async static Task<bool> PostDataRegistration<T>(string access_token, string apiPath, object requestData)
+        {
+            if (!NetworkManager.Instance.HasInternetConnection())
+            {
+                return false;
+            }
+
+            var path = $"{Constants.FENVOVEX_REG_API_URL}{apiPath}";
+
+            using (var request = new HttpClient())
+            {
+                System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
+                request.DefaultRequestHeaders.Accept.Clear();
+                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                var requestBody = requestData != null ? JsonConvert.SerializeObject(requestData) : "";
+                var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
+                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+
+                try
+                {
+                    var response = await request.PostAsync(path, new StringContent(requestBody, Encoding.UTF8, "application/json"));
+                    if (response.IsSuccessStatusCode)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        Console.WriteLine($"Timeout calling {apiPath}");
+                    }
+                }
+                catch (AggregateException ae)
+                {
+                    foreach (Exception e in ae.InnerExceptions)
+                    {
+                        WebException we = e as WebException;
+                        if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
+                        {
+                            if (UnauthorizedFromService != null)
+                            {
+                                UnauthorizedFromService(null, EventArgs.Empty);
+                            }
+                        }
+                        Console.WriteLine($"Exception calling {apiPath}: {e.Message}");
+                    }
+                }
+            }
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Support.V7.App;
+using Android.Widget;
+using Android.Views;
+using Android.OS;
+using Android.App;
+using Microsoft.Azure.Engagement;
+using Microsoft.Azure.Engagement.Xamarin;
+using Microsoft.Azure.Engagement.Xamarin.Activity;
+using Microsoft.AppCenter.Crashes;
+using Microsoft.AppCenter;
+using Microsoft.AppCenter.Analytics;
+using Java.Lang;
+
+namespace Fenvovex.ROC.Mobile.Droid
+{
+
+	public class AppBaseActivity : EngagementActivity
+	{
+		public AppBaseActivity() {}
+
+
+		void HandleAction(string obj)
+		{
+
+		}
+
+		protected override void OnCreate(Bundle savedInstanceState)
+		{
+			base.OnCreate(savedInstanceState);
+
+			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= StoreLogger;
+			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += StoreLogger;
+
+			AppCenter.Start("APP_CENTER_SECRET_PLACEHOLDER",
+				   typeof(Analytics), typeof(Crashes));
+
+			Window.SetFlags(WindowManagerFlags.Secure, WindowManagerFlags.Secure);
+
+			ServiceCaller.UnauthorizedFromService += (sender, e) =>
+			{
+				Toast.MakeText (BaseContext, BaseContext.GetString (Resource.String.reauthenticate_text), ToastLength.Short).Show ();
+				System.Threading.Thread.Sleep(0);
+
+				Intent startIntent = new Intent(this, typeof(WelcomeActivity));
+				startIntent.AddFlags(ActivityFlags.ClearTop);
+				StartActivity(startIntent);
+			};
+		}
+
+	    private void StoreLogger(object sender, Android.Runtime.RaiseThrowableEventArgs e)
+		{
+			e.Handled = true;
+	    }
+	}
+}

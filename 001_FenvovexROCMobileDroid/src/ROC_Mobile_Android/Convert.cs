@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BELRANIX.Sales;
+using BELRANIX.Sales.Model;
+using BELRANIX.Sales.Model.SalesMetric;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Text;
+using Android.Views;
+using Android.Widget;
+
+namespace Fenvovex.ROC.Mobile.Droid
+{
+	[Activity(NoHistory = false, Theme = "@style/Theme.Welcome")]
+	public class Convert : AppBaseActivity
+	{
+		ConversionCalculator _calc = new ConversionCalculator();
+
+		Section _selectionSection;
+        Conversion _selectedConversion;
+
+        string _conversionType;
+		Spinner _toSpinner;
+		Spinner _fromSpinner;
+
+		TextView _resultUnitOutput;
+		EditText _fromTextInput;
+		TextView _resultValueOutput;
+
+		bool _isFuelQuantity;
+		bool _isGasVolume;
+		bool _isGasPower;
+
+		EditText _fuelDensityInput;
+		EditText _fuelLhvInput;
+
+		LinearLayout _variablesFuelQuantity;
+		LinearLayout _variableGasVolume;
+		LinearLayout _variableGasPower;
+
+		EditText _tempFromInput;
+		EditText _tempToInput;
+
+		Spinner _gasPower_frequencyInput;
+		Spinner _gasPower_voltageInput;
+		Spinner _gasPower_lhvInput;
+
+		LinearLayout _quantities_fuelDensity_holder;
+		LinearLayout _quantities_lhv_holder;
+
+		bool _quantities_isFuelDensity;
+		bool _quantities_isLhv;
+		bool _quantities_isBoth;
+
+		protected override void OnCreate (Bundle savedInstanceState)
+		{
+			base.OnCreate (savedInstanceState);
+
+			_conversionType = Intent.GetStringExtra ("ConvertTypeString");
+			SetContentView (Resource.Layout.convert);
+
+			//Output headers and final value result text view
+			_resultUnitOutput = FindViewById<TextView>(Resource.Id.convert_result_unit_text);
+			_fromTextInput = FindViewById<EditText>(Resource.Id.convert_from_text);
+			_resultValueOutput = FindViewById<TextView> (Resource.Id.convert_result_text);
+
+			_isFuelQuantity = _conversionType == GetString (Resource.String.maintitle_fuel_quantity);
+			_isGasVolume = _conversionType == GetString (Resource.String.maintitle_gas_volume);
+			_isGasPower = _conversionType == GetString (Resource.String.maintitle_gas_power);
+
+			//Variables used in calculation input fields
+			_fuelDensityInput = FindViewById<EditText>(Resource.Id.convert_fuel_density);
+			_fuelLhvInput = FindViewById<EditText> (Resource.Id.convert_fuel_lhv);
+
+			_tempFromInput = FindViewById<EditText>(Resource.Id.convert_temp_from);
+			_tempToInput = FindViewById<EditText>(Resource.Id.convert_temp_to);
+
+			_gasPower_frequencyInput = FindViewById<Spinner>(Resource.Id.convert_gasPower_frequency);
+			_gasPower_voltageInput = FindViewById<Spinner>(Resource.Id.convert_gasPower_voltage);
+			_gasPower_lhvInput = FindViewById<Spinner>(Resource.Id.convert_gasPower_fuel_lhv);
+
+			_quantities_fuelDensity_holder = FindViewById<LinearLayout>(Resource.Id.quantities_fuelDensity_holder);
+			_quantities_lhv_holder = FindViewById<LinearLayout>(Resource.Id.quantities_lhv_holder);
+
+			//Events
+			_fromTextInput.TextChanged += TextChangedOnInput;
+			_tempFromInput.TextChanged += TextChangedOnInput;
+			_tempToInput.TextChanged += TextChangedOnInput;
+			_fuelDensityInput.TextChanged += TextChangedOnInput;
+			_fuelLhvInput.TextChanged += TextChangedOnInput;
+
+
+			GetSelectedSection ();
+			SetupSpinners ();
+
+			var navHelper = new NavigationHelper(this);
+
+			if(_conversionType.Length > 20)
+			{
+				_conversionType = _conversionType.Substring (0, 18) + "..";
+			}
+			
+			if(!UserInfo<UserInfo_Droid>.Instance.Preferences.isLoggedInRoute)
+			{
+				navHelper.SetUpBackButton(null, GetString(Resource.String.maintitle_convert), _conversionType);
+			}
+			else
+			{
+				navHelper.SetUpBackButton(null, GetString(Resource.String.maintitle_convert), _conversionType);
+				navHelper.SetupLoggedInNav(FindViewById<LinearLayout>(Resource.Id.navLayout), MemberNavState.Discover);
+			}
+		}
+
+		#region Setups
+		void TextChangedOnInput (object sender, TextChangedEventArgs e)
+		{
+			PerformConversion ();
+		}
+
+		void SetupSpinners()
+		{
+			_toSpinner = FindViewById<Spinner> (Resource.Id.convert_result_spinner);
+			_fromSpinner = FindViewById<Spinner> (Resource.Id.convert_fromvalue_spinner);
+
+			var units = _selectionSection.Units;
+			var unitsNameList = new List<string> ();
+
+			foreach(var unit in units)
+			{
+				unitsNameList.Add (unit.Name);
+			}
+
+			var Fromadapter = new ArrayAdapter (this, Resource.Layout.spinnertext, unitsNameList);
+			_fromSpinner.ItemSelected += UpdateToSelectedSpinner; 
+			_fromSpinner.Adapter = Fromadapter;
+
+			_toSpinner.Adapter = new SpinnerConversionAdapter (this, units[0].Conversions.ToList());
+			_toSpinner.ItemSelected += HandleToSpinnerClick;
+
+			_resultUnitOutput.Text = units [0].Conversions [0].To;
+			_selectedConversion = units [0].Conversions [0];
+
+            SetupLayoutVisiblity();
+		}
+
+		void UpdateToVariabelSpinners (object sender, AdapterView.ItemSelectedEventArgs e)
+		{
+			PerformConversion ();
+		}
+
+		void UpdateToSelectedSpinner (object sender, AdapterView.ItemSelectedEventArgs e)
+		{
+			Spinner spinner = (Spinner)sender;
+			Unit fromUnitSelected = _selectionSection.Units.Where (f => f.Name == spinner.GetItemAtPosition (e.Position).ToString ()).First ();
+
+			SpinnerConversionAdapter adapter = new SpinnerConversionAdapter (this, fromUnitSelected.Conversions.ToList ());
+			this._toSpinner.Adapter = adapter; //set to select 1st option auto
+
+			_resultUnitOutput.Text = fromUnitSelected.Conversions [0].To;
+			_selectedConversion = fromUnitSelected.Conversions [0];
+
+            SetupLayoutVisiblity();
+		}
+
+		void HandleToSpinnerClick (object sender, AdapterView.ItemSelectedEventArgs e)
+		{
+			Spinner spinner = (Spinner)sender;
+
+			if (((SpinnerConversionAdapter)spinner.Adapter) [e.Position] != null) {
+				_resultUnitOutput.Text = ((SpinnerConversionAdapter)spinner.Adapter) [e.Position].To;
+				_selectedConversion = ((SpinnerConversionAdapter)spinner.Adapter) [e.Position];
+			}
+
+            SetupLayoutVisiblity();
+			PerformConversion ();
+		}
+
+		void PerformConversion()
+		{
+			decimal fromInput = decimal.Parse (!String.IsNullOrEmpty(_fromTextInput.Text)? _fromTextInput.Text : "0");
+			Dictionary<string,decimal> VariableDictionary = new Dictionary<string, decimal> ();
+
+			//If the selected conversion has any variables we need to populate the dictionary
+			if(_selectedConversion.Variables.Length != 0)
+			{
+				if(_isFuelQuantity)
+				{
+					if(_quantities_isBoth)
+					{
+						VariableDictionary.Add ("a", decimal.Parse (!String.IsNullOrEmpty(_fuelLhvInput.Text)? _fuelLhvInput.Text : "0"));
+						VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_fuelDensityInput.Text)? _fuelDensityInput.Text : "0"));
+					}
+					else if(_quantities_isLhv)
+					{
+						VariableDictionary.Add ("a", decimal.Parse (!String.IsNullOrEmpty(_fuelLhvInput.Text)? _fuelLhvInput.Text : "0"));
+					}
+					else if(_quantities_isFuelDensity)
+					{
+						VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_fuelDensityInput.Text)? _fuelDensityInput.Text : "0"));
+					}
+				}
+				else if (_isGasVolume) 
+				{
+					VariableDictionary.Add ("a", decimal.Parse (!String.IsNullOrEmpty(_tempFromInput.Text)? _tempFromInput.Text : "0"));
+					VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_fuelDensityInput.Text)? _fuelDensityInput.Text : "0"));
+				}
+				else if (_isGasPower) 
+				{
+                    var frequencyValue = ((SpinnerAdapter)_gasPower_frequencyInput.Adapter).GetItemAtPosition(_gasPower_frequencyInput.SelectedItemPosition).Value;
+                    var voltageValue = ((SpinnerAdapter)_gasPower_voltageInput.Adapter).GetItemAtPosition(_gasPower_voltageInput.SelectedItemPosition).Value;
+                    var lhvValue = ((SpinnerAdapter)_gasPower_lhvInput.Adapter).GetItemAtPosition(_gasPower_lhvInput.SelectedItemPosition).Value;
+
+					VariableDictionary.Add ("a",frequencyValue);
+					VariableDictionary.Add ("b", voltageValue);
+					VariableDictionary.Add ("c",lhvValue);
+				}
+			}
+
+			if(fromInput > 0  )
+			{
+				try
+				{
+					decimal convertResult = _calc.Convert (fromInput, _selectionSection, _selectedConversion, VariableDictionary);
+					_resultValueOutput.Text = string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0:0.00} ", convertResult);
+				}
+				catch (Exception)
+				{
+					_resultValueOutput.Text = "NaN";
+				}
+			}
+			else 
+			{
+				_resultValueOutput.Text = "0";
+			}
+		}
+
+		void SetupLayoutVisiblity()
+		{
+			_variablesFuelQuantity = FindViewById<LinearLayout> (Resource.Id.convert_layout_fuelqty_additional);
+			_variableGasVolume = FindViewById<LinearLayout> (Resource.Id.convert_layout_gasvol_additional);
+			_variableGasPower = FindViewById<LinearLayout> (Resource.Id.convert_layout_gaspower_additional);
+
+			_variablesFuelQuantity.Visibility = _isFuelQuantity && _selectedConversion.Variables.Length != 0 ? ViewStates.Visible : ViewStates.Gone;
+			_variableGasVolume.Visibility = _isGasVolume && _selectedConversion.Variables.Length != 0 ? ViewStates.Visible : ViewStates.Gone;
+			_variableGasPower.Visibility = _isGasPower && _selectedConversion.Variables.Length != 0 ? ViewStates.Visible : ViewStates.Gone;
+
+			if(_isGasPower)
+                SetupConversionValuesForGasPower();
+
+			if(_isFuelQuantity)
+			{
+				_quantities_lhv_holder.Visibility = ViewStates.Gone;
+				_quantities_fuelDensity_holder.Visibility = ViewStates.Gone;
+				if (_selectedConversion.Variables.Count () == 1) {
+					_quantities_isBoth = false;
+					_quantities_isLhv = _selectedConversion.Variables [0] == "a";
+					_quantities_isFuelDensity = _selectedConversion.Variables [0] == "b";
+					_quantities_lhv_holder.Visibility = (_quantities_isLhv) ? ViewStates.Visible : ViewStates.Gone;
+					_quantities_fuelDensity_holder.Visibility = (_quantities_isFuelDensity) ? ViewStates.Visible : ViewStates.Gone;
+				} else {
+					_quantities_lhv_holder.Visibility = ViewStates.Visible;
+					_quantities_fuelDensity_holder.Visibility = ViewStates.Visible;		
+					_quantities_isBoth = true;
+				}
+			}
+		}
+
+		void SetupConversionValuesForGasPower()
+		{
+			Variable frequencyVar = _selectionSection.Variables.Where (f => f.Name == "Frequency").First ();
+            _gasPower_frequencyInput.Adapter = new SpinnerAdapter (this, frequencyVar.ValueCodes.ToList());
+			_gasPower_frequencyInput.ItemSelected += UpdateToVariabelSpinners; 
+
+			Variable voltageVar = _selectionSection.Variables.Where (f => f.Name == "Voltage Type").First ();
+			_gasPower_voltageInput.Adapter = new SpinnerAdapter (this, voltageVar.ValueCodes.ToList());
+			_gasPower_voltageInput.ItemSelected += UpdateToVariabelSpinners; 
+
+			Variable lhvVar = _selectionSection.Variables.Where (f => f.Name == "LHV").First ();
+			_gasPower_lhvInput.Adapter = new SpinnerAdapter (this, lhvVar.ValueCodes.ToList());
+			_gasPower_lhvInput.ItemSelected += UpdateToVariabelSpinners;
+		}
+		#endregion
+
+		void GetSelectedSection()
+		{
+			var calcSections = _calc.GetSections ();
+
+			if(_conversionType == GetString(Resource.String.maintitle_generator_power))
+			{
+				_selectionSection = calcSections [5];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_fuel_quantity))
+			{
+				_selectionSection = calcSections [0];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_frequency_hz))
+			{
+				_selectionSection = calcSections [8];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_gas_volume))
+			{
+				_selectionSection = calcSections [7];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_length))
+			{
+				_selectionSection = calcSections [1];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_mileage))
+			{
+				_selectionSection = calcSections [4];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_gas_power))
+			{
+				_selectionSection = calcSections [2];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_temperature))
+			{
+				_selectionSection = calcSections [3];
+			}
+			else if(_conversionType == GetString(Resource.String.maintitle_volume))
+			{
+				_selectionSection = calcSections [6];
+			}
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using BELRANIX.Sales.Model.SalesMetric;
+
+namespace BELRANIX.Sales.Model.SalesMetric
+{
+	public class Variable
+    {
+		private string _name;
+		private IList<VariableEnum> _valueCodes;
+
+		public string Name { get { return _name; } }
+
+		public IList<VariableEnum> ValueCodes { get { return _valueCodes; } }
+    }
+}
