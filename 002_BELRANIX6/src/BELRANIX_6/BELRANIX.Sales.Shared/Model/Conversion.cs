@@ -2,8 +2,11 @@ namespace BELRANIX.Sales.Model.SalesMetric
 {
 	public class Conversion
 	{
+        [Newtonsoft.Json.JsonProperty("to")]
         private string _to;
+        [Newtonsoft.Json.JsonProperty("variables")]
         private string[] _variables;
+        [Newtonsoft.Json.JsonProperty("formula")]
         private string _formula;
 
 		public string To { get { return _to; } }

@@ -5,7 +5,9 @@ namespace BELRANIX.Sales.Model.SalesMetric
 {
 	public class Variable
     {
+		[Newtonsoft.Json.JsonProperty("name")]
 		private string _name;
+		[Newtonsoft.Json.JsonProperty("valueCodes")]
 		private IList<VariableEnum> _valueCodes;
 
 		public string Name { get { return _name; } }

@@ -4,8 +4,11 @@ namespace BELRANIX.Sales.Model.SalesMetric
 {
 	public class Section
 	{
+        [Newtonsoft.Json.JsonProperty("variables")]
         private Variable[] _variables;
+        [Newtonsoft.Json.JsonProperty("lookupTables")]
         private IList<LookupTable> _lookupTables;
+        [Newtonsoft.Json.JsonProperty("units")]
         private Unit[] _units;
 
 		public Variable[] Variables { get { return _variables; } }
