@@ -15,19 +15,19 @@ namespace Fenvovex.ROC.Mobile.Droid
             switch (toConvert)
             {
                 case "Unknown":
-                    output = rootContext.GetString(Resource.String.runstatus_unknown);
+                    output = rootContext.GetString(Resource.String.asset_runstatus_Unknown);
                     break;
                 case "Standby":
-                    output = rootContext.GetString(Resource.String.runstatus_standby);
+                    output = rootContext.GetString(Resource.String.asset_runstatus_Standby);
                     break;
                 case "No Load":
-                    output = rootContext.GetString(Resource.String.runstatus_noload);
+                    output = rootContext.GetString(Resource.String.asset_runstatus_NoLoad);
                     break;
                 case "On Load":
-                    output = rootContext.GetString(Resource.String.runstatus_onload);
+                    output = rootContext.GetString(Resource.String.asset_runstatus_OnLoad);
                     break;
                 case "None":
-                    output = rootContext.GetString(Resource.String.runstatus_none);
+                    output = rootContext.GetString(Resource.String.asset_runstatus_None);
                     break;
 
 
@@ -44,13 +44,13 @@ namespace Fenvovex.ROC.Mobile.Droid
             switch (toConvert)
             {
                 case "Connected":
-                    output = rootContext.GetString(Resource.String.str_connected);
+                    output = rootContext.GetString(Resource.String.telemetry_connected);
                     break;
                 case "Not Connected":
-                    output = rootContext.GetString(Resource.String.str_notconnected);
+                    output = rootContext.GetString(Resource.String.telemetry_notconnected);
                     break;
                 default:
-                    output = rootContext.GetString(Resource.String.runstatus_unknown);
+                    output = rootContext.GetString(Resource.String.asset_runstatus_Unknown);
                     break;
 
 
@@ -67,31 +67,31 @@ namespace Fenvovex.ROC.Mobile.Droid
             switch (toConvert)
             {
                 case "Generator": 
-                    output = rootContext.GetString(Resource.String.product_generator);
+                    output = rootContext.GetString(Resource.String.asset_productline_generator);
                     break;
                 case "Generator Gas":
-                    output = rootContext.GetString(Resource.String.product_generatorgas);
+                    output = rootContext.GetString(Resource.String.asset_productline_gasgenerator);
                     break;
                 case "Chiller":
-                    output = rootContext.GetString(Resource.String.product_chiller);
+                    output = rootContext.GetString(Resource.String.asset_productline_chiller);
                     break;
                 case "Compressor":
-                    output = rootContext.GetString(Resource.String.product_compressor);
+                    output = rootContext.GetString(Resource.String.asset_productline_Compressor);
                     break;
                 case "Fuel Tank":
-                    output = rootContext.GetString(Resource.String.product_fueltank);
+                    output = rootContext.GetString(Resource.String.asset_productline_FuelTank);
                     break;
                 case "Generator HFO":
-                    output = rootContext.GetString(Resource.String.product_generatorhfo);
+                    output = rootContext.GetString(Resource.String.asset_productline_HFO);
                     break;
                 case "Distribution":
-                    output = rootContext.GetString(Resource.String.product_distribution);
+                    output = rootContext.GetString(Resource.String.asset_productline_Distribution);
                     break;
                 case "Accessory (Power)":
-                    output = rootContext.GetString(Resource.String.product_accessorypower);
+                    output = rootContext.GetString(Resource.String.asset_productline_Accessory);
                     break;
                 case "Cooling Tower":
-                    output = rootContext.GetString(Resource.String.product_coolingtower);
+                    output = rootContext.GetString(Resource.String.asset_productline_CoolingTower);
                     break;
 
             }

@@ -114,7 +114,7 @@ namespace Fenvovex.ROC.Mobile
             _enumLookup.Add("nl_" + CaseStudy.IndustryType.Shipping.ToString(), "Verzenden");
             _enumLookup.Add("nl_" + CaseStudy.IndustryType.Telecommunications.ToString(), "telecommunicatie");
             _enumLookup.Add("nl_" + CaseStudy.IndustryType.Utility_Power_Distribution.ToString(), "hulpprogramma_stroomverdeling");
-            _enumLookup.Add("nl_" + CaseStudy.IndustryType.Utility_Power_Generation.ToString(), "hulpprogramma_stroomverdeling");
+            _enumLookup.Add("nl_" + CaseStudy.IndustryType.Utility_Power_Generation.ToString(), "hulpprogramma_stroomopwekking");
         }
 
         private void PopulateItalian()

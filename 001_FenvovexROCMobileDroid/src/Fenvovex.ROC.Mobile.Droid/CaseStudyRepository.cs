@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Fenvovex.ROC.Mobile
 {
-	public class CaseStudyRepository : ICaseStudyRepository
+	public partial class CaseStudyRepository : ICaseStudyRepository
 	{
 		private void PopulateDictionaryRomanian()
 		{

@@ -9,6 +9,1176 @@ namespace Fenvovex.ROC.Mobile.Droid {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.0.0.73")]
     public partial class Resource {
         
+        public partial class Color {
+            
+            // aapt resource value: 0x7f050000
+            public const int Aqua = 2131034112;
+            
+            // aapt resource value: 0x7f050001
+            public const int ButtonNotSelected = 2131034113;
+            
+            // aapt resource value: 0x7f050002
+            public const int ButtonSelected = 2131034114;
+            
+            // aapt resource value: 0x7f050003
+            public const int fenvovex_blue = 2131034115;
+            
+            // aapt resource value: 0x7f050004
+            public const int fenvovex_red = 2131034116;
+            
+            // aapt resource value: 0x7f050005
+            public const int fenvovex_red_dark = 2131034117;
+            
+            // aapt resource value: 0x7f050006
+            public const int fenvovex_skyblue = 2131034118;
+            
+            // aapt resource value: 0x7f050007
+            public const int FenvovexColour3 = 2131034119;
+            
+            // aapt resource value: 0x7f050008
+            public const int GrayDark = 2131034120;
+            
+            // aapt resource value: 0x7f050009
+            public const int GrayRegular = 2131034121;
+            
+            static Color() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Color() {
+            }
+        }
+        
+        public partial class Drawable {
+            
+            // aapt resource value: 0x7f070000
+            public const int ARM_Wide = 2131165184;
+            
+            // aapt resource value: 0x7f070001
+            public const int arrow_icon = 2131165185;
+            
+            // aapt resource value: 0x7f070002
+            public const int bubble = 2131165186;
+            
+            // aapt resource value: 0x7f070003
+            public const int bubble_2 = 2131165187;
+            
+            // aapt resource value: 0x7f070004
+            public const int ButtonNotSelected = 2131165188;
+            
+            // aapt resource value: 0x7f070005
+            public const int ButtonSelected = 2131165189;
+            
+            // aapt resource value: 0x7f070006
+            public const int commonwealth_carousel1 = 2131165190;
+            
+            // aapt resource value: 0x7f070007
+            public const int commonwealth_carousel2 = 2131165191;
+            
+            // aapt resource value: 0x7f070008
+            public const int commonwealth_carousel3 = 2131165192;
+            
+            // aapt resource value: 0x7f070009
+            public const int Commonwealth_Wide = 2131165193;
+            
+            // aapt resource value: 0x7f07000a
+            public const int Events_Wide = 2131165194;
+            
+            // aapt resource value: 0x7f07000b
+            public const int fenvovex_goldfields = 2131165195;
+            
+            // aapt resource value: 0x7f07000c
+            public const int generic_rightchevron = 2131165196;
+            
+            // aapt resource value: 0x7f07000d
+            public const int get_directions = 2131165197;
+            
+            // aapt resource value: 0x7f07000e
+            public const int GoldMine_Wide = 2131165198;
+            
+            // aapt resource value: 0x7f07000f
+            public const int Government_Wide = 2131165199;
+            
+            // aapt resource value: 0x7f070010
+            public const int GrannyGoldSmith_Wide = 2131165200;
+            
+            // aapt resource value: 0x7f070011
+            public const int Hydro_Tasmania_1 = 2131165201;
+            
+            // aapt resource value: 0x7f070012
+            public const int Hydro_Tasmania_2 = 2131165202;
+            
+            // aapt resource value: 0x7f070013
+            public const int Hydro_Tasmania_3 = 2131165203;
+            
+            // aapt resource value: 0x7f070014
+            public const int HydroTasmania_Wide = 2131165204;
+            
+            // aapt resource value: 0x7f070015
+            public const int icon_discover_casestudy = 2131165205;
+            
+            // aapt resource value: 0x7f070016
+            public const int icon_discover_enquirenow = 2131165206;
+            
+            // aapt resource value: 0x7f070017
+            public const int icon_discover_feedback = 2131165207;
+            
+            // aapt resource value: 0x7f070018
+            public const int icon_discover_locations = 2131165208;
+            
+            // aapt resource value: 0x7f070019
+            public const int icon_discover_powercalc = 2131165209;
+            
+            // aapt resource value: 0x7f07001a
+            public const int icon_discover_review = 2131165210;
+            
+            // aapt resource value: 0x7f07001b
+            public const int Manufacturing_Wide = 2131165211;
+            
+            // aapt resource value: 0x7f07001c
+            public const int map_pin = 2131165212;
+            
+            // aapt resource value: 0x7f07001d
+            public const int MemberNavAccountItemSelected = 2131165213;
+            
+            // aapt resource value: 0x7f07001e
+            public const int MemberNavAssetItemSelected = 2131165214;
+            
+            // aapt resource value: 0x7f07001f
+            public const int MemberNavDiscoverItemSelected = 2131165215;
+            
+            // aapt resource value: 0x7f070020
+            public const int MemberNavNotificationsItemSelected = 2131165216;
+            
+            // aapt resource value: 0x7f070021
+            public const int Mining_Wide = 2131165217;
+            
+            // aapt resource value: 0x7f070022
+            public const int NaturalGas_Wide = 2131165218;
+            
+            // aapt resource value: 0x7f070023
+            public const int Panama_Wide = 2131165219;
+            
+            // aapt resource value: 0x7f070024
+            public const int Peru_Wide = 2131165220;
+            
+            // aapt resource value: 0x7f070025
+            public const int pin = 2131165221;
+            
+            // aapt resource value: 0x7f070026
+            public const int pin_active = 2131165222;
+            
+            // aapt resource value: 0x7f070027
+            public const int PoweringEvents_Wide = 2131165223;
+            
+            // aapt resource value: 0x7f070028
+            public const int progressBarRed = 2131165224;
+            
+            // aapt resource value: 0x7f070029
+            public const int progressBarYellow = 2131165225;
+            
+            // aapt resource value: 0x7f07002a
+            public const int serviceCentrePin = 2131165226;
+            
+            // aapt resource value: 0x7f07002b
+            public const int serviceCentrePin_2 = 2131165227;
+            
+            // aapt resource value: 0x7f07002c
+            public const int Study_Filter_Catering = 2131165228;
+            
+            // aapt resource value: 0x7f07002d
+            public const int Study_Filter_Events = 2131165229;
+            
+            // aapt resource value: 0x7f07002e
+            public const int Study_Filter_Government = 2131165230;
+            
+            // aapt resource value: 0x7f07002f
+            public const int Study_Filter_Manufacturing = 2131165231;
+            
+            // aapt resource value: 0x7f070030
+            public const int Study_Filter_Mining = 2131165232;
+            
+            // aapt resource value: 0x7f070031
+            public const int Study_Filter_OilGas = 2131165233;
+            
+            // aapt resource value: 0x7f070032
+            public const int Study_Filter_UtilityGeneration = 2131165234;
+            
+            // aapt resource value: 0x7f070033
+            public const int WhatWeDo_Wide = 2131165235;
+            
+            // aapt resource value: 0x7f070034
+            public const int Winery_Wide = 2131165236;
+            
+            // aapt resource value: 0x7f070035
+            public const int world_cup_carousel1 = 2131165237;
+            
+            // aapt resource value: 0x7f070036
+            public const int world_cup_carousel2 = 2131165238;
+            
+            // aapt resource value: 0x7f070037
+            public const int world_cup_carousel3 = 2131165239;
+            
+            // aapt resource value: 0x7f070038
+            public const int WorldCup_Wide = 2131165240;
+            
+            static Drawable() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Drawable() {
+            }
+        }
+        
+        public partial class Id {
+            
+            // aapt resource value: 0x7f080000
+            public const int Add_User_View = 2131230720;
+            
+            // aapt resource value: 0x7f080001
+            public const int addAsAdmin = 2131230721;
+            
+            // aapt resource value: 0x7f080002
+            public const int address = 2131230722;
+            
+            // aapt resource value: 0x7f080003
+            public const int addUserButton = 2131230723;
+            
+            // aapt resource value: 0x7f080004
+            public const int agreementNumber = 2131230724;
+            
+            // aapt resource value: 0x7f080005
+            public const int alias_input = 2131230725;
+            
+            // aapt resource value: 0x7f080006
+            public const int asset_agreement = 2131230726;
+            
+            // aapt resource value: 0x7f080007
+            public const int asset_battery = 2131230727;
+            
+            // aapt resource value: 0x7f080008
+            public const int asset_fuel = 2131230728;
+            
+            // aapt resource value: 0x7f080009
+            public const int asset_fuelconsumptionrate = 2131230729;
+            
+            // aapt resource value: 0x7f08000a
+            public const int asset_fuelexpiry = 2131230730;
+            
+            // aapt resource value: 0x7f08000b
+            public const int asset_fuelresponsibility = 2131230731;
+            
+            // aapt resource value: 0x7f08000c
+            public const int asset_notifications_list = 2131230732;
+            
+            // aapt resource value: 0x7f08000d
+            public const int asset_overview_map = 2131230733;
+            
+            // aapt resource value: 0x7f08000e
+            public const int asset_overview_pager = 2131230734;
+            
+            // aapt resource value: 0x7f08000f
+            public const int asset_overview_tabs = 2131230735;
+            
+            // aapt resource value: 0x7f080010
+            public const int Asset_PlantNumber_Value = 2131230736;
+            
+            // aapt resource value: 0x7f080011
+            public const int asset_running = 2131230737;
+            
+            // aapt resource value: 0x7f080012
+            public const int asset_telemetrystatus = 2131230738;
+            
+            // aapt resource value: 0x7f080013
+            public const int assetDetail_activePower = 2131230739;
+            
+            // aapt resource value: 0x7f080014
+            public const int assetDetail_activePowerHolder = 2131230740;
+            
+            // aapt resource value: 0x7f080015
+            public const int assetDetail_aliasEditInput = 2131230741;
+            
+            // aapt resource value: 0x7f080016
+            public const int assetDetail_defTankLevel = 2131230742;
+            
+            // aapt resource value: 0x7f080017
+            public const int assetDetail_defTankLevelHolder = 2131230743;
+            
+            // aapt resource value: 0x7f080018
+            public const int assetDetail_defTankTemp = 2131230744;
+            
+            // aapt resource value: 0x7f080019
+            public const int assetDetail_defTankTempHolder = 2131230745;
+            
+            // aapt resource value: 0x7f08001a
+            public const int assetDetail_dewPoint = 2131230746;
+            
+            // aapt resource value: 0x7f08001b
+            public const int assetDetail_dewPointHolder = 2131230747;
+            
+            // aapt resource value: 0x7f08001c
+            public const int assetDetail_dieselExhaustFluidLevelPercent = 2131230748;
+            
+            // aapt resource value: 0x7f08001d
+            public const int assetDetail_dieselExhaustFluidLevelPercentHolder = 2131230749;
+            
+            // aapt resource value: 0x7f08001e
+            public const int assetDetail_dischargeairpressure = 2131230750;
+            
+            // aapt resource value: 0x7f08001f
+            public const int assetDetail_dischargeairpressureHolder = 2131230751;
+            
+            // aapt resource value: 0x7f080020
+            public const int assetDetail_dryerPressure = 2131230752;
+            
+            // aapt resource value: 0x7f080021
+            public const int assetDetail_dryerPressureHolder = 2131230753;
+            
+            // aapt resource value: 0x7f080022
+            public const int assetDetail_editAlias = 2131230754;
+            
+            // aapt resource value: 0x7f080023
+            public const int assetDetail_externalFuel = 2131230755;
+            
+            // aapt resource value: 0x7f080024
+            public const int assetDetail_externalFuelHolder = 2131230756;
+            
+            // aapt resource value: 0x7f080025
+            public const int assetDetail_hoursToRefuel = 2131230757;
+            
+            // aapt resource value: 0x7f080026
+            public const int assetDetail_hoursToRefuelConfidence = 2131230758;
+            
+            // aapt resource value: 0x7f080027
+            public const int assetDetail_hoursToRefuelConfidenceHolder = 2131230759;
+            
+            // aapt resource value: 0x7f080028
+            public const int assetDetail_hoursToRefuelHolder = 2131230760;
+            
+            // aapt resource value: 0x7f080029
+            public const int assetDetail_inletWaterFlow = 2131230761;
+            
+            // aapt resource value: 0x7f08002a
+            public const int assetDetail_inletWaterFlowHolder = 2131230762;
+            
+            // aapt resource value: 0x7f08002b
+            public const int assetDetail_inletWaterTemp = 2131230763;
+            
+            // aapt resource value: 0x7f08002c
+            public const int assetDetail_inletWaterTempHolder = 2131230764;
+            
+            // aapt resource value: 0x7f08002d
+            public const int assetDetail_internalFuel = 2131230765;
+            
+            // aapt resource value: 0x7f08002e
+            public const int assetDetail_internalFuelHolder = 2131230766;
+            
+            // aapt resource value: 0x7f08002f
+            public const int AssetDetail_lastupdated = 2131230767;
+            
+            // aapt resource value: 0x7f080030
+            public const int assetDetail_liquidLeavingTemp = 2131230768;
+            
+            // aapt resource value: 0x7f080031
+            public const int assetDetail_liquidLeavingTempHolder = 2131230769;
+            
+            // aapt resource value: 0x7f080032
+            public const int assetDetail_liquidReturningTemp = 2131230770;
+            
+            // aapt resource value: 0x7f080033
+            public const int assetDetail_liquidReturningTempHolder = 2131230771;
+            
+            // aapt resource value: 0x7f080034
+            public const int assetDetail_liquidSetPoint = 2131230772;
+            
+            // aapt resource value: 0x7f080035
+            public const int assetDetail_liquidSetPointHolder = 2131230773;
+            
+            // aapt resource value: 0x7f080036
+            public const int assetDetail_maxTempSwitchPos = 2131230774;
+            
+            // aapt resource value: 0x7f080037
+            public const int assetDetail_maxTempSwitchPosHolder = 2131230775;
+            
+            // aapt resource value: 0x7f080038
+            public const int assetDetail_outletWaterTemp = 2131230776;
+            
+            // aapt resource value: 0x7f080039
+            public const int assetDetail_outletWaterTempHolder = 2131230777;
+            
+            // aapt resource value: 0x7f08003a
+            public const int assetDetail_outputFrequency = 2131230778;
+            
+            // aapt resource value: 0x7f08003b
+            public const int assetDetail_outputFrequencyHolder = 2131230779;
+            
+            // aapt resource value: 0x7f08003c
+            public const int assetDetail_outputVoltage = 2131230780;
+            
+            // aapt resource value: 0x7f08003d
+            public const int assetDetail_outputVoltageHolder = 2131230781;
+            
+            // aapt resource value: 0x7f08003e
+            public const int assetDetail_plantNumberHeading = 2131230782;
+            
+            // aapt resource value: 0x7f08003f
+            public const int assetDetail_powerFactor = 2131230783;
+            
+            // aapt resource value: 0x7f080040
+            public const int assetDetail_powerFactorHolder = 2131230784;
+            
+            // aapt resource value: 0x7f080041
+            public const int assetDetail_runhours = 2131230785;
+            
+            // aapt resource value: 0x7f080042
+            public const int assetDetail_runhoursHolder = 2131230786;
+            
+            // aapt resource value: 0x7f080043
+            public const int assetDetail_totalFanKw = 2131230787;
+            
+            // aapt resource value: 0x7f080044
+            public const int assetDetail_totalFanKwHolder = 2131230788;
+            
+            // aapt resource value: 0x7f080045
+            public const int assetDetail_wetBulbAmbientTemp = 2131230789;
+            
+            // aapt resource value: 0x7f080046
+            public const int assetDetail_wetBulbAmbientTempHolder = 2131230790;
+            
+            // aapt resource value: 0x7f080047
+            public const int assetdetailNav = 2131230791;
+            
+            // aapt resource value: 0x7f080048
+            public const int assetNotificationRefresher = 2131230792;
+            
+            // aapt resource value: 0x7f080049
+            public const int assetSearch = 2131230793;
+            
+            // aapt resource value: 0x7f08004a
+            public const int assetSearchButton = 2131230794;
+            
+            // aapt resource value: 0x7f08004b
+            public const int AssetSearchList = 2131230795;
+            
+            // aapt resource value: 0x7f08004c
+            public const int backButton = 2131230796;
+            
+            // aapt resource value: 0x7f08004d
+            public const int batteryRow = 2131230797;
+            
+            // aapt resource value: 0x7f08004e
+            public const int bottom_menu = 2131230798;
+            
+            // aapt resource value: 0x7f08004f
+            public const int btn_login_cancel = 2131230799;
+            
+            // aapt resource value: 0x7f080050
+            public const int btnNoThanks = 2131230800;
+            
+            // aapt resource value: 0x7f080051
+            public const int btnOk = 2131230801;
+            
+            // aapt resource value: 0x7f080052
+            public const int button_add_to_contacts = 2131230802;
+            
+            // aapt resource value: 0x7f080053
+            public const int button_welcome_discover = 2131230803;
+            
+            // aapt resource value: 0x7f080054
+            public const int button_welcome_login = 2131230804;
+            
+            // aapt resource value: 0x7f080055
+            public const int buttonAccepted = 2131230805;
+            
+            // aapt resource value: 0x7f080056
+            public const int buttonChangeCustomer = 2131230806;
+            
+            // aapt resource value: 0x7f080057
+            public const int buttonContinue = 2131230807;
+            
+            // aapt resource value: 0x7f080058
+            public const int buttonOverdue = 2131230808;
+            
+            // aapt resource value: 0x7f080059
+            public const int buttonPending = 2131230809;
+            
+            // aapt resource value: 0x7f08005a
+            public const int buttonSendEnquiry = 2131230810;
+            
+            // aapt resource value: 0x7f08005b
+            public const int buttonSendFeedback = 2131230811;
+            
+            // aapt resource value: 0x7f08005c
+            public const int buttonSignout = 2131230812;
+            
+            // aapt resource value: 0x7f08005d
+            public const int callButton = 2131230813;
+            
+            // aapt resource value: 0x7f08005e
+            public const int callSite = 2131230814;
+            
+            // aapt resource value: 0x7f08005f
+            public const int cancel = 2131230815;
+            
+            // aapt resource value: 0x7f080060
+            public const int cancelButton = 2131230816;
+            
+            // aapt resource value: 0x7f080061
+            public const int cancelCall = 2131230817;
+            
+            // aapt resource value: 0x7f080062
+            public const int carousel_layout = 2131230818;
+            
+            // aapt resource value: 0x7f080063
+            public const int carousel_linear_Layout = 2131230819;
+            
+            // aapt resource value: 0x7f080064
+            public const int case_study_get_in_touch = 2131230820;
+            
+            // aapt resource value: 0x7f080065
+            public const int castStudyWebView = 2131230821;
+            
+            // aapt resource value: 0x7f080066
+            public const int closeButton = 2131230822;
+            
+            // aapt resource value: 0x7f080067
+            public const int contact_splash_callbutton = 2131230823;
+            
+            // aapt resource value: 0x7f080068
+            public const int contact_splash_cancelbutton = 2131230824;
+            
+            // aapt resource value: 0x7f080069
+            public const int contact_splash_messagebutton = 2131230825;
+            
+            // aapt resource value: 0x7f08006a
+            public const int contactName = 2131230826;
+            
+            // aapt resource value: 0x7f08006b
+            public const int contactRole = 2131230827;
+            
+            // aapt resource value: 0x7f08006c
+            public const int continueButton = 2131230828;
+            
+            // aapt resource value: 0x7f08006d
+            public const int continueHolder = 2131230829;
+            
+            // aapt resource value: 0x7f08006e
+            public const int convert_from_text = 2131230830;
+            
+            // aapt resource value: 0x7f08006f
+            public const int convert_fromvalue_spinner = 2131230831;
+            
+            // aapt resource value: 0x7f080070
+            public const int convert_fuel_density = 2131230832;
+            
+            // aapt resource value: 0x7f080071
+            public const int convert_fuel_lhv = 2131230833;
+            
+            // aapt resource value: 0x7f080072
+            public const int convert_gasPower_frequency = 2131230834;
+            
+            // aapt resource value: 0x7f080073
+            public const int convert_gasPower_fuel_lhv = 2131230835;
+            
+            // aapt resource value: 0x7f080074
+            public const int convert_gasPower_voltage = 2131230836;
+            
+            // aapt resource value: 0x7f080075
+            public const int convert_layout_fuelqty_additional = 2131230837;
+            
+            // aapt resource value: 0x7f080076
+            public const int convert_layout_gaspower_additional = 2131230838;
+            
+            // aapt resource value: 0x7f080077
+            public const int convert_layout_gasvol_additional = 2131230839;
+            
+            // aapt resource value: 0x7f080078
+            public const int convert_result_spinner = 2131230840;
+            
+            // aapt resource value: 0x7f080079
+            public const int convert_result_text = 2131230841;
+            
+            // aapt resource value: 0x7f08007a
+            public const int convert_result_unit_text = 2131230842;
+            
+            // aapt resource value: 0x7f08007b
+            public const int convert_temp_from = 2131230843;
+            
+            // aapt resource value: 0x7f08007c
+            public const int convert_temp_to = 2131230844;
+            
+            // aapt resource value: 0x7f08007d
+            public const int customerTextView = 2131230845;
+            
+            // aapt resource value: 0x7f08007e
+            public const int detailPlantNumber = 2131230846;
+            
+            // aapt resource value: 0x7f08007f
+            public const int edit_alias = 2131230847;
+            
+            // aapt resource value: 0x7f080080
+            public const int emailEditText = 2131230848;
+            
+            // aapt resource value: 0x7f080081
+            public const int emailInput = 2131230849;
+            
+            // aapt resource value: 0x7f080082
+            public const int emailSite = 2131230850;
+            
+            // aapt resource value: 0x7f080083
+            public const int emptyMessageHolder = 2131230851;
+            
+            // aapt resource value: 0x7f080084
+            public const int emptyOrderRow = 2131230852;
+            
+            // aapt resource value: 0x7f080085
+            public const int enquiryButton = 2131230853;
+            
+            // aapt resource value: 0x7f080086
+            public const int expiryRow = 2131230854;
+            
+            // aapt resource value: 0x7f080087
+            public const int extendhire_btn = 2131230855;
+            
+            // aapt resource value: 0x7f080088
+            public const int facebook_login = 2131230856;
+            
+            // aapt resource value: 0x7f080089
+            public const int fenvovex_login = 2131230857;
+            
+            // aapt resource value: 0x7f08008a
+            public const int filterText = 2131230858;
+            
+            // aapt resource value: 0x7f08008b
+            public const int footerMenuView = 2131230859;
+            
+            // aapt resource value: 0x7f08008c
+            public const int fuelconsumptionRow = 2131230860;
+            
+            // aapt resource value: 0x7f08008d
+            public const int fuelGauge = 2131230861;
+            
+            // aapt resource value: 0x7f08008e
+            public const int fuelgaugeRow = 2131230862;
+            
+            // aapt resource value: 0x7f08008f
+            public const int fuelresponsibilityRow = 2131230863;
+            
+            // aapt resource value: 0x7f080090
+            public const int fuelRow = 2131230864;
+            
+            // aapt resource value: 0x7f080091
+            public const int fuelStateData = 2131230865;
+            
+            // aapt resource value: 0x7f080092
+            public const int gifLoader = 2131230866;
+            
+            // aapt resource value: 0x7f080093
+            public const int google_login = 2131230867;
+            
+            // aapt resource value: 0x7f080094
+            public const int gridLayoutChangeCustomer = 2131230868;
+            
+            // aapt resource value: 0x7f080095
+            public const int gridLayoutMyDetails = 2131230869;
+            
+            // aapt resource value: 0x7f080096
+            public const int gridLayoutMySites = 2131230870;
+            
+            // aapt resource value: 0x7f080097
+            public const int hidden_text = 2131230871;
+            
+            // aapt resource value: 0x7f080098
+            public const int image_relative_Layout = 2131230872;
+            
+            // aapt resource value: 0x7f080099
+            public const int imageView1 = 2131230873;
+            
+            // aapt resource value: 0x7f08009a
+            public const int imageview_list_view_menu_item = 2131230874;
+            
+            // aapt resource value: 0x7f08009b
+            public const int industry_TextView = 2131230875;
+            
+            // aapt resource value: 0x7f08009c
+            public const int innerLL = 2131230876;
+            
+            // aapt resource value: 0x7f08009d
+            public const int InputPowerField = 2131230877;
+            
+            // aapt resource value: 0x7f08009e
+            public const int InputVoltageField = 2131230878;
+            
+            // aapt resource value: 0x7f08009f
+            public const int isread = 2131230879;
+            
+            // aapt resource value: 0x7f0800a0
+            public const int jtextView = 2131230880;
+            
+            // aapt resource value: 0x7f0800a1
+            public const int last_updated = 2131230881;
+            
+            // aapt resource value: 0x7f0800a2
+            public const int linear_nav = 2131230882;
+            
+            // aapt resource value: 0x7f0800a3
+            public const int linearLayoutStatusContainer = 2131230883;
+            
+            // aapt resource value: 0x7f0800a4
+            public const int list = 2131230884;
+            
+            // aapt resource value: 0x7f0800a5
+            public const int list_discover = 2131230885;
+            
+            // aapt resource value: 0x7f0800a6
+            public const int listSiteAssets = 2131230886;
+            
+            // aapt resource value: 0x7f0800a7
+            public const int listview_main = 2131230887;
+            
+            // aapt resource value: 0x7f0800a8
+            public const int listViewSites = 2131230888;
+            
+            // aapt resource value: 0x7f0800a9
+            public const int ltextView = 2131230889;
+            
+            // aapt resource value: 0x7f0800aa
+            public const int machineFilter = 2131230890;
+            
+            // aapt resource value: 0x7f0800ab
+            public const int mainLabel = 2131230891;
+            
+            // aapt resource value: 0x7f0800ac
+            public const int MainNav = 2131230892;
+            
+            // aapt resource value: 0x7f0800ad
+            public const int mainPageMenu = 2131230893;
+            
+            // aapt resource value: 0x7f0800ae
+            public const int map = 2131230894;
+            
+            // aapt resource value: 0x7f0800af
+            public const int map_me = 2131230895;
+            
+            // aapt resource value: 0x7f0800b0
+            public const int mapMarker = 2131230896;
+            
+            // aapt resource value: 0x7f0800b1
+            public const int maps_view = 2131230897;
+            
+            // aapt resource value: 0x7f0800b2
+            public const int mapViewLink = 2131230898;
+            
+            // aapt resource value: 0x7f0800b3
+            public const int marker_sub = 2131230899;
+            
+            // aapt resource value: 0x7f0800b4
+            public const int marker_title = 2131230900;
+            
+            // aapt resource value: 0x7f0800b5
+            public const int memberNavAccountButton = 2131230901;
+            
+            // aapt resource value: 0x7f0800b6
+            public const int memberNavAssetsButton = 2131230902;
+            
+            // aapt resource value: 0x7f0800b7
+            public const int memberNavDiscoverButton = 2131230903;
+            
+            // aapt resource value: 0x7f0800b8
+            public const int memberNavNotificationsButton = 2131230904;
+            
+            // aapt resource value: 0x7f0800b9
+            public const int messageSite = 2131230905;
+            
+            // aapt resource value: 0x7f0800ba
+            public const int messageText = 2131230906;
+            
+            // aapt resource value: 0x7f0800bb
+            public const int microsoft_login = 2131230907;
+            
+            // aapt resource value: 0x7f0800bc
+            public const int myAssetSiteList = 2131230908;
+            
+            // aapt resource value: 0x7f0800bd
+            public const int myAssetSiteRefreshLayout = 2131230909;
+            
+            // aapt resource value: 0x7f0800be
+            public const int myAssetsList = 2131230910;
+            
+            // aapt resource value: 0x7f0800bf
+            public const int name = 2131230911;
+            
+            // aapt resource value: 0x7f0800c0
+            public const int nameInput = 2131230912;
+            
+            // aapt resource value: 0x7f0800c1
+            public const int navBackText = 2131230913;
+            
+            // aapt resource value: 0x7f0800c2
+            public const int navigationCenterText = 2131230914;
+            
+            // aapt resource value: 0x7f0800c3
+            public const int NavigationLayout = 2131230915;
+            
+            // aapt resource value: 0x7f0800c4
+            public const int navLayout = 2131230916;
+            
+            // aapt resource value: 0x7f0800c5
+            public const int navMenu = 2131230917;
+            
+            // aapt resource value: 0x7f0800c6
+            public const int navView = 2131230918;
+            
+            // aapt resource value: 0x7f0800c7
+            public const int newLeftButton = 2131230919;
+            
+            // aapt resource value: 0x7f0800c8
+            public const int newRightButton = 2131230920;
+            
+            // aapt resource value: 0x7f0800c9
+            public const int nextStep = 2131230921;
+            
+            // aapt resource value: 0x7f0800ca
+            public const int noContacts = 2131230922;
+            
+            // aapt resource value: 0x7f0800cb
+            public const int notificationAssetDetailText = 2131230923;
+            
+            // aapt resource value: 0x7f0800cc
+            public const int notificationContentText = 2131230924;
+            
+            // aapt resource value: 0x7f0800cd
+            public const int notificationTimestampText = 2131230925;
+            
+            // aapt resource value: 0x7f0800ce
+            public const int notificationTitleText = 2131230926;
+            
+            // aapt resource value: 0x7f0800cf
+            public const int nullDatatable = 2131230927;
+            
+            // aapt resource value: 0x7f0800d0
+            public const int offhire_btn = 2131230928;
+            
+            // aapt resource value: 0x7f0800d1
+            public const int OutputCalculation = 2131230929;
+            
+            // aapt resource value: 0x7f0800d2
+            public const int OutputDescription = 2131230930;
+            
+            // aapt resource value: 0x7f0800d3
+            public const int outputRequiredkva1 = 2131230931;
+            
+            // aapt resource value: 0x7f0800d4
+            public const int outputRequiredkva2 = 2131230932;
+            
+            // aapt resource value: 0x7f0800d5
+            public const int outputRequiredkva3 = 2131230933;
+            
+            // aapt resource value: 0x7f0800d6
+            public const int outputRequiredkW1 = 2131230934;
+            
+            // aapt resource value: 0x7f0800d7
+            public const int outputRequiredkW2 = 2131230935;
+            
+            // aapt resource value: 0x7f0800d8
+            public const int outputRequiredkW3 = 2131230936;
+            
+            // aapt resource value: 0x7f0800d9
+            public const int pastperformance_important_other_description = 2131230937;
+            
+            // aapt resource value: 0x7f0800da
+            public const int pastperformance_important_other_industry = 2131230938;
+            
+            // aapt resource value: 0x7f0800db
+            public const int pastperformance_important_other_title = 2131230939;
+            
+            // aapt resource value: 0x7f0800dc
+            public const int pastperformance_important_related_layout = 2131230940;
+            
+            // aapt resource value: 0x7f0800dd
+            public const int pastperformance_important_row = 2131230941;
+            
+            // aapt resource value: 0x7f0800de
+            public const int pc_view_tabs = 2131230942;
+            
+            // aapt resource value: 0x7f0800df
+            public const int pc_view_viewpager = 2131230943;
+            
+            // aapt resource value: 0x7f0800e0
+            public const int PhaseButtonSelectPhase1 = 2131230944;
+            
+            // aapt resource value: 0x7f0800e1
+            public const int PhaseButtonSelectPhase3 = 2131230945;
+            
+            // aapt resource value: 0x7f0800e2
+            public const int PlantNumber = 2131230946;
+            
+            // aapt resource value: 0x7f0800e3
+            public const int plantNumberText = 2131230947;
+            
+            // aapt resource value: 0x7f0800e4
+            public const int PowerButtonSelectkVa = 2131230948;
+            
+            // aapt resource value: 0x7f0800e5
+            public const int PowerButtonSelectkW = 2131230949;
+            
+            // aapt resource value: 0x7f0800e6
+            public const int preview_discover_action_bar_container_tablet_landscape = 2131230950;
+            
+            // aapt resource value: 0x7f0800e7
+            public const int productLineText = 2131230951;
+            
+            // aapt resource value: 0x7f0800e8
+            public const int progressBar = 2131230952;
+            
+            // aapt resource value: 0x7f0800e9
+            public const int progressBarFuel = 2131230953;
+            
+            // aapt resource value: 0x7f0800ea
+            public const int qrCodeButton = 2131230954;
+            
+            // aapt resource value: 0x7f0800eb
+            public const int quantities_fuelDensity_holder = 2131230955;
+            
+            // aapt resource value: 0x7f0800ec
+            public const int quantities_lhv_holder = 2131230956;
+            
+            // aapt resource value: 0x7f0800ed
+            public const int reasonchosen_TextView = 2131230957;
+            
+            // aapt resource value: 0x7f0800ee
+            public const int receiveAllSitesSwitch = 2131230958;
+            
+            // aapt resource value: 0x7f0800ef
+            public const int RecipientNameTextBox = 2131230959;
+            
+            // aapt resource value: 0x7f0800f0
+            public const int recipientsEmailLabel = 2131230960;
+            
+            // aapt resource value: 0x7f0800f1
+            public const int recipientsNameLabel = 2131230961;
+            
+            // aapt resource value: 0x7f0800f2
+            public const int requestCallback = 2131230962;
+            
+            // aapt resource value: 0x7f0800f3
+            public const int requestfuel_btn = 2131230963;
+            
+            // aapt resource value: 0x7f0800f4
+            public const int requestFuelRow = 2131230964;
+            
+            // aapt resource value: 0x7f0800f5
+            public const int requestHire = 2131230965;
+            
+            // aapt resource value: 0x7f0800f6
+            public const int rightLabel = 2131230966;
+            
+            // aapt resource value: 0x7f0800f7
+            public const int roleInput = 2131230967;
+            
+            // aapt resource value: 0x7f0800f8
+            public const int rowlayout = 2131230968;
+            
+            // aapt resource value: 0x7f0800f9
+            public const int runStateData = 2131230969;
+            
+            // aapt resource value: 0x7f0800fa
+            public const int search_item = 2131230970;
+            
+            // aapt resource value: 0x7f0800fb
+            public const int search_user_listview = 2131230971;
+            
+            // aapt resource value: 0x7f0800fc
+            public const int SearchButton = 2131230972;
+            
+            // aapt resource value: 0x7f0800fd
+            public const int SearchInput = 2131230973;
+            
+            // aapt resource value: 0x7f0800fe
+            public const int send_invite = 2131230974;
+            
+            // aapt resource value: 0x7f0800ff
+            public const int simpleSwitch = 2131230975;
+            
+            // aapt resource value: 0x7f080100
+            public const int siteItemName = 2131230976;
+            
+            // aapt resource value: 0x7f080101
+            public const int sitenameEdit = 2131230977;
+            
+            // aapt resource value: 0x7f080102
+            public const int sitenameInput = 2131230978;
+            
+            // aapt resource value: 0x7f080103
+            public const int SiteSearchList = 2131230979;
+            
+            // aapt resource value: 0x7f080104
+            public const int siteSwitch = 2131230980;
+            
+            // aapt resource value: 0x7f080105
+            public const int siteTitle = 2131230981;
+            
+            // aapt resource value: 0x7f080106
+            public const int situation_TextView = 2131230982;
+            
+            // aapt resource value: 0x7f080107
+            public const int SizeButtonAddInputField = 2131230983;
+            
+            // aapt resource value: 0x7f080108
+            public const int SizeButtonRequestQuote1 = 2131230984;
+            
+            // aapt resource value: 0x7f080109
+            public const int sizeButtonStartMethodDOL = 2131230985;
+            
+            // aapt resource value: 0x7f08010a
+            public const int sizeButtonStartMethodStarDelta = 2131230986;
+            
+            // aapt resource value: 0x7f08010b
+            public const int sizeHolderStartMethodDOL = 2131230987;
+            
+            // aapt resource value: 0x7f08010c
+            public const int sizeHolderStartMethodStarDelta = 2131230988;
+            
+            // aapt resource value: 0x7f08010d
+            public const int sizeInputDeleteButton = 2131230989;
+            
+            // aapt resource value: 0x7f08010e
+            public const int sizeInputHPField = 2131230990;
+            
+            // aapt resource value: 0x7f08010f
+            public const int SizeTableInputs = 2131230991;
+            
+            // aapt resource value: 0x7f080110
+            public const int solution_TextView = 2131230992;
+            
+            // aapt resource value: 0x7f080111
+            public const int spinner_export_text = 2131230993;
+            
+            // aapt resource value: 0x7f080112
+            public const int spinner_industry_count = 2131230994;
+            
+            // aapt resource value: 0x7f080113
+            public const int spinner_industry_image = 2131230995;
+            
+            // aapt resource value: 0x7f080114
+            public const int spinner_industry_text = 2131230996;
+            
+            // aapt resource value: 0x7f080115
+            public const int spinner_menu = 2131230997;
+            
+            // aapt resource value: 0x7f080116
+            public const int spinnerNotificationSetting = 2131230998;
+            
+            // aapt resource value: 0x7f080117
+            public const int spinnerUnitOfMeasurement = 2131230999;
+            
+            // aapt resource value: 0x7f080118
+            public const int Status = 2131231000;
+            
+            // aapt resource value: 0x7f080119
+            public const int step1Holder = 2131231001;
+            
+            // aapt resource value: 0x7f08011a
+            public const int step2Holder = 2131231002;
+            
+            // aapt resource value: 0x7f08011b
+            public const int step3Holder = 2131231003;
+            
+            // aapt resource value: 0x7f08011c
+            public const int step4Holder = 2131231004;
+            
+            // aapt resource value: 0x7f08011d
+            public const int subLabel = 2131231005;
+            
+            // aapt resource value: 0x7f08011e
+            public const int swipeRefreshBucket = 2131231006;
+            
+            // aapt resource value: 0x7f08011f
+            public const int switchReceiveAllSites = 2131231007;
+            
+            // aapt resource value: 0x7f080120
+            public const int switchReceiveNotifications = 2131231008;
+            
+            // aapt resource value: 0x7f080121
+            public const int tableRowStarter = 2131231009;
+            
+            // aapt resource value: 0x7f080122
+            public const int telephoneInput = 2131231010;
+            
+            // aapt resource value: 0x7f080123
+            public const int textAddressServiceCentre = 2131231011;
+            
+            // aapt resource value: 0x7f080124
+            public const int textBusinessNameServiceCentre = 2131231012;
+            
+            // aapt resource value: 0x7f080125
+            public const int textCloseServiceCentre = 2131231013;
+            
+            // aapt resource value: 0x7f080126
+            public const int textFaxServiceCentre = 2131231014;
+            
+            // aapt resource value: 0x7f080127
+            public const int textInputContactEmail = 2131231015;
+            
+            // aapt resource value: 0x7f080128
+            public const int textInputContactName = 2131231016;
+            
+            // aapt resource value: 0x7f080129
+            public const int textInputFeedbackComment = 2131231017;
+            
+            // aapt resource value: 0x7f08012a
+            public const int textLabel1 = 2131231018;
+            
+            // aapt resource value: 0x7f08012b
+            public const int textPhoneServiceCentre = 2131231019;
+            
+            // aapt resource value: 0x7f08012c
+            public const int textUrlServiceCentre = 2131231020;
+            
+            // aapt resource value: 0x7f08012d
+            public const int textview_list_view_menu_item_secondary_text = 2131231021;
+            
+            // aapt resource value: 0x7f08012e
+            public const int textview_list_view_menu_item_text = 2131231022;
+            
+            // aapt resource value: 0x7f08012f
+            public const int title_TextView = 2131231023;
+            
+            // aapt resource value: 0x7f080130
+            public const int ttextView = 2131231024;
+            
+            // aapt resource value: 0x7f080131
+            public const int twitter_login = 2131231025;
+            
+            // aapt resource value: 0x7f080132
+            public const int txtComment = 2131231026;
+            
+            // aapt resource value: 0x7f080133
+            public const int txtSiteName = 2131231027;
+            
+            // aapt resource value: 0x7f080134
+            public const int unreadIndicator = 2131231028;
+            
+            // aapt resource value: 0x7f080135
+            public const int variableType = 2131231029;
+            
+            // aapt resource value: 0x7f080136
+            public const int viewMapLink = 2131231030;
+            
+            // aapt resource value: 0x7f080137
+            public const int web_panel = 2131231031;
+            
+            // aapt resource value: 0x7f080138
+            public const int webview = 2131231032;
+            
+            static Id() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Id() {
+            }
+        }
+        
         public partial class Layout {
             
             // aapt resource value: 0x7f0b0000
@@ -401,6 +1571,30 @@ namespace Fenvovex.ROC.Mobile.Droid {
             // aapt resource value: 0x7f0b0081
             public const int zxingscannerfragmentlayout = 2131427457;
             
+            // aapt resource value: 0x7f0b0082
+            public const int contact_splash = 2131427458;
+            
+            // aapt resource value: 0x7f0b0083
+            public const int CustomAlert = 2131427459;
+            
+            // aapt resource value: 0x7f0b0084
+            public const int EnquiryActionLayout = 2131427460;
+            
+            // aapt resource value: 0x7f0b0085
+            public const int ServiceCentres_Action_Alert = 2131427461;
+            
+            // aapt resource value: 0x7f0b0086
+            public const int SiteContactRow = 2131427462;
+            
+            // aapt resource value: 0x7f0b0087
+            public const int SiteNotificationAdapterLayout = 2131427463;
+            
+            // aapt resource value: 0x7f0b0088
+            public const int spinner_export = 2131427464;
+            
+            // aapt resource value: 0x7f0b0089
+            public const int SpinnerMetric = 2131427465;
+            
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -413,6 +1607,15 @@ namespace Fenvovex.ROC.Mobile.Droid {
             
             // aapt resource value: 0x7f0c0000
             public const int Icon = 2131492864;
+            
+            // aapt resource value: 0x7f0c0001
+            public const int ic_cancel_x_48x48 = 2131492865;
+            
+            // aapt resource value: 0x7f0c0002
+            public const int ic_ok_checkbox_icon_48x48 = 2131492866;
+            
+            // aapt resource value: 0x7f0c0003
+            public const int ic_remove_icon_interface_48x48 = 2131492867;
             
             static Mipmap() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1536,6 +2739,135 @@ namespace Fenvovex.ROC.Mobile.Droid {
             
             // aapt resource value: 0x7f0d0172
             public const int yes = 2131558770;
+            
+            // aapt resource value: 0x7f0d0173
+            public const int accountTitle = 2131558771;
+            
+            // aapt resource value: 0x7f0d0174
+            public const int action_save = 2131558772;
+            
+            // aapt resource value: 0x7f0d0175
+            public const int assetDetailMyAccountTitle = 2131558773;
+            
+            // aapt resource value: 0x7f0d0176
+            public const int assetHeading = 2131558774;
+            
+            // aapt resource value: 0x7f0d0177
+            public const int assetOVerview_Alias = 2131558775;
+            
+            // aapt resource value: 0x7f0d0178
+            public const int assetOVerview_edit = 2131558776;
+            
+            // aapt resource value: 0x7f0d0179
+            public const int assetOverview_save = 2131558777;
+            
+            // aapt resource value: 0x7f0d017a
+            public const int back_to_my_assets = 2131558778;
+            
+            // aapt resource value: 0x7f0d017b
+            public const int button_edit = 2131558779;
+            
+            // aapt resource value: 0x7f0d017c
+            public const int cancelText = 2131558780;
+            
+            // aapt resource value: 0x7f0d017d
+            public const int convert_title_hp_kva = 2131558781;
+            
+            // aapt resource value: 0x7f0d017e
+            public const int convert_title_hp_kw = 2131558782;
+            
+            // aapt resource value: 0x7f0d017f
+            public const int convert_title_kva_kw_p1 = 2131558783;
+            
+            // aapt resource value: 0x7f0d0180
+            public const int convert_title_kva_kw_p1_yr = 2131558784;
+            
+            // aapt resource value: 0x7f0d0181
+            public const int convert_title_kva_p1 = 2131558785;
+            
+            // aapt resource value: 0x7f0d0182
+            public const int convert_title_kva_p3 = 2131558786;
+            
+            // aapt resource value: 0x7f0d0183
+            public const int convert_title_kw_kva_p1 = 2131558787;
+            
+            // aapt resource value: 0x7f0d0184
+            public const int convert_title_kw_kva_p1_yr = 2131558788;
+            
+            // aapt resource value: 0x7f0d0185
+            public const int convert_title_kw_kva_p3 = 2131558789;
+            
+            // aapt resource value: 0x7f0d0186
+            public const int doneOptionText = 2131558790;
+            
+            // aapt resource value: 0x7f0d0187
+            public const int EnquireEmailSubject = 2131558791;
+            
+            // aapt resource value: 0x7f0d0188
+            public const int EnquireToastPasteText = 2131558792;
+            
+            // aapt resource value: 0x7f0d0189
+            public const int EnquireToastThanks = 2131558793;
+            
+            // aapt resource value: 0x7f0d018a
+            public const int EnquireToastTryAgain = 2131558794;
+            
+            // aapt resource value: 0x7f0d018b
+            public const int enquiry_err_incompletesettings = 2131558795;
+            
+            // aapt resource value: 0x7f0d018c
+            public const int enquiry_err_senderror = 2131558796;
+            
+            // aapt resource value: 0x7f0d018d
+            public const int enquiry_ok = 2131558797;
+            
+            // aapt resource value: 0x7f0d018e
+            public const int failedMessage = 2131558798;
+            
+            // aapt resource value: 0x7f0d018f
+            public const int fullPreferenceMessage = 2131558799;
+            
+            // aapt resource value: 0x7f0d0190
+            public const int how_we_can_help = 2131558800;
+            
+            // aapt resource value: 0x7f0d0191
+            public const int lbl_edit_alias = 2131558801;
+            
+            // aapt resource value: 0x7f0d0192
+            public const int lbl_edit_aliasSave = 2131558802;
+            
+            // aapt resource value: 0x7f0d0193
+            public const int lbl_internalFuelLevel = 2131558803;
+            
+            // aapt resource value: 0x7f0d0194
+            public const int maintitle_convert = 2131558804;
+            
+            // aapt resource value: 0x7f0d0195
+            public const int Menutitle_close = 2131558805;
+            
+            // aapt resource value: 0x7f0d0196
+            public const int Menutitle_discover = 2131558806;
+            
+            // aapt resource value: 0x7f0d0197
+            public const int myaccountTitle = 2131558807;
+            
+            // aapt resource value: 0x7f0d0198
+            public const int MySites_TitleHelp = 2131558808;
+            
+            // aapt resource value: 0x7f0d0199
+            public const int okText = 2131558809;
+            
+            // aapt resource value: 0x7f0d019a
+            public const int sendMessage = 2131558810;
+            
+            // aapt resource value: 0x7f0d019b
+            public const int serverError = 2131558811;
+            
+            // aapt resource value: 0x7f0d019c
+            public const int setup = 2131558812;
+            
+            // aapt resource value: 0x7f0d019d
+            public const int size_error_motor = 2131558813;
             
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -60,16 +60,16 @@ namespace Fenvovex.ROC.Mobile.Droid
 			base.OnCreate (savedInstanceState);
 
 			_conversionType = Intent.GetStringExtra ("ConvertTypeString");
-			SetContentView (Resource.Layout.convert);
+			SetContentView (Resource.Layout.Convert);
 
 			//Output headers and final value result text view
 			_resultUnitOutput = FindViewById<TextView>(Resource.Id.convert_result_unit_text);
 			_fromTextInput = FindViewById<EditText>(Resource.Id.convert_from_text);
 			_resultValueOutput = FindViewById<TextView> (Resource.Id.convert_result_text);
 
-			_isFuelQuantity = _conversionType == GetString (Resource.String.maintitle_fuel_quantity);
-			_isGasVolume = _conversionType == GetString (Resource.String.maintitle_gas_volume);
-			_isGasPower = _conversionType == GetString (Resource.String.maintitle_gas_power);
+			_isFuelQuantity = _conversionType == GetString (Resource.String.power_convert_fuelquantites);
+			_isGasVolume = _conversionType == GetString (Resource.String.power_convert_gasvolumes);
+			_isGasPower = _conversionType == GetString (Resource.String.power_convert_gastopower);
 
 			//Variables used in calculation input fields
 			_fuelDensityInput = FindViewById<EditText>(Resource.Id.convert_fuel_density);
@@ -133,7 +133,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 				unitsNameList.Add (unit.Name);
 			}
 
-			var Fromadapter = new ArrayAdapter (this, Resource.Layout.spinnertext, unitsNameList);
+			var Fromadapter = new ArrayAdapter (this, Resource.Layout.SpinnerItemText, unitsNameList);
 			_fromSpinner.ItemSelected += UpdateToSelectedSpinner; 
 			_fromSpinner.Adapter = Fromadapter;
 
@@ -288,39 +288,39 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			var calcSections = _calc.GetSections ();
 
-			if(_conversionType == GetString(Resource.String.maintitle_generator_power))
+			if(_conversionType == GetString(Resource.String.power_convert_exhaust))
 			{
 				_selectionSection = calcSections [5];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_fuel_quantity))
+			else if(_conversionType == GetString(Resource.String.power_convert_fuelquantites))
 			{
 				_selectionSection = calcSections [0];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_frequency_hz))
+			else if(_conversionType == GetString(Resource.String.power_convert_gaspressures))
 			{
 				_selectionSection = calcSections [8];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_gas_volume))
+			else if(_conversionType == GetString(Resource.String.power_convert_gasvolumes))
 			{
 				_selectionSection = calcSections [7];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_length))
+			else if(_conversionType == GetString(Resource.String.power_convert_heatandenergy))
 			{
 				_selectionSection = calcSections [1];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_mileage))
+			else if(_conversionType == GetString(Resource.String.power_convert_liquidfuel))
 			{
 				_selectionSection = calcSections [4];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_gas_power))
+			else if(_conversionType == GetString(Resource.String.power_convert_gastopower))
 			{
 				_selectionSection = calcSections [2];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_temperature))
+			else if(_conversionType == GetString(Resource.String.power_convert_temperature))
 			{
 				_selectionSection = calcSections [3];
 			}
-			else if(_conversionType == GetString(Resource.String.maintitle_volume))
+			else if(_conversionType == GetString(Resource.String.power_convert_flowrate))
 			{
 				_selectionSection = calcSections [6];
 			}

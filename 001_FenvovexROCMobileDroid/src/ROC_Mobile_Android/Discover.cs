@@ -8,7 +8,6 @@ using Android.Graphics;
 using Android.Locations;
 using Android.Views;
 using Android.Widget;
-using Fenvovex.ROC.Mobile.Core;
 using Android.Gms.Location;
 using Android.Gms.Common.Apis;
 using Android.Gms.Common;
@@ -39,7 +38,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			base.OnCreate (savedInstanceState);
 			_navHelper = new NavigationHelper (this);
 
-			SetContentView (Resource.Layout.list_discover);
+			SetContentView (Resource.Layout.Discover);
 
 			if (UserInfo<UserInfo_Droid>.Instance.Preferences.isLoggedInRoute) 
 			{
@@ -56,7 +55,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			_items = GetItems ();
 			_listview = FindViewById<ListView> (Resource.Id.list_discover);       
-			_listview.Adapter = new GridAdapter (this, _items, Resource.Layout.list_textimage);
+			_listview.Adapter = new GridAdapter (this, _items, Resource.Layout.ListViewTemplate);
 			_listview.ItemClick += (object sender, AdapterView.ItemClickEventArgs args) => 
 			{
 				var itemText = _items[args.Position].Text;
@@ -203,13 +202,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		private List<ListViewMenuItem> GetItems()
 		{
-			m_locationsText = GetString(Resource.String.discover_locations);
-			m_caseStudyText = GetString(Resource.String.discover_case_study);
-			m_powerCalcText = GetString(Resource.String.discover_power_calculator);
-			m_enquireText = GetString(Resource.String.discover_enquire_now);
-			m_reviewText = GetString(Resource.String.discover_review);
-			m_feedbackText = GetString(Resource.String.discover_feedback);
-			m_privacyText = GetString(Resource.String.discover_privacy);
+			m_locationsText = GetString(Resource.String.discovermenu_locations);
+			m_caseStudyText = GetString(Resource.String.discovermenu_casestudy);
+			m_powerCalcText = GetString(Resource.String.discovermenu_powercalcs);
+			m_enquireText = GetString(Resource.String.discovermenu_enquire);
+			m_reviewText = GetString(Resource.String.discovermenu_review);
+			m_feedbackText = GetString(Resource.String.discovermenu_feedback);
+			m_privacyText = GetString(Resource.String.discovermenu_privacy);
 
 			List<ListViewMenuItem> items = new List<ListViewMenuItem>();
 			items.Add(new ListViewMenuItem(m_locationsText, Resource.Drawable.icon_discover_locations,-1,"",""));

@@ -7,11 +7,9 @@ using Android.Support.Design.Widget;
 using Android.Graphics;
 using Android.Content;
 using Android.Webkit;
-using Fenvovex.ROC.Mobile.Core;
 using Android.Views;
 using Android.Widget;
 using Android.Support.V4.View;
-using PCL_CrossPlatformLibrary;
 
 namespace Fenvovex.ROC.Mobile.Droid
 {
@@ -35,7 +33,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             base.OnCreate(savedInstanceState);
 
 			Window.SetFlags (WindowManagerFlags.Secure, WindowManagerFlags.Secure);
-            SetContentView(Resource.Layout.power_calculator);
+            SetContentView(Resource.Layout.PowerCalculators);
             if (savedInstanceState != null) 
                 _currentTabPosition = savedInstanceState.GetInt(_storageKeyName);
             _tabLayout = (TabLayout)FindViewById(Resource.Id.pc_view_tabs);
@@ -44,15 +42,15 @@ namespace Fenvovex.ROC.Mobile.Droid
 			var navHelper = new NavigationHelper(this);
 			if (UserInfo<UserInfo_Droid>.Instance.Preferences.isLoggedInRoute)
 				navHelper.SetupLoggedInNav(FindViewById<LinearLayout>(Resource.Id.navLayout), MemberNavState.Discover);
-			navHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.discover_power_calculator), GetString(Resource.String.maintitle_convert));
+			navHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.discovermenu_powercalcs), GetString(Resource.String.maintitle_convert));
 		}
 
 
 		void SetupTabs()
 		{
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.maintitle_generator_power)));
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.maintitle_temperature)));
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.maintitle_gas_volume)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_convert_exhaust)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_convert_temperature)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_convert_gasvolumes)));
 
 			_viewPager = (ViewPager)FindViewById(Resource.Id.pc_view_viewpager);
 			Tab_Pager adapter = new Tab_Pager (SupportFragmentManager, _tabLayout.TabCount);

@@ -21,7 +21,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             base.OnCreate(savedInstanceState);
 
-            SetContentView(Resource.Layout.InitialInstantNotifications);
+            SetContentView(Resource.Layout.InstantNotifications);
 
             _theUser = UserInfo<UserInfo_Droid>.Instance;
 

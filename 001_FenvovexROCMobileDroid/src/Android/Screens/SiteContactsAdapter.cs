@@ -38,7 +38,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             SiteContact item = _listItems[position];
-            View view = convertView ?? LayoutInflater.From(parent.Context).Inflate(Resource.Layout.SiteContactItemLayout, parent, false);
+            View view = convertView ?? LayoutInflater.From(parent.Context).Inflate(Resource.Layout.SiteContactItemTemplate, parent, false);
 
             //14/11/2016 - Truncate contacts
             int _contactLength = Constants.SITE_DETAILS_CONTACT_LENGTH;

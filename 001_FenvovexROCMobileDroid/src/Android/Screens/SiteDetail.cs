@@ -45,7 +45,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             base.OnCreate(savedInstanceState);
             this.Window.SetFlags(WindowManagerFlags.Secure, WindowManagerFlags.Secure);//disable app preview, notification windows
 
-      SetContentView(Resource.Layout.SiteDetails);
+      SetContentView(Resource.Layout.SiteDetail);
 
             _mapFragment = FragmentManager.FindFragmentById<MapFragment>(Resource.Id.map);
             _mapFragment.GetMapAsync(this);
@@ -84,11 +84,11 @@ namespace Fenvovex.ROC.Mobile.Droid
             if (!String.IsNullOrEmpty(Intent.GetStringExtra("FromList")) && Intent.GetStringExtra("FromList") == "1")
             {
                 //Came from the search room, so back should take us to the My Assets room
-                theHelper.SetUpBackButton(typeof(MyAssets), GetString(Resource.String.button_back), GetString(Resource.String.back_to_my_assets));
+                theHelper.SetUpBackButton(typeof(MyAssets), GetString(Resource.String.nav_back_text), GetString(Resource.String.back_to_my_assets));
             }
             else
             {
-                theHelper.SetUpBackButton(null, GetString(Resource.String.button_back), GetString(Resource.String.back_to_my_assets));
+                theHelper.SetUpBackButton(null, GetString(Resource.String.nav_back_text), GetString(Resource.String.back_to_my_assets));
             }
 
 
@@ -133,9 +133,9 @@ namespace Fenvovex.ROC.Mobile.Droid
             //14/11/2016 - Truncate contacts
             String contactName = StringHelpers.StripHtml(chosenContact.Name).Length < _contactLength ? StringHelpers.StripHtml(chosenContact.Name) : StringHelpers.StripHtml(chosenContact.Name).Substring(0, _contactLength) + "...";
 
-            telephoneButton.Text = string.Format(GetString(Resource.String.contacts_call),contactName);
-            messageButton.Text = string.Format(GetString(Resource.String.contacts_message), contactName);
-            emailButton.Text = string.Format(GetString(Resource.String.contacts_email), contactName);
+            telephoneButton.Text = string.Format(GetString(Resource.String.sitedetail_dialog_call),contactName);
+            messageButton.Text = string.Format(GetString(Resource.String.sitedetail_dialog_message), contactName);
+            emailButton.Text = string.Format(GetString(Resource.String.sitedetail_dialog_email), contactName);
 
             telephoneButton.SetAllCaps(false);
             messageButton.SetAllCaps(false);
@@ -157,7 +157,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             messageButton.Click += (object cs, EventArgs ce) => 
             {
-                string messageBody = GetString(Resource.String.DefaultEnquiryBody);
+                string messageBody = GetString(Resource.String.sitedetail_dialog_messagebody);
                 var uri = Android.Net.Uri.Parse("tel:" + StringHelpers.StripHtml(chosenContact.Telephone));
                 var intent = new Intent(Intent.ActionView, uri);
                 intent.PutExtra("sms_body", String.Format(messageBody, _theSite.Name, _theSite.Address));
@@ -168,11 +168,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             emailButton.Click += (object cs, EventArgs ce) => 
             {
-                string messageBody = GetString(Resource.String.DefaultEnquiryBody);
+                string messageBody = GetString(Resource.String.sitedetail_dialog_messagebody);
                 Intent email = new Intent(Intent.ActionSend);
                 email.SetType("plain/text");
                 email.PutExtra(Intent.ExtraEmail, new string[]{chosenContact.Email});
-                email.PutExtra(Intent.ExtraSubject, GetString(Resource.String.DefaultEnquirySubject));
+                email.PutExtra(Intent.ExtraSubject, GetString(Resource.String.sitedetail_dialog_emailsubject));
                 email.PutExtra(Intent.ExtraText, String.Format(messageBody, _theSite.Name, _theSite.Address));
                 StartActivity(Intent.CreateChooser(email, "Send"));
             };
@@ -214,7 +214,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
           SiteRepository theRepo = new SiteRepository();
               //Had a problem saving the string and coming back to the local string, so trap the string and isEditing BEFORE running the request to set to false.
-          _sitenameEdit.SetText(Resource.String.editing);
+          _sitenameEdit.SetText(Resource.String.sitedetail_dialog_buttonupdating);
           await theRepo.UpdateSiteNickname(_theUser.AUTH_TOKEN, _theSite.ID, _sitenameInput.Text);
           _sitenameText.Text = _sitenameInput.Text;
           _sitenameEdit.Text = GetString(Resource.String.button_edit);
@@ -258,7 +258,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
     private void SetButtonDisabled(Button theButton)
     {
-      theButton.SetText(Resource.String.enquiry_sending);
+      theButton.SetText(Resource.String.sitedetail_dialog_buttonsending);
       theButton.SetTextColor(Android.Graphics.Color.Red);
       theButton.Enabled = false;
     }
@@ -274,14 +274,14 @@ namespace Fenvovex.ROC.Mobile.Droid
     {
       SetButtonDisabled(sender as Button);
       await DoRequest(Constants.ENQUIRY_CALLBACK, Constants.ENQUIRY_CALLBACK_TITLE);
-      SetButtonEnabled(sender as Button, Resource.String.button_callback);
+      SetButtonEnabled(sender as Button, Resource.String.sitedetail_requestacallback);
     }
 
     private async void Request_NewHire(object sender, EventArgs e)
     {
       SetButtonDisabled(sender as Button);
       await DoRequest(Constants.ENQUIRY_NEW_HIRE, Constants.ENQUIRY_NEW_HIRE_TITLE);
-      SetButtonEnabled(sender as Button, Resource.String.button_requesthire);
+      SetButtonEnabled(sender as Button, Resource.String.sitedetail_requestahire);
     }
 
     private async Task DoRequest(string type, string title)

@@ -61,7 +61,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             base.OnCreate(savedInstanceState);
 
-            SetContentView(Resource.Layout.adduser_layout);
+            SetContentView(Resource.Layout.AddUser);
 
             CustomerLabel = FindViewById<TextView>(Resource.Id.customerTextView);
             RecipientsNameLabel = FindViewById<TextView>(Resource.Id.recipientsNameLabel);
@@ -83,7 +83,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 
             view.Click += delegate { LayoutHelper.HideKeyboard(this); };
-            IsAdminCB.Click += delegate { LayoutHelper.HideKeyboard(this); IsAdmin = IsAdminCB.Checked; RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black); };
+            IsAdminCB.Click += delegate { LayoutHelper.HideKeyboard(this); IsAdmin = IsAdminCB.Checked; RecipientsNameLabel.Text = GetString(Resource.String.recipients_name); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipients_email); RecipientsEmailLabel.SetTextColor(Color.Black); };
 
             ButtonPending.Click += Pending;
             ButtonAccepted.Click += Accepted;
@@ -106,23 +106,23 @@ namespace Fenvovex.ROC.Mobile.Droid
             switch(message._type)
             {
                 case 0:
-                         SetAlert(base.GetString(Resource.String.cancelUserInvititation),message._type,message);
+                         SetAlert(base.GetString(Resource.String.do_you_want_to_cancel),message._type,message);
                          break;
 
                 case 1:
-                        SetAlert(base.GetString(Resource.String.resendUserInvititation), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_resend), message._type, message);
                         break;
 
                 case 2:
-                        SetAlert(base.GetString(Resource.String.removeUser), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_delete), message._type, message);
                         break;
 
                 case 3:
-                        SetAlert(base.GetString(Resource.String.demoteUser), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_demote), message._type, message);
                         break;
 
                 case 4:
-                        SetAlert(base.GetString(Resource.String.promoteUser), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_premote), message._type, message);
                         break;
 
                 default:
@@ -266,7 +266,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private async void Pending(object sender, EventArgs e)
         {
-            RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+            RecipientsNameLabel.Text = GetString(Resource.String.recipients_name); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipients_email); RecipientsEmailLabel.SetTextColor(Color.Black);
             ButtonPending.SetBackgroundColor(Color.Black);
             ButtonAccepted.SetBackgroundColor(Color.ParseColor("#F4630A"));
             ButtonOverdue.SetBackgroundColor(Color.ParseColor("#F4630A"));
@@ -276,7 +276,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private async void Accepted(object sender, EventArgs e)
         {
-            RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+            RecipientsNameLabel.Text = GetString(Resource.String.recipients_name); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipients_email); RecipientsEmailLabel.SetTextColor(Color.Black);
             ButtonAccepted.SetBackgroundColor(Color.Black);
             ButtonPending.SetBackgroundColor(Color.ParseColor("#F4630A"));
             ButtonOverdue.SetBackgroundColor(Color.ParseColor("#F4630A"));
@@ -285,7 +285,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private async void Overdue(object sender, EventArgs e)
         {
-            RecipientsNameLabel.Text = GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+            RecipientsNameLabel.Text = GetString(Resource.String.recipients_name); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = GetString(Resource.String.recipients_email); RecipientsEmailLabel.SetTextColor(Color.Black);
             ButtonOverdue.SetBackgroundColor(Color.Black);
             ButtonPending.SetBackgroundColor(Color.ParseColor("#F4630A"));
             ButtonAccepted.SetBackgroundColor(Color.ParseColor("#F4630A"));
@@ -348,38 +348,38 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             LayoutHelper.HideKeyboard(this);
             Regex _regex = new Regex("^[a-zA-Z0-9_.+-]+@[a-zA-Z0-9-]+\\.[a-zA-Z0-9-.]+$");
-            RecipientsNameLabel.Text = base.GetString(Resource.String.nameText); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = base.GetString(Resource.String.recipientsEmailLabel); RecipientsEmailLabel.SetTextColor(Color.Black);
+            RecipientsNameLabel.Text = base.GetString(Resource.String.recipients_name); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Black); RecipientsEmailLabel.Text = base.GetString(Resource.String.recipients_email); RecipientsEmailLabel.SetTextColor(Color.Black);
 
             if (NameTextBox.Text == string.Empty)
             {
-                RecipientsNameLabel.Text = base.GetString(Resource.String.nameerror); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Red);
+                RecipientsNameLabel.Text = base.GetString(Resource.String.please_enter_a_valid_name); RecipientsNameLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
             if (Email.Text == string.Empty)
             {
-                RecipientsEmailLabel.Text = base.GetString(Resource.String.emailError);
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.please_enter_a_valid_email_address);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
             if (AllUsers.Find(s => s.RecipientEmail.ToLower() == Email.Text.ToLower()) != null)
             {
-                RecipientsEmailLabel.Text = base.GetString(Resource.String.inviteExistError);
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.user_exists);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
             if (Email.Text.Contains("@fenvovex."))
             {
-                RecipientsEmailLabel.Text = base.GetString(Resource.String.fenvovexEmail);
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.fenvovex_email);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
             if (!_regex.Match(Email.Text).Success)
             {
-                RecipientsEmailLabel.Text = base.GetString(Resource.String.emailError);
+                RecipientsEmailLabel.Text = base.GetString(Resource.String.please_enter_a_valid_email_address);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
@@ -417,7 +417,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                 if (res)
                 {
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                    alert.SetTitle(GetString(Resource.String.sendInvite));
+                    alert.SetTitle(GetString(Resource.String.invite_sent));
                     alert.SetNegativeButton(GetString(Resource.String.doneOptionText), (senderAlert, args) => {});
 
                     RunOnUiThread(() =>
@@ -527,7 +527,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             int BtnLeft = 0, BtnRight = 0;
 
             var inflater = LayoutInflater.From(_context);
-            var view = convertView ?? inflater.Inflate(Resource.Layout.customview_mylist, parent, false);
+            var view = convertView ?? inflater.Inflate(Resource.Layout.AddUserListTemplate, parent, false);
             var btnLeft = view.FindViewById<ImageView>(Resource.Id.newLeftButton);
             var btnRight = view.FindViewById<ImageView>(Resource.Id.newRightButton);
             var btnAdmin = view.FindViewById<TextView>(Resource.Id.textLabel1);
@@ -567,9 +567,9 @@ namespace Fenvovex.ROC.Mobile.Droid
                         btnAdmin.Visibility = ViewStates.Visible;
                         btnLeft.Visibility = ViewStates.Gone;
                         BtnRight = 2;
-                        if (item.Admin) { btnAdmin.Text = _context.GetString(Resource.String.administratorLevel); BtnLeft = 3; } else { btnAdmin.Text = _context.GetString(Resource.String.basicUserLevel); BtnLeft = 4; }
+                        if (item.Admin) { btnAdmin.Text = _context.GetString(Resource.String.button_admin); BtnLeft = 3; } else { btnAdmin.Text = _context.GetString(Resource.String.button_user); BtnLeft = 4; }
                         if (item.UserId != 0) { btnRight.Visibility = ViewStates.Visible; btnAdmin.Visibility = ViewStates.Visible; }
-                            else { BtnLeft = 2; btnRight.Visibility = ViewStates.Gone; btnAdmin.Visibility = ViewStates.Visible; btnAdmin.Text = _context.GetString(Resource.String.peindingText); }
+                            else { BtnLeft = 2; btnRight.Visibility = ViewStates.Gone; btnAdmin.Visibility = ViewStates.Visible; btnAdmin.Text = _context.GetString(Resource.String.myaccount_adduser_pending); }
                         break;
                     }
                 case 2:

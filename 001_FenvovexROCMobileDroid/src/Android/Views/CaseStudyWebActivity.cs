@@ -50,7 +50,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.casestudyhybrid_layout);
+            SetContentView(Resource.Layout.CaseStudyWeb);
 
             NavigationHelper navHelper = new NavigationHelper(this);
 			_waitingHelper = new WaitingHelper(this);
@@ -59,7 +59,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_waitingHelper.SpinnerView.Visibility = ViewStates.Gone;
 			if (!UserInfo<UserInfo_Droid>.Instance.Preferences.isLoggedInRoute)
             {
-                navHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.cancelText), GetString(Resource.String.discoverTitle));
+                navHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.cancelText), GetString(Resource.String.nav_default_text));
             }
             else
             {

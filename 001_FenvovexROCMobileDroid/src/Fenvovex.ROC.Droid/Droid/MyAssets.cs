@@ -42,7 +42,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		public WaitingHelper(Activity theActivity)
 		{
 			this._theActivity = theActivity;
-			this._spinnerView = this._theActivity.LayoutInflater.Inflate(Resource.Layout.GifSpinnerOverlay, null);
+			this._spinnerView = this._theActivity.LayoutInflater.Inflate(Resource.Layout.LoadingView_Layout, null);
 			this._gifImageView = this._spinnerView.FindViewById<GifImageView>(Resource.Id.gifLoader);
 
 			using (var stream = new IO.MemoryStream())
@@ -88,7 +88,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		/// <param name="activeElement">Active element.</param>
 		public void SetupLoggedInNav(ViewGroup parentHolder, MemberNavState activeElement)
 		{
-			View menuInflate = this._activity.LayoutInflater.Inflate(Resource.Layout.MemberNavigation, parentHolder);
+			View menuInflate = this._activity.LayoutInflater.Inflate(Resource.Layout.LoggedIn_SubMenu, parentHolder);
 
 			this._assetsTabButton = menuInflate.FindViewById<ImageButton>(Resource.Id.memberNavAssetsButton);
 			this._notificationTabButton = menuInflate.FindViewById<ImageButton>(Resource.Id.memberNavNotificationsButton);
@@ -172,7 +172,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			var menu = this._activity.FindViewById<LinearLayout>(Resource.Id.navMenu);
 
-			View menuInflate = this._activity.LayoutInflater.Inflate(Resource.Layout.BackButtonNavLayout, null);
+			View menuInflate = this._activity.LayoutInflater.Inflate(Resource.Layout.Header_Layout, null);
 			ImageButton theButton = menuInflate.FindViewById<ImageButton>(Resource.Id.backButton);
 
 			if (navText.Equals("AddUser"))
@@ -227,7 +227,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			if (centerText == "Discover")
 			{
-				centerText = this._activity.GetString(Resource.String.discover_title);
+				centerText = this._activity.GetString(Resource.String.nav_default_text);
 			}
 
 			var centreText = menuInflate.FindViewById<TextView>(Resource.Id.navigationCenterText);
@@ -464,8 +464,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 		private void NextInstructions()
 		{
 			LayoutInflater inflater = LayoutInflater.From(this.BaseContext);
-			View promptView = inflater.Inflate(Resource.Layout.custom_prompts, null);
-			View subView = inflater.Inflate(Resource.Layout.bg_transparent_prompt, null);
+			View promptView = inflater.Inflate(Resource.Layout.Onboarding_Layout, null);
+			View subView = inflater.Inflate(Resource.Layout.Onboarding_SubLayout, null);
 
 			int currentStep = 0;
 
@@ -623,7 +623,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			this._scanner = new MobileBarcodeScanner();
 			this._scanner.UseCustomOverlay = true;
-			this._scanner.CustomOverlay = inflate.Inflate(Resource.Layout.ScannerInlay, null);
+			this._scanner.CustomOverlay = inflate.Inflate(Resource.Layout.Scanner_Overlay, null);
 
 			Button closeButton = _scanner.CustomOverlay.FindViewById<Button>(Resource.Id.closeButton);
 
@@ -696,7 +696,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 				var theScale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
 				if (!assetRepo.CheckAssetByIdFromCache(myResult, theScale))
 				{
-					this._messageText.Text = string.Format(this.GetString(Resource.String.scanning_placeholder), myResult);
+					this._messageText.Text = string.Format(this.GetString(Resource.String.barcode_found_nomatch), myResult);
 					return;
 				}
 

@@ -122,7 +122,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			var assetItem = _collectionViewModel [position];
 			var inflater = LayoutInflater.From (_context);	
-			var view = convertView ?? inflater.Inflate (Resource.Layout.ListItem_Assetsearch, parent, false);			
+			var view = convertView ?? inflater.Inflate (Resource.Layout.AssetSearchListTemplate, parent, false);			
 	
 			view.FindViewById<TextView>(Resource.Id.PlantNumber).Text = assetItem.PlantNumberNoAlias;
 			view.FindViewById<TextView>(Resource.Id.Status).Text = TranslationsHelper.ConvertRunStatus(_context, assetItem.RunStatus);

@@ -50,7 +50,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{			
 			ResetPinState();
 			
-			var customInfoWindow = LayoutInflater.From (_context).Inflate (Resource.Layout.MapPinLayout, null);
+			var customInfoWindow = LayoutInflater.From (_context).Inflate (Resource.Layout.Googlemap_InfoWindow, null);
 			customInfoWindow.FindViewById<TextView> (Resource.Id.marker_title).Text = marker.Title;
 			customInfoWindow.FindViewById<TextView> (Resource.Id.marker_sub).Text = marker.Snippet.Split (new string[]{"######"}, StringSplitOptions.RemoveEmptyEntries) [0];			
 			

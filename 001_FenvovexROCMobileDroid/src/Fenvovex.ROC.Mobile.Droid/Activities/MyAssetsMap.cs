@@ -104,7 +104,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 						.SetTitle (theSite.Name);
 
 					//Pluralise
-					string units = (theSite.Assets.Count > 1) ? GetString(Resource.String.units) : GetString(Resource.String.unit);
+					string units = (theSite.Assets.Count > 1) ? GetString(Resource.String.map_asset_count_plural) : GetString(Resource.String.map_asset_count_singular);
 					//Site can be identified by second part of snippet as id is hidden from user...
 					pin.SetSnippet (theSite.Assets.Count.ToString () + " " + units +"######" + theSite.Assets [0].PlantNumber); //Separator
 					

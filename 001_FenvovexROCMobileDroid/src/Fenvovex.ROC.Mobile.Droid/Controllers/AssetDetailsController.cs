@@ -106,7 +106,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		public override global::Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Bundle savedInstanceState)
 		{
 			_isEditingAlias = false;
-			View view = inflater.Inflate(Resource.Layout.AssetOverviewLayout, container, false);
+			View view = inflater.Inflate(Resource.Layout.AssetTab_Overview, container, false);
 			_lastupdated = view.FindViewById<TextView>(Resource.Id.last_updated);
 			_editAlias = view.FindViewById<TextView>(Resource.Id.edit_alias);
 			_aliasEditInput = view.FindViewById<EditText>(Resource.Id.alias_input);
@@ -261,7 +261,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		private void PopulateFirstGroup()
 		{
 			_plantNumberHeading.Text = _theAsset.PlantNumber;
-			_lastupdated.Text = GetString(Resource.String.assetOverview_lastUpdated) + " " + DateTime.Now.ToString("dd MMM yyyy HH:mm:ss");
+			_lastupdated.Text = GetString(Resource.String.assetdetail_overview_lastupdated) + " " + DateTime.Now.ToString("dd MMM yyyy HH:mm:ss");
 			_plantNumber.Text = _theAsset.PlantNumberNoAlias;
 			_runStatus.Text = TranslationsHelper.ConvertRunStatus(Context, _theAsset.RunStatus);
 			_fuelLevel.Text = _theAsset.FuelPercent.GetValueOrDefault(0) + "%";
@@ -300,9 +300,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 			string result = "";
 
 			if (fuelResp == "Customer")
-				result = GetString(Resource.String.fuelResponsibility_Customer);
+				result = GetString(Resource.String.asset_fuelresponsibility_customer);
 			else
-				result = GetString(Resource.String.fuelResponsibility_Fenvovex);
+				result = GetString(Resource.String.asset_fuelresponsibility_Fenvovex);
 
 			return result;
 		}
@@ -333,7 +333,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			base.OnCreate (savedInstanceState);
 			Window.SetFlags(WindowManagerFlags.Secure, WindowManagerFlags.Secure);
-			SetContentView (Resource.Layout.AssetDetailLayout);
+			SetContentView (Resource.Layout.AssetDetail);
 
 			if (savedInstanceState != null)
 			{
@@ -370,23 +370,23 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			if (Intent.GetStringExtra("FromAssetSearch") != null && !string.IsNullOrEmpty(Intent.GetStringExtra("FromAssetSearch")))
 			{
-				navHelper.SetUpBackButton(typeof(AssetSearch), GetString(Resource.String.assetHeading), GetString(Resource.String.assetOverview_heading));
+				navHelper.SetUpBackButton(typeof(AssetSearch), GetString(Resource.String.assetHeading), GetString(Resource.String.assetdetail_tab_overviewHeading));
 			}			
 			else if (Intent.GetStringExtra("FromAssetMap") != null && !string.IsNullOrEmpty(Intent.GetStringExtra("FromAssetMap")))
 			{
-				navHelper.SetUpBackButton(null, GetString(Resource.String.assetHeading), GetString(Resource.String.assetOverview_heading));
+				navHelper.SetUpBackButton(null, GetString(Resource.String.assetHeading), GetString(Resource.String.assetdetail_tab_overviewHeading));
 			}
 			else
 			{
-				navHelper.SetUpBackButton(typeof(MyAssets), GetString(Resource.String.assetHeading), GetString(Resource.String.assetOverview_heading));
+				navHelper.SetUpBackButton(typeof(MyAssets), GetString(Resource.String.assetHeading), GetString(Resource.String.assetdetail_tab_overviewHeading));
 			}
 		}
 
 		private void SetupTabs()
 		{
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.assetOverview_heading)));
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.assetDetailHeading)));
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.assetNotifications)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.assetdetail_tab_overviewHeading)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.assetdetail_tab_detailHeading)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.assetdetail_tab_notificationsHeading)));
 
 			_viewPager = FindViewById(Resource.Id.asset_overview_pager) as ViewPager;
 			AssetTab_Pager pagerAdapter = new AssetTab_Pager(SupportFragmentManager, _tabLayout.TabCount, _theAsset);
@@ -466,7 +466,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		public override global::Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Bundle savedInstanceState)
 		{
-			_mainView = inflater.Inflate(Resource.Layout.AssetNotificationLayout, container, false);
+			_mainView = inflater.Inflate(Resource.Layout.AssetTab_Notification, container, false);
 			_plantNumberHeading = _mainView.FindViewById<TextView>(Resource.Id.detailPlantNumber);
 			_lastupdated = _mainView.FindViewById<TextView>(Resource.Id.last_updated);
 			_editAlias = _mainView.FindViewById<TextView>(Resource.Id.edit_alias);
@@ -534,7 +534,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		private async void SetupNotifications()
 		{
 			_plantNumberHeading.Text = _theAsset.PlantNumber;
-			_lastupdated.Text = GetString(Resource.String.assetOverview_lastUpdated) + " " + DateTime.Now.ToString("dd MMM yyyy HH:mm:ss");
+			_lastupdated.Text = GetString(Resource.String.assetdetail_overview_lastupdated) + " " + DateTime.Now.ToString("dd MMM yyyy HH:mm:ss");
 			await RefreshDataAsync();
 
 

@@ -66,7 +66,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
 			CustomerId item = _collectionViewModel[position];
             LayoutInflater inflater = LayoutInflater.From(_context);
-            View view = (convertView ?? inflater.Inflate(Resource.Layout.CustomerSearchListItem, parent, false));
+            View view = (convertView ?? inflater.Inflate(Resource.Layout.CustomerSearchListTemplate, parent, false));
 			view.FindViewById<TextView>(Resource.Id.search_item).Text = item.Name;
 			view.FindViewById<TextView>(Resource.Id.hidden_text).Text = item.Number;
 

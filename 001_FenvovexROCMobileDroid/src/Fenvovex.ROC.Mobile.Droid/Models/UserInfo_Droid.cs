@@ -81,6 +81,33 @@ namespace Fenvovex.ROC.Mobile.Droid
 				}
 			}
 		}
+
+		// Signs in with the provider's page, as Login does: on success its URL carries ?jwt=<base64 token>
+		public override async System.Threading.Tasks.Task<bool> SocialAuthenticate(oAuthProvider provider)
+		{
+			string url = Constants.FENVOVEX_AUTH_URL + "/" + provider.ToString().ToLowerInvariant() + "?appId=" + Constants.APP_ID;
+			try
+			{
+				using (var client = new System.Net.Http.HttpClient())
+				using (var response = await client.GetAsync(url))
+				{
+					string finalUrl = response.RequestMessage.RequestUri.ToString();
+					int start = finalUrl.IndexOf("?jwt=", StringComparison.InvariantCulture);
+					if (start >= 0)
+					{
+						string raw = finalUrl.Substring(start + 5).TrimEnd('#').Replace("#_=_", "");
+						SetupUser(JObject.Parse(System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(raw))));
+						return true;
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+
+			Logout();
+			return false;
+		}
 		#endregion
 	}
 }

@@ -11,7 +11,7 @@ namespace Fenvovex.ROC.Mobile.ProxyClasses
         public string agreementNo { get; set; }
 
         [JsonProperty("customer")]
-        public Customer customer { get; set; }
+        public CustomerDetail customer { get; set; }
 
         [JsonProperty("site")]
         public Site site { get; set; }

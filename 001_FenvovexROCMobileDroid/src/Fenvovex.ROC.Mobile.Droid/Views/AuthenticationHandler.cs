@@ -47,7 +47,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 					string raw = url.Substring(url.IndexOf("?jwt=", StringComparison.InvariantCulture) + 5);
 					raw = raw.TrimEnd('#');
 					raw = raw.Replace("#_=_", "");
-					byte[] result = Convert.FromBase64String(raw);
+					byte[] result = System.Convert.FromBase64String(raw);
 					JObject token = JObject.Parse(System.Text.Encoding.UTF8.GetString(result));
 				
 					if (Authentication_Success != null) { Authentication_Success(this, token); }

@@ -49,7 +49,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             //Setup back button
             NavigationHelper v_navigation = new NavigationHelper(this, null);
-            v_navigation.SetUpBackButton(typeof(WelcomeActivity), this.GetString(Resource.String.Menutitle_back), this.GetString(Resource.String.SearchResultsNav));
+            v_navigation.SetUpBackButton(typeof(WelcomeActivity), this.GetString(Resource.String.nav_back_text), this.GetString(Resource.String.pick_customer_heading));
         }
 
 		private async System.Threading.Tasks.Task<List<CustomerId>> GetItems()

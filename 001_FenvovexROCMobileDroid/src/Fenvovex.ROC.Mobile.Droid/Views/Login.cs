@@ -30,7 +30,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.Login_Activity);
+            SetContentView(Resource.Layout.Login);
 
             _facebookButton = FindViewById<ImageButton>(Resource.Id.facebook_login);
             _googleButton = FindViewById<ImageButton>(Resource.Id.google_login);
@@ -61,12 +61,12 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		private void HandleFenvovexLogoClick(object sender, View.LongClickEventArgs e)
 		{
-			ShowWebView("azure", Resource.String.login_menu);
+			ShowWebView("azure", Resource.String.authentication_azure_header);
 		}
 
 		private void HandleB2CClick(object sender, EventArgs e)
 		{
-            ShowWebView("b2c", Resource.String.login_menu);
+            ShowWebView("b2c", Resource.String.authentication_azure_header);
 		}
 
         private void HandleSocialMediaClick(object sender, EventArgs e)
@@ -74,19 +74,19 @@ namespace Fenvovex.ROC.Mobile.Droid
             ImageButton button = (ImageButton)sender;
             if (button.Id == Resource.Id.facebook_login)
             {
-                ShowWebView("facebook", Resource.String.login_facebook);
+                ShowWebView("facebook", Resource.String.authentication_facebook_header);
             }
             else if (button.Id == Resource.Id.google_login)
             {
-                ShowWebView("google", Resource.String.login_google);
+                ShowWebView("google", Resource.String.authentication_google_header);
             }
             else if (button.Id == Resource.Id.twitter_login)
             {
-                ShowWebView("twitter", Resource.String.login_twitter);
+                ShowWebView("twitter", Resource.String.authentication_twitter_header);
             }
             else if (button.Id == Resource.Id.microsoft_login)
             {
-                ShowWebView("live", Resource.String.login_windows);
+                ShowWebView("live", Resource.String.authentication_windows_header);
             }
         }
 
@@ -129,12 +129,12 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		private void ShowWebView(string providerName, int menuResourceId)
         {
-            SetContentView(Resource.Layout.Login_Web_Activity);
+            SetContentView(Resource.Layout.LoginWebHolder);
             LinearLayout parent = FindViewById<LinearLayout>(Resource.Id.web_panel);
 
 			//Setup back button
 			NavigationHelper v_navigation = new NavigationHelper(this, null);
-			v_navigation.SetUpBackButton(typeof(WelcomeActivity), GetString(Resource.String.Menutitle_back), GetString(menuResourceId));
+			v_navigation.SetUpBackButton(typeof(WelcomeActivity), GetString(Resource.String.nav_back_text), GetString(menuResourceId));
 
             string url = Constants.FENVOVEX_AUTH_URL + "/" + providerName;
             url = url + "?appId=" + Constants.APP_ID;

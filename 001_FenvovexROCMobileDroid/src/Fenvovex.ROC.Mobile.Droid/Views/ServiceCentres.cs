@@ -43,7 +43,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.ServiceCentres_Activity);
+            SetContentView(Resource.Layout.ServiceCentres);
             InitializeLocationManager();
             LoadServiceCentres();
 
@@ -61,7 +61,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                 v_navigation.SetupLoggedInNav(FindViewById<LinearLayout>(Resource.Id.footerMenuView),
                     MemberNavState.Discover);
             }
-            v_navigation.SetUpBackButton(typeof(Discover), GetString(Resource.String.Menutitle_discover), GetString(Resource.String.FenvovexServiceMenuTitle));
+            v_navigation.SetUpBackButton(typeof(Discover), GetString(Resource.String.Menutitle_discover), GetString(Resource.String.servicecentre_nav_heading));
         }
 		
 		private void HandleSearchClick(object sender, EventArgs e)
@@ -125,7 +125,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             }
             catch (System.TimeoutException)
             {
-                Toast.MakeText(this.BaseContext, GetString(Resource.String.timeout), ToastLength.Long);
+                Toast.MakeText(this.BaseContext, GetString(Resource.String.timeout_error_message), ToastLength.Long);
             }
         }
 
@@ -210,7 +210,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			if (!Android.Webkit.URLUtil.IsValidUrl(url))
 			{
-				Toast.MakeText(this.BaseContext, Resource.String.invalid_url, ToastLength.Short).Show();
+				Toast.MakeText(this.BaseContext, Resource.String.servicecentre_unable_to_open_link, ToastLength.Short).Show();
 				return;
 			}
 			

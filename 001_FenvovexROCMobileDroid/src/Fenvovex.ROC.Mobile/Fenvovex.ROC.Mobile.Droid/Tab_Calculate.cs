@@ -22,7 +22,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.tab_calculate, container, false);
+            var view = inflater.Inflate(Resource.Layout.Tab_Calculate, container, false);
 
             _phase1Button = view.FindViewById<Button>(Resource.Id.PhaseButtonSelectPhase1);
             _phase3Button = view.FindViewById<Button>(Resource.Id.PhaseButtonSelectPhase3);
@@ -111,15 +111,15 @@ namespace Fenvovex.ROC.Mobile.Droid
                     result = (power * 1000) / (voltage * _selectedUnit);
 
                     _infoOutout.Text = _selectedUnit < 1 ?
-                        string.Format(Context.GetString(Resource.String.converter_calc_output_p1_kw), result, power, _selectedUnitText, voltage) :
-                        string.Format(Context.GetString(Resource.String.converter_calc_output_p1_kva), result, power, _selectedUnitText, voltage);
+                        string.Format(Context.GetString(Resource.String.power_calc_info_kw_phase1), result, power, _selectedUnitText, voltage) :
+                        string.Format(Context.GetString(Resource.String.power_calc_info_kva_phase1), result, power, _selectedUnitText, voltage);
                 }
                 else if (phase == 3)
                 {
                     result = (power * 1000) / (1.73 * voltage * _selectedUnit);
                     _infoOutout.Text = _selectedUnit < 1 ?
-                        string.Format(Context.GetString(Resource.String.converter_calc_output_p3_kw), result, power, _selectedUnitText, voltage) :
-                        string.Format(Context.GetString(Resource.String.converter_calc_output_p3_kva), result, power, _selectedUnitText, voltage);
+                        string.Format(Context.GetString(Resource.String.power_calc_info_kw_phase3), result, power, _selectedUnitText, voltage) :
+                        string.Format(Context.GetString(Resource.String.power_calc_info_kva_phase3), result, power, _selectedUnitText, voltage);
                 }
 
                 _calcOutput.Text = result.ToString("##.00", CultureInfo.InvariantCulture);

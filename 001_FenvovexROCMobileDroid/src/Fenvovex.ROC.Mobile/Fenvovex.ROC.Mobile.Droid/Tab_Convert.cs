@@ -14,7 +14,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
         {
-            _theView = inflater.Inflate(Resource.Layout.tab_convert, container, false);
+            _theView = inflater.Inflate(Resource.Layout.Tab_Convert, container, false);
             _items = GetItems();
 
             return _theView;
@@ -23,7 +23,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         public override void OnActivityCreated(Android.OS.Bundle savedInstanceState)
         {
             base.OnActivityCreated(savedInstanceState);
-            var adapter = new FragmentGridAdapter(Activity, _items, Resource.Layout.listview_menu_item_big_grid_small_size);
+            var adapter = new FragmentGridAdapter(Activity, _items, Resource.Layout.ListViewFragmentTemplate);
             ListAdapter = adapter;
         }
 

@@ -21,7 +21,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         // Main
         public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
         {
-            _mainView = inflater.Inflate(Resource.Layout.tab_size, container, false);
+            _mainView = inflater.Inflate(Resource.Layout.Tab_Size, container, false);
             _inflater = inflater;
             _inputTable = _mainView.FindViewById<TableLayout>(Resource.Id.SizeTableInputs);
 
@@ -63,7 +63,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         void AddNewMotor(object sender, EventArgs e)
         {
-            var addView = _inflater.Inflate(Resource.Layout.tab_size_add_motor, _inputTable, false);
+            var addView = _inflater.Inflate(Resource.Layout.SizeInputRow, _inputTable, false);
 
             var yy2 = addView.FindViewById<EditText>(Resource.Id.sizeInputHPField);
             yy2.TextChanged += TextChangedOnInput;

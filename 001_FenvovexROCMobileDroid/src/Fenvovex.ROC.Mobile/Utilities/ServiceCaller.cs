@@ -1,6 +1,5 @@
 using Android.Locations;
 using Android.Runtime;
-using BELRANIXSales;
 using Java.Util;
 using Newtonsoft.Json;
 using System;

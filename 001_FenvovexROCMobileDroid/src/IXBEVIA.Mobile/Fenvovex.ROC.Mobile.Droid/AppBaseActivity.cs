@@ -41,7 +41,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			ServiceCaller.UnauthorizedFromService += (sender, e) =>
 			{
-				Toast.MakeText (BaseContext, BaseContext.GetString (Resource.String.reauthenticate_text), ToastLength.Short).Show ();
+				Toast.MakeText (BaseContext, BaseContext.GetString (Resource.String.logout_expired_session), ToastLength.Short).Show ();
 				System.Threading.Thread.Sleep(0);
 
 				Intent startIntent = new Intent(this, typeof(WelcomeActivity));

@@ -62,7 +62,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			var viewModel = _collectionViewModel[position];
 			var inflater = LayoutInflater.From(_context);
-			var view = convertView ?? inflater.Inflate(Resource.Layout.spinner_industry, parent, false);
+			var view = convertView ?? inflater.Inflate(Resource.Layout.SpinnerItemText_Industry, parent, false);
 			view.FindViewById<TextView>(Resource.Id.spinner_industry_text).Text = viewModel.Text.Replace("_", " ");
 			view.FindViewById<TextView>(Resource.Id.spinner_industry_count).Text = viewModel.Count.ToString(); 
 

@@ -63,7 +63,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             var item = _collectionViewModel[position];
 
             var inflater = LayoutInflater.From(_context);
-            var view = convertView ?? inflater.Inflate(Resource.Layout.AssetListItem, parent, false);
+            var view = convertView ?? inflater.Inflate(Resource.Layout.SiteAssetListItem, parent, false);
 
             var productLine = view.FindViewById<TextView>(Resource.Id.productLineText);
             productLine.Text = TranslationsHelper.ConvertProductLine(_context, item.Line);
@@ -107,7 +107,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private void SetupRunStatusButton(Asset item)
         {
-            var statusText = "<p>" + _context.GetString(Resource.String.assetDetailRunStatus) + ":</p><p><b> " + TranslationsHelper.ConvertRunStatus(_context, item.RunStatus) + "</b></p>";
+            var statusText = "<p>" + _context.GetString(Resource.String.myassets_list_runstatus) + ":</p><p><b> " + TranslationsHelper.ConvertRunStatus(_context, item.RunStatus) + "</b></p>";
             _runStatusText.TextFormatted = Html.FromHtml(statusText);
 
             var runStatusLevel = (item.RunStatus == "On Load" || item.RunStatus == "Standby") ? 100 : 0;
@@ -129,7 +129,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             if (item.FuelPercent != null)
             {
                 var checkedFuelPercent = item.FuelPercent.Value;
-                var fuelLevelText = "<p>" + _context.GetString(Resource.String.assetDetailFuelLevel) + ":<br /><br /><b>" + checkedFuelPercent.ToString() + "%</b></p>";
+                var fuelLevelText = "<p>" + _context.GetString(Resource.String.myassets_list_fuellevel) + ":<br /><br /><b>" + checkedFuelPercent.ToString() + "%</b></p>";
                 _fuelStatusText.TextFormatted = Html.FromHtml(fuelLevelText);
                 _fuelStatusText.Visibility = ViewStates.Visible;
                 _fuelProgressBar.Visibility = ViewStates.Visible;                

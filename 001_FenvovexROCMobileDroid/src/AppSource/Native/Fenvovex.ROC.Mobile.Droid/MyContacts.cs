@@ -68,7 +68,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             base.OnCreate (savedInstanceState);
             SetContentView (Resource.Layout.MyContacts);
 
-            _theUser = UserInfo.Instance;
+            _theUser = UserInfo_Droid.Instance;
 
             // Get our UI controls from the loaded layout
             _nameinput = FindViewById<EditText>(Resource.Id.nameInput);
@@ -94,7 +94,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             
             if (!_theUser.Preferences.CompletedSetup)
             {
-                navigationHelper.SetUpBackButton(null, "", this.GetString(Resource.String.myContactsTitle));
+                navigationHelper.SetUpBackButton(null, "", this.GetString(Resource.String.myaccount_contact_heading));
                 _continueHolder.Visibility = ViewStates.Visible;
                 _continueButton.Click += HandleContinueClick;
             }
@@ -122,7 +122,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             AddContentView (waitingHelper.SpinnerView, new ViewGroup.LayoutParams (ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent));
             waitingHelper.StartAnimation ();
 			
-			var customer = await repo.GetData (UserInfo.Instance.AUTH_TOKEN, false);
+			var customer = await repo.GetData (UserInfo_Droid.Instance.AUTH_TOKEN, false);
 			var tempScale = StringHelpers.ComputeTempScale(_theUser.Preferences.MetricUnit);
 
 			_theSites = customer != null ? customer.Sites(tempScale) : null;

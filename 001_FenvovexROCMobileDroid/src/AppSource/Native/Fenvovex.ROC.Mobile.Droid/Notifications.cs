@@ -27,10 +27,10 @@ namespace Fenvovex.ROC.Mobile.Droid
             base.OnCreate (savedInstanceState);
             SetContentView (Resource.Layout.Notifications);
 
-            _theUser = UserInfo.Instance;
+            _theUser = UserInfo_Droid.Instance;
 
             var navigationHelper = new NavigationHelper(this);
-            navigationHelper.SetUpBackButton(null, "", GetString(Resource.String.notificationsTitle));
+            navigationHelper.SetUpBackButton(null, "", GetString(Resource.String.notifications_heading));
             navigationHelper.SetupLoggedInNav (FindViewById<LinearLayout> (Resource.Id.NavigationLayout), MemberNavState.Notifications);
 
             await RefreshDataAsync(true);
@@ -64,7 +64,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             listView.Adapter = new NotificationAdapter (this, NotificationItems);
             listView.ItemClick += (sender, args) => {
                 var clickedNotification = ((NotificationAdapter)listView.Adapter).GetItemAtPosition(args.Position);
-                _notificationRepo.MarkAsRead(UserInfo.Instance.AUTH_TOKEN, clickedNotification);
+                _notificationRepo.MarkAsRead(UserInfo_Droid.Instance.AUTH_TOKEN, clickedNotification);
 
                 args.View.FindViewById<ImageView>(Resource.Id.unreadIndicator).Visibility = ViewStates.Gone;
 
@@ -136,7 +136,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             var item = _collectionViewModel[position];
             var inflater = LayoutInflater.From(_context);
-            var view = convertView ?? inflater.Inflate(Resource.Layout.NotificationListItem, parent, false);
+            var view = convertView ?? inflater.Inflate(Resource.Layout.ListViewNotificationTemplate, parent, false);
 
             var title = view.FindViewById<TextView>(Resource.Id.notificationTitleText);
             var assetTitle = view.FindViewById<TextView>(Resource.Id.notificationAssetDetailText);

@@ -66,7 +66,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			var theAssets = _collectionViewModel[site];
 
 			var inflater = LayoutInflater.From(_context);
-			var view = convertView ?? inflater.Inflate(Resource.Layout.SiteListItem, parent, false);
+			var view = convertView ?? inflater.Inflate(Resource.Layout.SiteAssetListTemplate, parent, false);
 
 			var title = view.FindViewById<TextView>(Resource.Id.siteTitle);
 			title.Text = site.Name;

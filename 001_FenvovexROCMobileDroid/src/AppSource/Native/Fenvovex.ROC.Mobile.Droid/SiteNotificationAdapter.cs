@@ -22,7 +22,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		}
 
 		private Dictionary<int, bool> _selectedValues = new Dictionary<int, bool>();
-		UserInfo_Droid _theUser = UserInfo.Instance;
+		UserInfo_Droid _theUser = UserInfo_Droid.Instance;
 
 		public SiteNotificationAdapter(Android.App.Activity context, List<Site> data)
 		{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using BELRANIX.Sales.Model;
+using SalesMetric = BELRANIX.Sales.Model.SalesMetric;
 using Java.Lang;
 
 namespace Fenvovex.ROC.Mobile.Droid

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 using System;
-using Fenvovex.ROC.Mobile.Droid.Helpers;
 using Android.Content;
 using Fenvovex.ROC.Mobile.ProxyClasses;
 using System.Collections.Generic;
@@ -27,7 +26,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.Layout_MyAccount);
+            SetContentView(Resource.Layout.MyAccount);
 
             _theUser = UserInfo<UserInfo_Droid>.Instance;
 
@@ -50,11 +49,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             if (_theUser.IS_FENVOVEX_USER)
             {
-                navigationHelper.SetUpBackButton(typeof(AddUser), "AddUser", GetString(Resource.String.Resource_BackButton_Title_Account));
+                navigationHelper.SetUpBackButton(typeof(AddUser), "AddUser", GetString(Resource.String.myaccount_heading));
             }
             else
             {
-                navigationHelper.SetUpBackButton(null, "", GetString(Resource.String.Resource_BackButton_Title_Account));
+                navigationHelper.SetUpBackButton(null, "", GetString(Resource.String.myaccount_heading));
             }
             navigationHelper.SetupLoggedInNav(FindViewById<LinearLayout>(Resource.Id.bottom_menu), MemberNavState.Account);
         }

@@ -90,7 +90,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         public override View OnCreateView( LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState )
         {
-            var view = inflater.Inflate( Resource.Layout.assetTab_Detail, container, false );
+            var view = inflater.Inflate( Resource.Layout.AssetTab_Detail, container, false );
 
             this._plantNumberHeading = view.FindViewById<TextView>( Resource.Id.assetDetail_plantNumberHeading );
             this._lastupdated = view.FindViewById<TextView>( Resource.Id.AssetDetail_lastupdated );
@@ -221,13 +221,13 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             return inputText
                 .Replace( "Fuel Level", this.Context.GetString( Resource.String.lbl_internalFuelLevel ) )
-                .Replace( "Irrelevant", this.Context.GetString( Resource.String.lbl_fuelStatusNa ) );
+                .Replace( "Irrelevant", this.Context.GetString( Resource.String.Irrelevant ) );
         }
 
         void PopulateItems()
         {
             this._plantNumberHeading.Text = this._theAsset.PlantNumber;
-            this._lastupdated.Text = GetString( Resource.String.asset_detail_lastupdated ) + " " + DateTime.Now.ToString( "dd MMM yyyy HH:mm:ss" );
+            this._lastupdated.Text = GetString( Resource.String.assetdetail_overview_lastupdated ) + " " + DateTime.Now.ToString( "dd MMM yyyy HH:mm:ss" );
 
             this._runHoursLayout.Visibility = this._theAsset.Details.Where( e => e.Label == "Run Hours" ).Any() ? ViewStates.Visible : ViewStates.Gone;
             this._runHours.Text = this._theAsset.Details.Where( e => e.Label == "Run Hours" ).Any() ? this._theAsset.Details.Where( e => e.Label == "Run Hours" ).Single().Value : "";

@@ -38,7 +38,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		    _callingType = Intent.GetStringExtra("CallingType");
 		    _caseStudyTitle = Intent.GetStringExtra("CaseStudy");
 
-			SetContentView(Resource.Layout.Layout_Enquiry);
+			SetContentView(Resource.Layout.Enquiry);
 
             //then build the GSP client
             googleApiClient = new GoogleApiClient.Builder(this)
@@ -74,11 +74,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             if (!string.IsNullOrEmpty(_callingType))
 		    {
-		        navigationHelper.SetUpBackButton(Type.GetType(_callingType), GetString(Resource.String.BalanceHeading_BackButtonLabel), GetString(Resource.String.Resource_BackButton_Title_Enquiry));
+		        navigationHelper.SetUpBackButton(Type.GetType(_callingType), GetString(Resource.String.nav_back_text), GetString(Resource.String.enquiry_heading));
 		    }
 		    else
 		    {
-                navigationHelper.SetUpBackButton(null, GetString(Resource.String.BalanceHeading_BackButtonLabel), GetString(Resource.String.Resource_BackButton_Title_Enquiry));
+                navigationHelper.SetUpBackButton(null, GetString(Resource.String.nav_back_text), GetString(Resource.String.enquiry_heading));
             }
 		}
 

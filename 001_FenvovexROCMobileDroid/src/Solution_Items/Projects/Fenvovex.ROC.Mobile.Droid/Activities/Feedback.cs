@@ -32,7 +32,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{	
  			base.OnCreate (savedInstanceState);
 			
-			SetContentView(Resource.Layout.Layout_Feedback);
+			SetContentView(Resource.Layout.Feedback);
 
             //then build the GSP client
             googleApiClient = new GoogleApiClient.Builder(this)
@@ -58,7 +58,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		    {
 		        navigationHelper.SetupLoggedInNav(FindViewById<LinearLayout>(Resource.Id.bottom_menu), MemberNavState.Discover);
 		    }
-		    navigationHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.BalanceHeading_BackButtonLabel), GetString(Resource.String.Resource_BackButton_Title_Feedback));
+		    navigationHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.nav_back_text), GetString(Resource.String.feedback_heading));
 		}
 
         public async void OnConnected(Bundle connectionHint)

@@ -12,7 +12,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.Locations;
-using Fenvovex.ROC.Mobile.Droid.Helpers;
 using Fenvovex.ROC.Mobile.ProxyClasses;
 using ModernHttpClient;
 
@@ -55,7 +54,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             base.OnCreate(savedInstanceState);
 
-            SetContentView(Resource.Layout.Layout_MySites);
+            SetContentView(Resource.Layout.MySites);
             _theUser = UserInfo<UserInfo_Droid>.Instance;
 
             _receiveAllSitesSwitch = FindViewById<Switch>(Resource.Id.switchReceiveAllSites);
@@ -73,13 +72,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             if (!_theUser.Preferences.CompletedSetup)
             {
-                navigationHelper.SetUpBackButton(null, "", GetString(Resource.String.MySites_Main_Title));
+                navigationHelper.SetUpBackButton(null, "", GetString(Resource.String.mysites_heading));
                 _continueHolder.Visibility = ViewStates.Visible;
                 _continueButton.Click += HandleContinueClick;
             }
             else
             {
-                navigationHelper.SetUpBackButton(null, GetString(Resource.String.Resource_BackButton_Title_Account), GetString(Resource.String.MySites_TitleHelp));
+                navigationHelper.SetUpBackButton(null, GetString(Resource.String.myaccount_heading), GetString(Resource.String.MySites_TitleHelp));
                 _continueHolder.Visibility = ViewStates.Gone;
             }
 

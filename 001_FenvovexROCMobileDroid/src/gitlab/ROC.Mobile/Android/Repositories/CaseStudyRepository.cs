@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace Fenvovex.ROC.Mobile
 {
-    public class CaseStudyRepository : ICaseStudyRepository
+    public partial class CaseStudyRepository : ICaseStudyRepository
     {
         private string _defaultLanguageKey = "en-US";
         private string _chosenLocale = CultureInfo.CurrentCulture.ToString();
@@ -79,6 +79,19 @@ namespace Fenvovex.ROC.Mobile
                 }
             }
         };
+
+        public CaseStudyRepository(string lang)
+        {
+            PopulateDictionaryEnglish();
+            PopulateDictionarySpanish();
+            PopulateDictionaryFrench();
+            PopulateDictionaryGerman();
+            PopulateDictionaryItalian();
+            PopulateDictionaryDutch();
+            PopulateDictionaryRomanian();
+            _chosenLocale = lang;
+            _defaultLanguageKey = "en";
+        }
 
         public List<CaseStudy> GetCaseStudies()
         {

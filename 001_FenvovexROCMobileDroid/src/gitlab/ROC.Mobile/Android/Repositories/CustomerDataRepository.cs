@@ -18,7 +18,7 @@ namespace Fenvovex.ROC.Mobile
             return _data;
         }
 
-        public async Task<CustomerData> GetData(string access_token, bool forceRefresh)
+        public async Task<CustomerData> GetData(string access_token, bool forceRefresh = false)
         {
             try
             {

@@ -40,7 +40,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             SetupSpinner();
 
             _listview = (ListView)FindViewById<ListView>(Resource.Id.list);
-            _listview.Adapter = new GridAdapter(this, m_items, Resource.Layout.CaseStudyListItem);
+            _listview.Adapter = new GridAdapter(this, m_items, Resource.Layout.CaseStudyListTemplate);
 
             _listview.ItemClick += (sender, args) =>
             {
@@ -52,7 +52,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             if (!UserInfo<UserInfo_Droid>.Instance.Preferences.isLoggedInRoute)
             {
-                navHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.case_studies), GetString(Resource.String.how_we_can_help));
+                navHelper.SetUpBackButton(typeof(Discover), GetString(Resource.String.nav_casestudy_text), GetString(Resource.String.how_we_can_help));
             }
             else
             {
@@ -83,7 +83,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             if (convertedEnumString == CaseStudy.IndustryType.All_Industries.ToString())
             {
                 _shownStudies = _csRepo.GetCaseStudies().ToList();
-                _listview.Adapter = new GridAdapter(this, m_items, Resource.Layout.CaseStudyListItem);
+                _listview.Adapter = new GridAdapter(this, m_items, Resource.Layout.CaseStudyListTemplate);
                 return;
             }
             List<ListViewMenuItem> _tmpData = m_items.Where(f => f.SecondaryText == convertedEnumString).ToList();
@@ -93,7 +93,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                 _listview.Adapter.Dispose();
                 _listview.Adapter = null;
             }
-            _listview.Adapter = new GridAdapter(this, _tmpData, Resource.Layout.CaseStudyListItem);
+            _listview.Adapter = new GridAdapter(this, _tmpData, Resource.Layout.CaseStudyListTemplate);
         }
         private async Task<List<ListViewMenuItem>> GetItems()
         {

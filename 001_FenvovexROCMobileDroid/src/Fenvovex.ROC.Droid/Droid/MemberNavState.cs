@@ -1,0 +1,7 @@
+namespace Fenvovex.ROC.Mobile.Droid
+{
+	public enum MemberNavState
+	{
+		MyAssets, Account, Discover, Notifications
+	}
+}

@@ -1,0 +1,7 @@
+namespace Fenvovex.ROC.Mobile.Droid
+{
+	public enum GoogleMapPinType
+	{
+		Assets, Sites, ServiceCentre
+	}
+}

@@ -1,0 +1,7 @@
+namespace Fenvovex.ROC.Mobile
+{
+    public interface IConnectionMonitor
+    {
+        bool HasInternetConnection();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Fenvovex.ROC.Mobile
+{
+    public interface ISecurityManager
+    {
+        void SetFileProtection(string fileName);
+    }
+}

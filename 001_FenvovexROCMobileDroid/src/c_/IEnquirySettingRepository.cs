@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Fenvovex.ROC.Mobile
+{
+    public interface IEnquirySettingRepository
+    {
+        Task<List<EnquirySetting>> GetEnquirySettings();
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Fenvovex.ROC.Mobile
+{
+    public interface ICaseStudyRepository
+    {
+        List<CaseStudy> GetCaseStudies();
+    }
+}

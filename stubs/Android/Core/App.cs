@@ -1,0 +1,348 @@
+// Stand-in for Mono.Android's Android.App: the activity with its lifecycle (run by the device), the application context,
+// dialogs (shown on the device's screen until dismissed) and the platform fragments declared in layouts.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using StandIn;
+
+namespace Android.App
+{
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute
+	{
+		public string Label { get; set; }
+		public bool MainLauncher { get; set; }
+		public bool NoHistory { get; set; }
+		public string Theme { get; set; }
+		public string Icon { get; set; }
+	}
+
+	public class Application : ContextWrapper
+	{
+		public static Context Context => Device.Current.App;
+	}
+
+	public class Activity : ContextWrapper
+	{
+		internal enum State { New, Created, Started, Resumed, Paused, Stopped, Destroyed }
+		internal State Lifecycle;
+		internal bool Finishing;
+		internal readonly FrameLayout Content;
+		internal readonly List<IHostedFragment> Fragments = new List<IHostedFragment>();
+		internal View Focused;
+		FragmentManager fragmentManager;
+
+		public Activity()
+		{
+			Content = new FrameLayout(this) { Id = Android.Resource.Id.Content };
+			Window = new Window();
+		}
+
+		public virtual Intent Intent { get; set; }
+		public virtual Window Window { get; private set; }
+		public virtual FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(this));
+		public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
+		public virtual View CurrentFocus => Focused != null && Focused.IsAttachedTo(Content) ? Focused : null;
+		public virtual bool IsFinishing => Finishing;
+		public string Title { get; set; }
+
+		protected virtual void OnCreate(Bundle savedInstanceState) {}
+		protected virtual void OnStart() {}
+		protected virtual void OnRestart() {}
+		protected virtual void OnResume() {}
+		protected virtual void OnPause() {}
+		protected virtual void OnStop() {}
+		protected virtual void OnDestroy() {}
+		protected virtual void OnSaveInstanceState(Bundle outState) {}
+
+		public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e)
+		{
+			if (keyCode != Keycode.Back)
+				return false;
+			OnBackPressed();
+			return true;
+		}
+
+		public virtual void OnBackPressed() { Finish(); }
+		public virtual void Finish() { Device.Current.Finish(this); }
+
+		public virtual void SetContentView(int layoutResID)
+		{
+			Content.RemoveAllViews();
+			LayoutInflater.Inflate(layoutResID, Content, true);
+		}
+
+		public virtual void SetContentView(View view)
+		{
+			Content.RemoveAllViews();
+			Content.AddView(view);
+		}
+
+		public virtual void AddContentView(View view, ViewGroup.LayoutParams @params)
+		{
+			view.LayoutParameters = @params;
+			Content.AddView(view);
+		}
+
+		public View FindViewById(int id) { return Content.FindViewById(id); }
+		public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
+
+		public void RunOnUiThread(Action action)
+		{
+			var device = Device.Current;
+			if (device.OnUiThread)
+				action();
+			else
+				device.Post(action);
+		}
+
+		// the device runs the lifecycle through these
+		internal void PerformCreate(Bundle state) { Lifecycle = State.Created; OnCreate(state); }
+		internal void PerformStart() { Lifecycle = State.Started; OnStart(); ForEachFragment(f => f.Start()); }
+		internal void PerformRestart() { OnRestart(); }
+		internal void PerformResume() { Lifecycle = State.Resumed; OnResume(); ForEachFragment(f => f.Resume()); }
+		internal void PerformPause() { Lifecycle = State.Paused; ForEachFragment(f => f.Pause()); OnPause(); }
+		internal void PerformSaveInstanceState(Bundle state) { OnSaveInstanceState(state); }
+		internal void PerformStop() { Lifecycle = State.Stopped; ForEachFragment(f => f.Stop()); OnStop(); }
+		internal void PerformDestroy() { Lifecycle = State.Destroyed; ForEachFragment(f => f.Destroy()); OnDestroy(); }
+
+		void ForEachFragment(Action<IHostedFragment> action)
+		{
+			foreach (var fragment in Fragments.ToList())
+				action(fragment);
+		}
+	}
+
+	// A fragment hosted by an activity (platform or support fragment): what the inflater, the pager and the activity call.
+	internal interface IHostedFragment
+	{
+		void Attach(Activity host, int id, Bundle state);
+		View CreateView(LayoutInflater inflater, ViewGroup container);
+		void Start();
+		void Resume();
+		void Pause();
+		void Stop();
+		void Destroy();
+		int Id { get; }
+		View View { get; }
+	}
+
+	public class Fragment : Java.Lang.Object, IHostedFragment
+	{
+		Bundle saved;
+
+		public Activity Activity { get; private set; }
+		public View View { get; private set; }
+		public int Id { get; private set; }
+		public Context Context => Activity;
+		public Resources Resources => Activity.Resources;
+		public FragmentManager FragmentManager => Activity?.FragmentManager;
+		public bool IsAdded => Activity != null;
+
+		public virtual void OnAttach(Context context) {}
+		public virtual void OnCreate(Bundle savedInstanceState) {}
+		public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) { return null; }
+		public virtual void OnViewCreated(View view, Bundle savedInstanceState) {}
+		public virtual void OnActivityCreated(Bundle savedInstanceState) {}
+		public virtual void OnStart() {}
+		public virtual void OnResume() {}
+		public virtual void OnPause() {}
+		public virtual void OnStop() {}
+		public virtual void OnDestroyView() {}
+		public virtual void OnDestroy() {}
+		public virtual void OnDetach() {}
+		public virtual void OnSaveInstanceState(Bundle outState) {}
+
+		public string GetString(int resId) { return Resources.GetString(resId); }
+		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
+		public void StartActivity(Intent intent) { Activity.StartActivity(intent); }
+
+		void IHostedFragment.Attach(Activity host, int id, Bundle state)
+		{
+			Activity = host;
+			Id = id;
+			saved = state;
+			host.Fragments.Add(this);
+			OnAttach(host);
+			OnCreate(saved);
+		}
+
+		View IHostedFragment.CreateView(LayoutInflater inflater, ViewGroup container)
+		{
+			View = OnCreateView(inflater, container, saved);
+			if (View != null)
+				OnViewCreated(View, saved);
+			OnActivityCreated(saved);
+			return View;
+		}
+
+		void IHostedFragment.Start() { OnStart(); }
+		void IHostedFragment.Resume() { OnResume(); }
+		void IHostedFragment.Pause() { OnPause(); }
+		void IHostedFragment.Stop() { OnStop(); }
+
+		void IHostedFragment.Destroy()
+		{
+			OnDestroyView();
+			OnDestroy();
+			OnDetach();
+			Activity.Fragments.Remove(this);
+		}
+	}
+
+	public class FragmentManager : Java.Lang.Object
+	{
+		readonly Activity host;
+		internal FragmentManager(Activity host) { this.host = host; }
+
+		public Fragment FindFragmentById(int id)
+		{
+			return host.Fragments.OfType<Fragment>().LastOrDefault(f => f.Id == id);
+		}
+
+		public T FindFragmentById<T>(int id) where T : Fragment
+		{
+			return (T)FindFragmentById(id);
+		}
+	}
+
+	public class Dialog : Java.Lang.Object, IDialogInterface
+	{
+		internal readonly Context Owner;
+		internal string TitleText;
+		internal View ContentView;
+		internal bool Cancelable = true;
+
+		public Dialog(Context context) : this(context, 0) {}
+		public Dialog(Context context, int themeResId)
+		{
+			Owner = context;
+			Window = new Window();
+		}
+
+		public Window Window { get; private set; }
+		public bool IsShowing { get; private set; }
+		public Context Context => Owner;
+		public event EventHandler DismissEvent;
+		public event EventHandler CancelEvent;
+
+		public void SetTitle(string title) { TitleText = title; }
+		public void SetTitle(int titleId) { TitleText = Owner.GetString(titleId); }
+		public void SetCancelable(bool flag) { Cancelable = flag; }
+		public void SetContentView(View view) { ContentView = view; }
+		public void SetContentView(int layoutResID) { ContentView = LayoutInflater.From(Owner).Inflate(layoutResID, null); }
+
+		public View FindViewById(int id) { return ContentView?.FindViewById(id); }
+		public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
+
+		public virtual void Show()
+		{
+			if (IsShowing)
+				return;
+			IsShowing = true;
+			lock (Device.Current.Dialogs)
+				Device.Current.Dialogs.Add(this);
+		}
+
+		public void Dismiss()
+		{
+			if (!IsShowing)
+				return;
+			IsShowing = false;
+			lock (Device.Current.Dialogs)
+				Device.Current.Dialogs.Remove(this);
+			DismissEvent?.Invoke(this, EventArgs.Empty);
+		}
+
+		public void Cancel()
+		{
+			CancelEvent?.Invoke(this, EventArgs.Empty);
+			Dismiss();
+		}
+
+		public void Hide() { Dismiss(); }
+	}
+
+	public class AlertDialog : Dialog
+	{
+		public const int ThemeHoloLight = 3;
+		public const int ButtonPositive = -1;
+		public const int ButtonNegative = -2;
+		public const int ButtonNeutral = -3;
+
+		internal string Message;
+		internal readonly List<(int Which, string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons = new List<(int, string, EventHandler<DialogClickEventArgs>)>();
+
+		protected AlertDialog(Context context) : base(context) {}
+		internal AlertDialog(Context context, int theme) : base(context, theme) {}
+
+		public void SetMessage(string message) { Message = message; }
+		public void SetView(View view) { ContentView = view; }
+
+		public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
+		{
+			Buttons.RemoveAll(b => b.Which == whichButton);
+			Buttons.Add((whichButton, text, handler));
+			Buttons.Sort((a, b) => b.Which.CompareTo(a.Which));
+		}
+
+		// the user presses a button: its handler runs, then the dialog goes
+		internal void Press(int which)
+		{
+			var button = Buttons.First(b => b.Which == which);
+			button.Handler?.Invoke(this, new DialogClickEventArgs(which));
+			Dismiss();
+		}
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly AlertDialog dialog;
+
+			public Builder(Context context) : this(context, 0) {}
+			public Builder(Context context, int themeResId) { dialog = new AlertDialog(context, themeResId); }
+
+			public Context Context => dialog.Owner;
+			public Builder SetTitle(string title) { dialog.TitleText = title; return this; }
+			public Builder SetTitle(int titleId) { dialog.SetTitle(titleId); return this; }
+			public Builder SetMessage(string message) { dialog.Message = message; return this; }
+			public Builder SetMessage(int messageId) { dialog.Message = dialog.Owner.GetString(messageId); return this; }
+			public Builder SetView(View view) { dialog.ContentView = view; return this; }
+			public Builder SetView(int layoutResId) { dialog.SetContentView(layoutResId); return this; }
+			public Builder SetCancelable(bool cancelable) { dialog.Cancelable = cancelable; return this; }
+			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonPositive, text, handler); return this; }
+			public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetPositiveButton(dialog.Owner.GetString(textId), handler); }
+			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonNegative, text, handler); return this; }
+			public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetNegativeButton(dialog.Owner.GetString(textId), handler); }
+			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonNeutral, text, handler); return this; }
+			public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetNeutralButton(dialog.Owner.GetString(textId), handler); }
+
+			public AlertDialog Create() { return dialog; }
+
+			public AlertDialog Show()
+			{
+				dialog.Show();
+				return dialog;
+			}
+		}
+	}
+}
+
+namespace Android
+{
+	// The platform's own resource ids that layouts name as @android:id/...
+	internal sealed class Resource
+	{
+		public sealed class Id
+		{
+			public const int Content = 0x01020002;
+			public const int Empty = 0x01020004;
+			public const int List = 0x0102000a;
+			public const int Text1 = 0x01020014;
+		}
+	}
+}

@@ -1,0 +1,176 @@
+// Stand-in for Mono.Android's Android.Content and Android.Content.Res: contexts, intents, shared preferences (kept in a JSON
+// file per name under the device's data folder) and the app's resources (read from its Resources folder).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content.Res;
+using Android.OS;
+using StandIn;
+
+namespace Android.Content
+{
+	public abstract class Context : Java.Lang.Object
+	{
+		public const string InputMethodService = "input_method";
+		public const string ConnectivityService = "connectivity";
+		public const string VibratorService = "vibrator";
+
+		public virtual Resources Resources => Device.Current.Res;
+		public virtual AssetManager Assets => Device.Current.Assets;
+		public virtual Context ApplicationContext => Application.Context;
+
+		public string GetString(int resId) { return Resources.GetString(resId); }
+		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
+		public Java.Lang.ICharSequence GetText(int resId) { return Resources.GetText(resId); }
+
+		public virtual void StartActivity(Intent intent) { Device.Current.StartActivity(intent, this as Activity); }
+		public void StartActivity(Type type) { StartActivity(new Intent(this, type)); }
+
+		public virtual Java.Lang.Object GetSystemService(string name) { return Device.Current.GetSystemService(name); }
+
+		public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
+		{
+			return Device.Current.GetPreferences(name);
+		}
+	}
+
+	public class ContextWrapper : Context
+	{
+		public Context BaseContext => this;
+	}
+
+	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768 }
+
+	[Flags]
+	public enum ActivityFlags
+	{
+		NoHistory = 0x40000000,
+		SingleTop = 0x20000000,
+		NewTask = 0x10000000,
+		ClearTop = 0x04000000,
+		ClearTask = 0x00008000,
+	}
+
+	public class Intent : Java.Lang.Object
+	{
+		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ActionSend = "android.intent.action.SEND";
+		public const string ActionSendto = "android.intent.action.SENDTO";
+		public const string ActionInsert = "android.intent.action.INSERT";
+		public const string ActionChooser = "android.intent.action.CHOOSER";
+		public const string ExtraEmail = "android.intent.extra.EMAIL";
+		public const string ExtraSubject = "android.intent.extra.SUBJECT";
+		public const string ExtraText = "android.intent.extra.TEXT";
+		public const string ExtraIntent = "android.intent.extra.INTENT";
+		public const string ExtraTitle = "android.intent.extra.TITLE";
+
+		internal readonly Dictionary<string, object> Extras = new Dictionary<string, object>();
+
+		public Intent() {}
+		public Intent(string action) { Action = action; }
+		public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
+		public Intent(Context packageContext, Type type) { Component = type; }
+
+		public Type Component { get; set; }
+		public string Action { get; set; }
+		public Android.Net.Uri Data { get; set; }
+		public string Type { get; private set; }
+		public ActivityFlags Flags { get; set; }
+
+		public Intent SetType(string type) { Type = type; return this; }
+		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
+		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+
+		public Intent PutExtra(string name, string value) { Extras[name] = value; return this; }
+		public Intent PutExtra(string name, string[] value) { Extras[name] = value; return this; }
+		public Intent PutExtra(string name, int value) { Extras[name] = value; return this; }
+		public Intent PutExtra(string name, bool value) { Extras[name] = value; return this; }
+		public Intent PutExtra(string name, IParcelable value) { Extras[name] = value; return this; }
+
+		public string GetStringExtra(string name) { return Extras.TryGetValue(name, out var v) ? v as string : null; }
+		public string[] GetStringArrayExtra(string name) { return Extras.TryGetValue(name, out var v) ? v as string[] : null; }
+		public int GetIntExtra(string name, int defaultValue) { return Extras.TryGetValue(name, out var v) && v is int i ? i : defaultValue; }
+		public bool GetBooleanExtra(string name, bool defaultValue) { return Extras.TryGetValue(name, out var v) && v is bool b ? b : defaultValue; }
+		public bool HasExtra(string name) { return Extras.ContainsKey(name); }
+
+		public static Intent CreateChooser(Intent target, string title)
+		{
+			var chooser = new Intent(ActionChooser);
+			chooser.Extras[ExtraIntent] = target;
+			chooser.Extras[ExtraTitle] = title;
+			return chooser;
+		}
+
+		// How an intent for another app is shown on the screen: "opened <uri or action> ...".
+		internal string Describe()
+		{
+			if (Action == ActionChooser && Extras.TryGetValue(ExtraIntent, out var target))
+				return ((Intent)target).Describe();
+			var parts = new List<string> { Data != null ? Data.ToString() : Action };
+			if (Data != null && Action != ActionView && Action != ActionDial)
+				parts.Insert(0, Action);
+			if (Type != null)
+				parts.Add("(" + Type + ")");
+			foreach (var extra in Extras)
+				parts.Add(extra.Key.Replace("android.intent.extra.", "") + "=" + DescribeValue(extra.Value));
+			return string.Join(" ", parts);
+		}
+
+		static string DescribeValue(object value)
+		{
+			if (value is string[] array)
+				return string.Join(",", array);
+			return value?.ToString();
+		}
+
+		public override string ToString() { return Component != null ? Component.Name : Describe(); }
+	}
+
+	public class ContentValues : Java.Lang.Object, IParcelable
+	{
+		readonly Dictionary<string, string> values = new Dictionary<string, string>();
+		public void Put(string key, string value) { values[key] = value; }
+		public string GetAsString(string key) { return values.TryGetValue(key, out var v) ? v : null; }
+		public override string ToString() { return string.Join(",", values.Select(v => v.Key + ":" + v.Value)); }
+	}
+
+	public interface IDialogInterface : IDisposable
+	{
+		void Dismiss();
+		void Cancel();
+	}
+
+	public class DialogClickEventArgs : EventArgs
+	{
+		public DialogClickEventArgs(int which) { Which = which; }
+		public int Which { get; private set; }
+	}
+
+	public interface ISharedPreferences : IDisposable
+	{
+		ISharedPreferencesEditor Edit();
+		string GetString(string key, string defValue);
+		bool GetBoolean(string key, bool defValue);
+		int GetInt(string key, int defValue);
+		long GetLong(string key, long defValue);
+		float GetFloat(string key, float defValue);
+		bool Contains(string key);
+		IDictionary<string, object> All { get; }
+	}
+
+	public interface ISharedPreferencesEditor : IDisposable
+	{
+		ISharedPreferencesEditor PutString(string key, string value);
+		ISharedPreferencesEditor PutBoolean(string key, bool value);
+		ISharedPreferencesEditor PutInt(string key, int value);
+		ISharedPreferencesEditor PutLong(string key, long value);
+		ISharedPreferencesEditor PutFloat(string key, float value);
+		ISharedPreferencesEditor Remove(string key);
+		ISharedPreferencesEditor Clear();
+		bool Commit();
+		void Apply();
+	}
+}

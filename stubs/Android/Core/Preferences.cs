@@ -1,0 +1,123 @@
+// Stand-in for Android's SharedPreferences: the values of one preferences name, kept in a JSON file under the device's data
+// folder ({"key": {"string": "..."}}), so that a new device on the same folder (a restart) finds them again.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android.Content;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace StandIn
+{
+	sealed class Preferences : Java.Lang.Object, ISharedPreferences
+	{
+		readonly string file;
+		readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+		public Preferences(string file)
+		{
+			this.file = file;
+			if (!File.Exists(file))
+				return;
+			foreach (var entry in JObject.Parse(File.ReadAllText(file)).Properties())
+			{
+				var typed = (JProperty)entry.Value.First;
+				switch (typed.Name)
+				{
+					case "string": values[entry.Name] = (string)typed.Value; break;
+					case "boolean": values[entry.Name] = (bool)typed.Value; break;
+					case "int": values[entry.Name] = (int)typed.Value; break;
+					case "long": values[entry.Name] = (long)typed.Value; break;
+					case "float": values[entry.Name] = (float)typed.Value; break;
+				}
+			}
+		}
+
+		// Android throws a ClassCastException when a key holds a value of another type.
+		T Get<T>(string key, T defValue)
+		{
+			lock (values)
+			{
+				if (!values.TryGetValue(key, out var value))
+					return defValue;
+				if (value is T typed)
+					return typed;
+				if (value == null && default(T) == null)
+					return default(T);
+				throw new InvalidCastException(value.GetType().Name + " cannot be cast to " + typeof(T).Name + " (preference '" + key + "')");
+			}
+		}
+
+		public string GetString(string key, string defValue) { return Get(key, defValue); }
+		public bool GetBoolean(string key, bool defValue) { return Get(key, defValue); }
+		public int GetInt(string key, int defValue) { return Get(key, defValue); }
+		public long GetLong(string key, long defValue) { return Get(key, defValue); }
+		public float GetFloat(string key, float defValue) { return Get(key, defValue); }
+		public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
+		public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
+
+		public ISharedPreferencesEditor Edit() { return new Editor(this); }
+
+		void Save()
+		{
+			var json = new JObject();
+			lock (values)
+				foreach (var entry in values.OrderBy(v => v.Key, StringComparer.Ordinal))
+				{
+					var kind = entry.Value is string || entry.Value == null ? "string" : entry.Value is bool ? "boolean" : entry.Value is int ? "int" : entry.Value is long ? "long" : "float";
+					json[entry.Key] = new JObject { [kind] = entry.Value == null ? JValue.CreateNull() : JToken.FromObject(entry.Value) };
+				}
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			File.WriteAllText(file, json.ToString(Formatting.Indented));
+		}
+
+		sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+		{
+			readonly Preferences owner;
+			readonly Dictionary<string, object> changes = new Dictionary<string, object>();
+			readonly HashSet<string> removed = new HashSet<string>();
+			bool clear;
+
+			public Editor(Preferences owner) { this.owner = owner; }
+
+			ISharedPreferencesEditor Put(string key, object value)
+			{
+				lock (changes)
+					changes[key] = value;
+				return this;
+			}
+
+			public ISharedPreferencesEditor PutString(string key, string value) { return Put(key, value); }
+			public ISharedPreferencesEditor PutBoolean(string key, bool value) { return Put(key, value); }
+			public ISharedPreferencesEditor PutInt(string key, int value) { return Put(key, value); }
+			public ISharedPreferencesEditor PutLong(string key, long value) { return Put(key, value); }
+			public ISharedPreferencesEditor PutFloat(string key, float value) { return Put(key, value); }
+			public ISharedPreferencesEditor Remove(string key) { lock (changes) removed.Add(key); return this; }
+			public ISharedPreferencesEditor Clear() { clear = true; return this; }
+
+			public bool Commit()
+			{
+				lock (owner.values)
+				{
+					if (clear)
+						owner.values.Clear();
+					lock (changes)
+					{
+						foreach (var key in removed)
+							owner.values.Remove(key);
+						foreach (var change in changes)
+							owner.values[change.Key] = change.Value;
+						changes.Clear();
+						removed.Clear();
+						clear = false;
+					}
+					owner.Save();
+				}
+				return true;
+			}
+
+			public void Apply() { Commit(); }
+		}
+	}
+}

@@ -1,0 +1,418 @@
+// Stand-in for the Android support libraries (Xamarin.Android.Support.v4 / v7 AppCompat / Design): support fragments and
+// ListFragment with Android's callback order, FragmentActivity / AppCompatActivity, ViewPager with FragmentStatePagerAdapter
+// (current page and its neighbours created, pages further away saved and destroyed), TabLayout, SwipeRefreshLayout, ContextCompat.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using StandIn;
+
+namespace Android.Support.V4.App
+{
+	using View = Android.Views.View;
+
+	public class FragmentActivity : Android.App.Activity
+	{
+		FragmentManager supportFragmentManager;
+		public FragmentManager SupportFragmentManager => supportFragmentManager ?? (supportFragmentManager = new FragmentManager(this));
+	}
+
+	public class FragmentManager : Java.Lang.Object
+	{
+		readonly FragmentActivity host;
+		internal FragmentManager(FragmentActivity host) { this.host = host; }
+
+		public Fragment FindFragmentById(int id)
+		{
+			return host.Fragments.OfType<Fragment>().LastOrDefault(f => f.Id == id);
+		}
+
+		public IList<Fragment> Fragments => host.Fragments.OfType<Fragment>().ToList();
+	}
+
+	public class Fragment : Java.Lang.Object, IHostedFragment
+	{
+		Bundle saved;
+
+		public FragmentActivity Activity { get; private set; }
+		public View View { get; private set; }
+		public int Id { get; private set; }
+		public Fragment ParentFragment { get; internal set; }
+		public Context Context => Activity;
+		public bool IsAdded => Activity != null;
+		public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
+
+		public Resources Resources
+		{
+			get
+			{
+				if (Activity == null)
+					throw new InvalidOperationException("Fragment " + GetType().Name + " not attached to Activity");
+				return Activity.Resources;
+			}
+		}
+
+		public virtual void OnAttach(Context context) {}
+		public virtual void OnCreate(Bundle savedInstanceState) {}
+		public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) { return null; }
+		public virtual void OnViewCreated(View view, Bundle savedInstanceState) {}
+		public virtual void OnActivityCreated(Bundle savedInstanceState) {}
+		public virtual void OnStart() {}
+		public virtual void OnResume() {}
+		public virtual void OnPause() {}
+		public virtual void OnStop() {}
+		public virtual void OnDestroyView() {}
+		public virtual void OnDestroy() {}
+		public virtual void OnDetach() {}
+		public virtual void OnSaveInstanceState(Bundle outState) {}
+
+		public string GetString(int resId) { return Resources.GetString(resId); }
+		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
+		public void StartActivity(Intent intent) { Activity.StartActivity(intent); }
+
+		void IHostedFragment.Attach(Android.App.Activity host, int id, Bundle state)
+		{
+			Activity = host as FragmentActivity ?? throw new InvalidCastException(host.GetType().Name + " cannot host the support fragment " + GetType().Name + ": it is not a FragmentActivity");
+			Id = id;
+			saved = state;
+			host.Fragments.Add(this);
+			OnAttach(host);
+			OnCreate(saved);
+		}
+
+		View IHostedFragment.CreateView(LayoutInflater inflater, ViewGroup container)
+		{
+			View = OnCreateView(inflater, container, saved);
+			if (View != null)
+				OnViewCreated(View, saved);
+			OnActivityCreated(saved);
+			return View;
+		}
+
+		void IHostedFragment.Start() { OnStart(); }
+		void IHostedFragment.Resume() { OnResume(); }
+		void IHostedFragment.Pause() { OnPause(); }
+		void IHostedFragment.Stop() { OnStop(); }
+
+		void IHostedFragment.Destroy()
+		{
+			OnDestroyView();
+			OnDestroy();
+			OnDetach();
+			Activity.Fragments.Remove(this);
+			Activity = null;
+		}
+	}
+
+	// Its content must hold a ListView with id @android:id/list; a row click calls OnListItemClick.
+	public class ListFragment : Fragment
+	{
+		ListView list;
+		Android.Widget.IListAdapter adapter;
+
+		public Android.Widget.IListAdapter ListAdapter
+		{
+			get { return adapter; }
+			set
+			{
+				adapter = value;
+				if (list != null)
+					list.Adapter = value;
+			}
+		}
+
+		public ListView ListView => list;
+
+		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+		{
+			var root = new FrameLayout(Context);
+			root.AddView(new ListView(Context) { Id = Android.Resource.Id.List });
+			return root;
+		}
+
+		public override void OnViewCreated(View view, Bundle savedInstanceState)
+		{
+			var found = view.FindViewById(Android.Resource.Id.List);
+			if (found == null)
+				throw new InvalidOperationException("Your content must have a ListView whose id attribute is 'android.R.id.list'");
+			list = found as ListView ?? throw new InvalidOperationException("Content has view with id attribute 'android.R.id.list' that is not a ListView class");
+			list.ItemClick += (sender, e) => OnListItemClick(list, e.View, e.Position, e.Id);
+			if (adapter != null)
+				list.Adapter = adapter;
+		}
+
+		public virtual void OnListItemClick(ListView l, View v, int position, long id) {}
+	}
+
+	public abstract class FragmentStatePagerAdapter : Android.Support.V4.View.PagerAdapter
+	{
+		readonly Dictionary<int, Bundle> states = new Dictionary<int, Bundle>();
+
+		protected FragmentStatePagerAdapter(FragmentManager fm) {}
+
+		public abstract Fragment GetItem(int position);
+
+		internal override IHostedFragment Instantiate(Android.Support.V4.View.ViewPager pager, int position)
+		{
+			states.TryGetValue(position, out var state);
+			var fragment = GetItem(position);
+			var hosted = (IHostedFragment)fragment;
+			var host = pager.Context as Android.App.Activity;
+			hosted.Attach(host, pager.Id, state);
+			var view = hosted.CreateView(LayoutInflater.From(host), pager);
+			if (view != null)
+				pager.AddView(view);
+			if (host.Lifecycle >= Android.App.Activity.State.Started && host.Lifecycle < Android.App.Activity.State.Stopped)
+				hosted.Start();
+			if (host.Lifecycle == Android.App.Activity.State.Resumed)
+				hosted.Resume();
+			return hosted;
+		}
+
+		internal override void Remove(Android.Support.V4.View.ViewPager pager, int position, IHostedFragment hosted)
+		{
+			var fragment = (Fragment)hosted;
+			var host = fragment.Activity;
+			if (host.Lifecycle == Android.App.Activity.State.Resumed)
+				fragment.OnPause();
+			if (host.Lifecycle >= Android.App.Activity.State.Started && host.Lifecycle < Android.App.Activity.State.Stopped)
+				fragment.OnStop();
+			var state = new Bundle();
+			fragment.OnSaveInstanceState(state);
+			states[position] = state;
+			if (fragment.View != null)
+				pager.RemoveView(fragment.View);
+			hosted.Destroy();
+		}
+	}
+}
+
+namespace Android.Support.V4.View
+{
+	using View = Android.Views.View;
+
+	public abstract class PagerAdapter : Java.Lang.Object
+	{
+		internal event Action Changed;
+		public abstract int Count { get; }
+		public virtual void NotifyDataSetChanged() { Changed?.Invoke(); }
+
+		internal abstract Android.App.IHostedFragment Instantiate(ViewPager pager, int position);
+		internal abstract void Remove(ViewPager pager, int position, Android.App.IHostedFragment page);
+	}
+
+	// Keeps the current page and one page on each side; the console shows the current page.
+	public class ViewPager : ViewGroup
+	{
+		PagerAdapter adapter;
+		readonly Dictionary<int, Android.App.IHostedFragment> pages = new Dictionary<int, Android.App.IHostedFragment>();
+		bool laidOut, layoutRequested;
+		int current;
+
+		public ViewPager(Context context) : base(context) {}
+
+		public event EventHandler<PageSelectedEventArgs> PageSelected;
+
+		public PagerAdapter Adapter
+		{
+			get { return adapter; }
+			set
+			{
+				foreach (var page in pages.ToList())
+					adapter.Remove(this, page.Key, page.Value);
+				pages.Clear();
+				if (adapter != null)
+					adapter.Changed -= RequestLayout;
+				adapter = value;
+				current = 0;
+				laidOut = false;
+				if (adapter != null)
+					adapter.Changed += RequestLayout;
+				RequestLayout();
+			}
+		}
+
+		public int CurrentItem
+		{
+			get { return current; }
+			set { SetCurrentItem(value, true); }
+		}
+
+		public int OffscreenPageLimit { get; set; } = 1;
+
+		public void SetCurrentItem(int item, bool smoothScroll)
+		{
+			int count = adapter?.Count ?? 0;
+			item = Math.Max(0, Math.Min(item, count - 1));
+			bool changed = item != current;
+			current = item;
+			if (laidOut)
+				Populate();
+			else
+				RequestLayout();
+			if (changed && adapter != null)
+				PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
+		}
+
+		public override void RequestLayout()
+		{
+			if (layoutRequested)
+				return;
+			layoutRequested = true;
+			Device.Current.Post(() =>
+			{
+				layoutRequested = false;
+				laidOut = true;
+				Populate();
+			});
+		}
+
+		void Populate()
+		{
+			if (adapter == null)
+				return;
+			int count = adapter.Count;
+			foreach (var page in pages.Where(p => p.Key >= count || Math.Abs(p.Key - current) > OffscreenPageLimit).ToList())
+			{
+				pages.Remove(page.Key);
+				adapter.Remove(this, page.Key, page.Value);
+			}
+			foreach (int position in new[] { current }.Concat(Enumerable.Range(current - OffscreenPageLimit, 2 * OffscreenPageLimit + 1)).Distinct())
+				if (position >= 0 && position < count && !pages.ContainsKey(position))
+					pages[position] = adapter.Instantiate(this, position);
+		}
+
+		internal override IEnumerable<Android.Views.View> ShownChildren
+		{
+			get
+			{
+				var page = pages.TryGetValue(current, out var p) ? p.View : null;
+				return page != null ? new[] { page } : new Android.Views.View[0];
+			}
+		}
+
+		public class PageSelectedEventArgs : EventArgs
+		{
+			public PageSelectedEventArgs(int position) { Position = position; }
+			public int Position { get; private set; }
+		}
+	}
+}
+
+namespace Android.Support.V4.Widget
+{
+	public class SwipeRefreshLayout : ViewGroup
+	{
+		public SwipeRefreshLayout(Context context) : base(context) {}
+
+		public event EventHandler Refresh;
+		public bool Refreshing { get; set; }
+
+		public void SetColorSchemeColors(params int[] colors) {}
+		public void SetColorSchemeResources(params int[] colorResIds) {}
+
+		// the user pulls the content down
+		internal void PullToRefresh()
+		{
+			if (!Enabled || Refreshing)
+				return;
+			Refreshing = true;
+			Refresh?.Invoke(this, EventArgs.Empty);
+		}
+	}
+}
+
+namespace Android.Support.V4.Content
+{
+	public static class ContextCompat
+	{
+		public static int GetColor(Context context, int id) { return context.Resources.GetColor(id); }
+		public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) { return context.Resources.GetDrawable(id); }
+	}
+}
+
+namespace Android.Support.V7.App
+{
+	public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
+	{
+	}
+}
+
+namespace Android.Support.Design.Widget
+{
+	public class TabLayout : HorizontalScrollView
+	{
+		readonly List<Tab> tabs = new List<Tab>();
+		Tab selected;
+		IOnTabSelectedListener listener;
+
+		public TabLayout(Context context) : base(context) {}
+
+		public int TabCount => tabs.Count;
+		public int SelectedTabPosition => selected?.Position ?? -1;
+
+		public Tab NewTab() { return new Tab(this); }
+		public Tab GetTabAt(int index) { return index >= 0 && index < tabs.Count ? tabs[index] : null; }
+
+		public void AddTab(Tab tab) { AddTab(tab, tabs.Count == 0); }
+
+		public void AddTab(Tab tab, bool setSelected)
+		{
+			tabs.Add(tab);
+			if (setSelected)
+				tab.Select();
+		}
+
+		public void RemoveAllTabs()
+		{
+			tabs.Clear();
+			selected = null;
+		}
+
+		public void SetOnTabSelectedListener(IOnTabSelectedListener listener) { this.listener = listener; }
+		public void AddOnTabSelectedListener(IOnTabSelectedListener listener) { this.listener = listener; }
+
+		internal void Select(Tab tab)
+		{
+			if (selected == tab)
+			{
+				listener?.OnTabReselected(tab);
+				return;
+			}
+			var old = selected;
+			selected = tab;
+			if (old != null)
+				listener?.OnTabUnselected(old);
+			listener?.OnTabSelected(tab);
+		}
+
+		public interface IOnTabSelectedListener
+		{
+			void OnTabSelected(Tab tab);
+			void OnTabUnselected(Tab tab);
+			void OnTabReselected(Tab tab);
+		}
+
+		public sealed class Tab : Java.Lang.Object
+		{
+			readonly TabLayout parent;
+			internal Tab(TabLayout parent) { this.parent = parent; }
+
+			public string Text { get; private set; } = "";
+			public Java.Lang.Object Tag { get; set; }
+			public int Position => parent.tabs.IndexOf(this);
+			public bool IsSelected => parent.selected == this;
+
+			public Tab SetText(string text) { Text = text ?? ""; return this; }
+			public Tab SetText(int resId) { return SetText(parent.Context.Resources.GetString(resId)); }
+			public Tab SetTag(Java.Lang.Object tag) { Tag = tag; return this; }
+			public Tab SetIcon(int resId) { return this; }
+			public void Select() { parent.Select(this); }
+		}
+	}
+}

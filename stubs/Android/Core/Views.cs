@@ -1,0 +1,294 @@
+// Stand-in for Mono.Android's Android.Views (with InputMethods and Animations): the view tree the app reads back (ids, text,
+// visibility, enabled, tag, parent, children, focus) and the events a touch fires; window, key and layout types.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
+using StandIn;
+
+namespace Android.Views
+{
+	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+
+	public interface IViewParent : IDisposable
+	{
+	}
+
+	public class View : Java.Lang.Object
+	{
+		public const int NoId = -1;
+
+		ViewStates visibility;
+		bool enabled = true;
+
+		public View(Context context)
+		{
+			Context = context;
+			Id = NoId;
+		}
+
+		public Context Context { get; private set; }
+		public virtual int Id { get; set; }
+		public virtual ViewStates Visibility { get { return visibility; } set { visibility = value; } }
+		public virtual bool Enabled { get { return enabled; } set { enabled = value; } }
+		public virtual bool Selected { get; set; }
+		public bool Clickable { get; set; }
+		public bool Focusable { get; set; }
+		public Java.Lang.Object Tag { get; set; }
+		public IViewParent Parent { get; internal set; }
+		public ViewGroup.LayoutParams LayoutParameters { get; set; }
+		public float RotationX { get; set; }
+		public float RotationY { get; set; }
+		public float TranslationX { get; set; }
+		public float TranslationY { get; set; }
+		public float Alpha { get; set; } = 1f;
+		public Drawable Background { get; set; }
+		public View RootView { get { View v = this; while (v.Parent is View p) v = p; return v; } }
+		public IBinder WindowToken => IsAttachedTo(null) ? new Binder() : null;
+		public bool IsFocused => Host?.Focused == this;
+
+		// a line of text the console prints for this view (libs' views override it), or null
+		public virtual string ConsoleState => null;
+
+		public event EventHandler Click;
+		public event EventHandler<LongClickEventArgs> LongClick;
+		internal bool HasClick => Click != null;
+		internal bool HasLongClick => LongClick != null;
+		public event EventHandler<FocusChangeEventArgs> FocusChange;
+
+		public virtual bool PerformClick()
+		{
+			if (Click == null)
+				return false;
+			Click(this, EventArgs.Empty);
+			return true;
+		}
+
+		public bool PerformLongClick()
+		{
+			if (LongClick == null)
+				return false;
+			var e = new LongClickEventArgs(true);
+			LongClick(this, e);
+			return e.Handled;
+		}
+
+		// true when the view hangs in an activity's content (or in root when given)
+		internal bool IsAttachedTo(View root)
+		{
+			View v = this;
+			while (v.Parent is View p)
+				v = p;
+			return root != null ? v == root : v.Id == Android.Resource.Id.Content && v.Context is Activity;
+		}
+
+		internal Activity Host
+		{
+			get
+			{
+				var top = RootView;
+				return top.Id == Android.Resource.Id.Content ? top.Context as Activity : null;
+			}
+		}
+
+		public bool RequestFocus()
+		{
+			if (!Focusable && !(this is Android.Widget.EditText))
+				return false;
+			var host = Host ?? Context as Activity;
+			if (host == null)
+				return false;
+			var old = host.Focused;
+			host.Focused = this;
+			if (old != this)
+			{
+				old?.FocusChange?.Invoke(old, new FocusChangeEventArgs(false));
+				FocusChange?.Invoke(this, new FocusChangeEventArgs(true));
+			}
+			return true;
+		}
+
+		public void ClearFocus()
+		{
+			var host = Host ?? Context as Activity;
+			if (host?.Focused == this)
+				host.Focused = null;
+		}
+
+		public virtual void SetBackgroundColor(Color color) { Background = new ColorDrawable(color); }
+		public void SetBackgroundResource(int resid) { Background = resid == 0 ? null : new Drawable { Name = Context.Resources.ImageName(resid) }; }
+		public void SetBackgroundDrawable(Drawable d) { Background = d; }
+		public void SetPadding(int left, int top, int right, int bottom) {}
+		public void Invalidate() {}
+		public virtual void RequestLayout() {}
+
+		public View FindViewById(int id) { return FindViewTraversal(id); }
+		public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
+
+		internal virtual View FindViewTraversal(int id) { return id == Id ? this : null; }
+
+		// visible itself and in all its parents
+		public bool IsShown
+		{
+			get
+			{
+				for (View v = this; v != null; v = v.Parent as View)
+					if (v.Visibility != ViewStates.Visible)
+						return false;
+				return true;
+			}
+		}
+
+		public class LongClickEventArgs : EventArgs
+		{
+			public LongClickEventArgs(bool handled) { Handled = handled; }
+			public bool Handled { get; set; }
+		}
+
+		public class FocusChangeEventArgs : EventArgs
+		{
+			public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
+			public bool HasFocus { get; private set; }
+		}
+	}
+
+	public abstract class ViewGroup : View, IViewParent
+	{
+		internal readonly List<View> Children = new List<View>();
+
+		protected ViewGroup(Context context) : base(context) {}
+
+		public int ChildCount => Children.Count;
+		public View GetChildAt(int index) { return index >= 0 && index < Children.Count ? Children[index] : null; }
+		public int IndexOfChild(View child) { return Children.IndexOf(child); }
+
+		public void AddView(View child) { AddView(child, -1, child.LayoutParameters); }
+		public void AddView(View child, int index) { AddView(child, index, child.LayoutParameters); }
+		public void AddView(View child, LayoutParams @params) { AddView(child, -1, @params); }
+		public void AddView(View child, int width, int height) { AddView(child, -1, new LayoutParams(width, height)); }
+
+		public virtual void AddView(View child, int index, LayoutParams @params)
+		{
+			if (child == null)
+				throw new ArgumentException("Cannot add a null child view to a ViewGroup");
+			if (child.Parent != null)
+				throw new InvalidOperationException("The specified child already has a parent. You must call removeView() on the child's parent first.");
+			child.LayoutParameters = @params ?? child.LayoutParameters ?? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+			child.Parent = this;
+			if (index < 0 || index > Children.Count)
+				Children.Add(child);
+			else
+				Children.Insert(index, child);
+		}
+
+		public void RemoveView(View view)
+		{
+			if (Children.Remove(view))
+				view.Parent = null;
+		}
+
+		public void RemoveViewAt(int index) { RemoveView(GetChildAt(index)); }
+
+		public virtual void RemoveAllViews()
+		{
+			foreach (var child in Children)
+				child.Parent = null;
+			Children.Clear();
+		}
+
+		internal override View FindViewTraversal(int id)
+		{
+			if (id == Id)
+				return this;
+			foreach (var child in Children.ToList())
+			{
+				var found = child.FindViewTraversal(id);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		// the children the console shows (a pager shows its current page only)
+		internal virtual IEnumerable<View> ShownChildren => Children;
+
+		public class LayoutParams : Java.Lang.Object
+		{
+			public const int MatchParent = -1;
+			public const int FillParent = -1;
+			public const int WrapContent = -2;
+
+			public LayoutParams(int width, int height) { Width = width; Height = height; }
+			public int Width { get; set; }
+			public int Height { get; set; }
+		}
+
+		public class MarginLayoutParams : LayoutParams
+		{
+			public MarginLayoutParams(int width, int height) : base(width, height) {}
+			public void SetMargins(int left, int top, int right, int bottom) {}
+		}
+	}
+
+	public class Window : Java.Lang.Object
+	{
+		public WindowManagerFlags Flags { get; private set; }
+		public GravityFlags Gravity { get; private set; }
+		public Drawable Background { get; private set; }
+
+		public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { Flags = (Flags & ~mask) | (flags & mask); }
+		public void AddFlags(WindowManagerFlags flags) { Flags |= flags; }
+		public void ClearFlags(WindowManagerFlags flags) { Flags &= ~flags; }
+		public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
+		public void SetBackgroundDrawable(Drawable drawable) { Background = drawable; }
+		public void SetSoftInputMode(SoftInput mode) {}
+	}
+
+	[Flags]
+	public enum WindowManagerFlags { Fullscreen = 0x400, KeepScreenOn = 0x80, Secure = 0x2000 }
+
+	[Flags]
+	public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
+
+	[Flags]
+	public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17 }
+
+	public enum Keycode { Back = 4, Enter = 66, Menu = 82 }
+
+	public enum KeyEventActions { Down = 0, Up = 1 }
+
+	public class KeyEvent : Java.Lang.Object
+	{
+		public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
+		public KeyEventActions Action { get; private set; }
+		public Keycode KeyCode { get; private set; }
+	}
+}
+
+namespace Android.Views.InputMethods
+{
+	public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
+
+	[Flags]
+	public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+
+	public class InputMethodManager : Java.Lang.Object
+	{
+		public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) { return windowToken != null; }
+		public bool ShowSoftInput(View view, int flags) { return view != null; }
+	}
+}
+
+namespace Android.Views.Animations
+{
+	public class DecelerateInterpolator : Java.Lang.Object, Android.Animation.ITimeInterpolator
+	{
+		public DecelerateInterpolator() {}
+		public DecelerateInterpolator(float factor) {}
+		public float GetInterpolation(float input) { return 1f - (1f - input) * (1f - input); }
+	}
+}
