@@ -85,10 +85,7 @@ namespace StandIn
 				Stack.Remove(activity);
 				var next = Front;
 				if (front && next != null && next.Lifecycle == Activity.State.Stopped)
-				{
-					next.PerformRestart();
 					next.PerformStart();
-				}
 				if (front && next != null && next.Lifecycle != Activity.State.Resumed)
 					next.PerformResume();
 				Destroy(activity);
@@ -127,10 +124,10 @@ namespace StandIn
 			if (dialog != null)
 			{
 				if (dialog.Cancelable)
-					dialog.Cancel();
+					dialog.Dismiss();
 				return;
 			}
-			Front?.OnKeyDown(Android.Views.Keycode.Back, new Android.Views.KeyEvent(Android.Views.KeyEventActions.Down, Android.Views.Keycode.Back));
+			Front?.OnKeyDown(Android.Views.Keycode.Back, new Android.Views.KeyEvent(Android.Views.Keycode.Back));
 		}
 
 		internal Dialog FrontDialog()

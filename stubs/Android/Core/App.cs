@@ -48,16 +48,11 @@ namespace Android.App
 		public virtual FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(this));
 		public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
 		public virtual View CurrentFocus => Focused != null && Focused.IsAttachedTo(Content) ? Focused : null;
-		public virtual bool IsFinishing => Finishing;
-		public string Title { get; set; }
 
 		protected virtual void OnCreate(Bundle savedInstanceState) {}
-		protected virtual void OnStart() {}
-		protected virtual void OnRestart() {}
 		protected virtual void OnResume() {}
 		protected virtual void OnPause() {}
 		protected virtual void OnStop() {}
-		protected virtual void OnDestroy() {}
 		protected virtual void OnSaveInstanceState(Bundle outState) {}
 
 		public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e)
@@ -75,12 +70,6 @@ namespace Android.App
 		{
 			Content.RemoveAllViews();
 			LayoutInflater.Inflate(layoutResID, Content, true);
-		}
-
-		public virtual void SetContentView(View view)
-		{
-			Content.RemoveAllViews();
-			Content.AddView(view);
 		}
 
 		public virtual void AddContentView(View view, ViewGroup.LayoutParams @params)
@@ -103,13 +92,12 @@ namespace Android.App
 
 		// the device runs the lifecycle through these
 		internal void PerformCreate(Bundle state) { Lifecycle = State.Created; OnCreate(state); }
-		internal void PerformStart() { Lifecycle = State.Started; OnStart(); ForEachFragment(f => f.Start()); }
-		internal void PerformRestart() { OnRestart(); }
+		internal void PerformStart() { Lifecycle = State.Started; ForEachFragment(f => f.Start()); }
 		internal void PerformResume() { Lifecycle = State.Resumed; OnResume(); ForEachFragment(f => f.Resume()); }
 		internal void PerformPause() { Lifecycle = State.Paused; ForEachFragment(f => f.Pause()); OnPause(); }
 		internal void PerformSaveInstanceState(Bundle state) { OnSaveInstanceState(state); }
 		internal void PerformStop() { Lifecycle = State.Stopped; ForEachFragment(f => f.Stop()); OnStop(); }
-		internal void PerformDestroy() { Lifecycle = State.Destroyed; ForEachFragment(f => f.Destroy()); OnDestroy(); }
+		internal void PerformDestroy() { Lifecycle = State.Destroyed; ForEachFragment(f => f.Destroy()); }
 
 		void ForEachFragment(Action<IHostedFragment> action)
 		{
@@ -139,28 +127,11 @@ namespace Android.App
 		public Activity Activity { get; private set; }
 		public View View { get; private set; }
 		public int Id { get; private set; }
-		public Context Context => Activity;
-		public Resources Resources => Activity.Resources;
-		public FragmentManager FragmentManager => Activity?.FragmentManager;
-		public bool IsAdded => Activity != null;
 
-		public virtual void OnAttach(Context context) {}
 		public virtual void OnCreate(Bundle savedInstanceState) {}
 		public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) { return null; }
 		public virtual void OnViewCreated(View view, Bundle savedInstanceState) {}
 		public virtual void OnActivityCreated(Bundle savedInstanceState) {}
-		public virtual void OnStart() {}
-		public virtual void OnResume() {}
-		public virtual void OnPause() {}
-		public virtual void OnStop() {}
-		public virtual void OnDestroyView() {}
-		public virtual void OnDestroy() {}
-		public virtual void OnDetach() {}
-		public virtual void OnSaveInstanceState(Bundle outState) {}
-
-		public string GetString(int resId) { return Resources.GetString(resId); }
-		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
-		public void StartActivity(Intent intent) { Activity.StartActivity(intent); }
 
 		void IHostedFragment.Attach(Activity host, int id, Bundle state)
 		{
@@ -168,7 +139,6 @@ namespace Android.App
 			Id = id;
 			saved = state;
 			host.Fragments.Add(this);
-			OnAttach(host);
 			OnCreate(saved);
 		}
 
@@ -181,18 +151,11 @@ namespace Android.App
 			return View;
 		}
 
-		void IHostedFragment.Start() { OnStart(); }
-		void IHostedFragment.Resume() { OnResume(); }
-		void IHostedFragment.Pause() { OnPause(); }
-		void IHostedFragment.Stop() { OnStop(); }
-
-		void IHostedFragment.Destroy()
-		{
-			OnDestroyView();
-			OnDestroy();
-			OnDetach();
-			Activity.Fragments.Remove(this);
-		}
+		void IHostedFragment.Start() {}
+		void IHostedFragment.Resume() {}
+		void IHostedFragment.Pause() {}
+		void IHostedFragment.Stop() {}
+		void IHostedFragment.Destroy() { Activity.Fragments.Remove(this); }
 	}
 
 	public class FragmentManager : Java.Lang.Object
@@ -200,18 +163,13 @@ namespace Android.App
 		readonly Activity host;
 		internal FragmentManager(Activity host) { this.host = host; }
 
-		public Fragment FindFragmentById(int id)
-		{
-			return host.Fragments.OfType<Fragment>().LastOrDefault(f => f.Id == id);
-		}
-
 		public T FindFragmentById<T>(int id) where T : Fragment
 		{
-			return (T)FindFragmentById(id);
+			return (T)host.Fragments.OfType<Fragment>().LastOrDefault(f => f.Id == id);
 		}
 	}
 
-	public class Dialog : Java.Lang.Object, IDialogInterface
+	public class Dialog : Java.Lang.Object
 	{
 		internal readonly Context Owner;
 		internal string TitleText;
@@ -226,19 +184,10 @@ namespace Android.App
 		}
 
 		public Window Window { get; private set; }
-		public bool IsShowing { get; private set; }
-		public Context Context => Owner;
-		public event EventHandler DismissEvent;
-		public event EventHandler CancelEvent;
+		internal bool IsShowing { get; private set; }
 
 		public void SetTitle(string title) { TitleText = title; }
-		public void SetTitle(int titleId) { TitleText = Owner.GetString(titleId); }
 		public void SetCancelable(bool flag) { Cancelable = flag; }
-		public void SetContentView(View view) { ContentView = view; }
-		public void SetContentView(int layoutResID) { ContentView = LayoutInflater.From(Owner).Inflate(layoutResID, null); }
-
-		public View FindViewById(int id) { return ContentView?.FindViewById(id); }
-		public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
 
 		public virtual void Show()
 		{
@@ -256,35 +205,20 @@ namespace Android.App
 			IsShowing = false;
 			lock (Device.Current.Dialogs)
 				Device.Current.Dialogs.Remove(this);
-			DismissEvent?.Invoke(this, EventArgs.Empty);
 		}
-
-		public void Cancel()
-		{
-			CancelEvent?.Invoke(this, EventArgs.Empty);
-			Dismiss();
-		}
-
-		public void Hide() { Dismiss(); }
 	}
 
 	public class AlertDialog : Dialog
 	{
 		public const int ThemeHoloLight = 3;
-		public const int ButtonPositive = -1;
-		public const int ButtonNegative = -2;
-		public const int ButtonNeutral = -3;
+		const int ButtonPositive = -1, ButtonNegative = -2, ButtonNeutral = -3;
 
 		internal string Message;
 		internal readonly List<(int Which, string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons = new List<(int, string, EventHandler<DialogClickEventArgs>)>();
 
-		protected AlertDialog(Context context) : base(context) {}
 		internal AlertDialog(Context context, int theme) : base(context, theme) {}
 
-		public void SetMessage(string message) { Message = message; }
-		public void SetView(View view) { ContentView = view; }
-
-		public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
+		void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
 		{
 			Buttons.RemoveAll(b => b.Which == whichButton);
 			Buttons.Add((whichButton, text, handler));
@@ -306,20 +240,13 @@ namespace Android.App
 			public Builder(Context context) : this(context, 0) {}
 			public Builder(Context context, int themeResId) { dialog = new AlertDialog(context, themeResId); }
 
-			public Context Context => dialog.Owner;
 			public Builder SetTitle(string title) { dialog.TitleText = title; return this; }
-			public Builder SetTitle(int titleId) { dialog.SetTitle(titleId); return this; }
 			public Builder SetMessage(string message) { dialog.Message = message; return this; }
-			public Builder SetMessage(int messageId) { dialog.Message = dialog.Owner.GetString(messageId); return this; }
 			public Builder SetView(View view) { dialog.ContentView = view; return this; }
-			public Builder SetView(int layoutResId) { dialog.SetContentView(layoutResId); return this; }
 			public Builder SetCancelable(bool cancelable) { dialog.Cancelable = cancelable; return this; }
 			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonPositive, text, handler); return this; }
-			public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetPositiveButton(dialog.Owner.GetString(textId), handler); }
 			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonNegative, text, handler); return this; }
-			public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetNegativeButton(dialog.Owner.GetString(textId), handler); }
 			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonNeutral, text, handler); return this; }
-			public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) { return SetNeutralButton(dialog.Owner.GetString(textId), handler); }
 
 			public AlertDialog Create() { return dialog; }
 

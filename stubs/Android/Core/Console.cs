@@ -285,8 +285,16 @@ namespace StandIn
 				{
 					if (!(view is AdapterView list) || view is Spinner)
 					{
-						error = "'" + name + "' is not a list";
-						return null;
+						// views that share an id (rows added from one layout): name[n] is the n-th of them shown, in screen order
+						var shown = found.Where(v => v.IsShown).ToList();
+						int nth = int.Parse(m.Groups[2].Value);
+						if (nth >= shown.Count)
+						{
+							error = "there are " + shown.Count + " views '" + name + "'";
+							return null;
+						}
+						target.View = scope = shown[nth];
+						continue;
 					}
 					int row = int.Parse(m.Groups[2].Value);
 					if (row >= list.Rows.Count)
@@ -342,17 +350,12 @@ namespace StandIn
 				return "'" + target.Path + "' is disabled";
 			for (var v = target.View; v != null; v = v.Parent as View)
 			{
-				if (v == target.RowView)
-				{
-					target.List.PerformItemLongClick(v, target.Row);
-					return null;
-				}
 				if (v.HasLongClick)
 				{
 					v.PerformLongClick();
 					return null;
 				}
-				if (v is AdapterView)
+				if (v is AdapterView || v == target.RowView)
 					return null;
 			}
 			return null;
@@ -468,7 +471,7 @@ namespace StandIn
 						state = swipe.Refreshing ? "refreshing" : null;
 						break;
 					case ProgressBar bar:
-						state = bar.Indeterminate ? null : bar.Progress + "/" + bar.Max;
+						state = bar.Progress + "%";
 						break;
 					case ViewGroup _:
 						if (name == null)

@@ -15,7 +15,7 @@ namespace Android.Content
 	{
 		public const string InputMethodService = "input_method";
 		public const string ConnectivityService = "connectivity";
-		public const string VibratorService = "vibrator";
+		internal const string VibratorService = "vibrator";
 
 		public virtual Resources Resources => Device.Current.Res;
 		public virtual AssetManager Assets => Device.Current.Assets;
@@ -41,13 +41,12 @@ namespace Android.Content
 		public Context BaseContext => this;
 	}
 
-	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768 }
+	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
 	public enum ActivityFlags
 	{
 		NoHistory = 0x40000000,
-		SingleTop = 0x20000000,
 		NewTask = 0x10000000,
 		ClearTop = 0x04000000,
 		ClearTask = 0x00008000,
@@ -58,43 +57,34 @@ namespace Android.Content
 		public const string ActionView = "android.intent.action.VIEW";
 		public const string ActionDial = "android.intent.action.DIAL";
 		public const string ActionSend = "android.intent.action.SEND";
-		public const string ActionSendto = "android.intent.action.SENDTO";
 		public const string ActionInsert = "android.intent.action.INSERT";
 		public const string ActionChooser = "android.intent.action.CHOOSER";
 		public const string ExtraEmail = "android.intent.extra.EMAIL";
 		public const string ExtraSubject = "android.intent.extra.SUBJECT";
 		public const string ExtraText = "android.intent.extra.TEXT";
-		public const string ExtraIntent = "android.intent.extra.INTENT";
-		public const string ExtraTitle = "android.intent.extra.TITLE";
+		internal const string ExtraIntent = "android.intent.extra.INTENT";
+		internal const string ExtraTitle = "android.intent.extra.TITLE";
 
 		internal readonly Dictionary<string, object> Extras = new Dictionary<string, object>();
 
-		public Intent() {}
 		public Intent(string action) { Action = action; }
 		public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 		public Intent(Context packageContext, Type type) { Component = type; }
 
-		public Type Component { get; set; }
-		public string Action { get; set; }
-		public Android.Net.Uri Data { get; set; }
-		public string Type { get; private set; }
-		public ActivityFlags Flags { get; set; }
+		internal Type Component { get; private set; }
+		internal string Action { get; private set; }
+		internal Android.Net.Uri Data { get; private set; }
+		internal string Type { get; private set; }
+		internal ActivityFlags Flags { get; private set; }
 
 		public Intent SetType(string type) { Type = type; return this; }
 		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
 
 		public Intent PutExtra(string name, string value) { Extras[name] = value; return this; }
 		public Intent PutExtra(string name, string[] value) { Extras[name] = value; return this; }
-		public Intent PutExtra(string name, int value) { Extras[name] = value; return this; }
-		public Intent PutExtra(string name, bool value) { Extras[name] = value; return this; }
 		public Intent PutExtra(string name, IParcelable value) { Extras[name] = value; return this; }
 
 		public string GetStringExtra(string name) { return Extras.TryGetValue(name, out var v) ? v as string : null; }
-		public string[] GetStringArrayExtra(string name) { return Extras.TryGetValue(name, out var v) ? v as string[] : null; }
-		public int GetIntExtra(string name, int defaultValue) { return Extras.TryGetValue(name, out var v) && v is int i ? i : defaultValue; }
-		public bool GetBooleanExtra(string name, bool defaultValue) { return Extras.TryGetValue(name, out var v) && v is bool b ? b : defaultValue; }
-		public bool HasExtra(string name) { return Extras.ContainsKey(name); }
 
 		public static Intent CreateChooser(Intent target, string title)
 		{
@@ -133,14 +123,7 @@ namespace Android.Content
 	{
 		readonly Dictionary<string, string> values = new Dictionary<string, string>();
 		public void Put(string key, string value) { values[key] = value; }
-		public string GetAsString(string key) { return values.TryGetValue(key, out var v) ? v : null; }
 		public override string ToString() { return string.Join(",", values.Select(v => v.Key + ":" + v.Value)); }
-	}
-
-	public interface IDialogInterface : IDisposable
-	{
-		void Dismiss();
-		void Cancel();
 	}
 
 	public class DialogClickEventArgs : EventArgs
@@ -155,10 +138,6 @@ namespace Android.Content
 		string GetString(string key, string defValue);
 		bool GetBoolean(string key, bool defValue);
 		int GetInt(string key, int defValue);
-		long GetLong(string key, long defValue);
-		float GetFloat(string key, float defValue);
-		bool Contains(string key);
-		IDictionary<string, object> All { get; }
 	}
 
 	public interface ISharedPreferencesEditor : IDisposable
@@ -166,8 +145,6 @@ namespace Android.Content
 		ISharedPreferencesEditor PutString(string key, string value);
 		ISharedPreferencesEditor PutBoolean(string key, bool value);
 		ISharedPreferencesEditor PutInt(string key, int value);
-		ISharedPreferencesEditor PutLong(string key, long value);
-		ISharedPreferencesEditor PutFloat(string key, float value);
 		ISharedPreferencesEditor Remove(string key);
 		ISharedPreferencesEditor Clear();
 		bool Commit();

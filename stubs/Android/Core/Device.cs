@@ -61,6 +61,9 @@ namespace StandIn
 			options.AssetsDir = options.AssetsDir ?? Path.Combine(AppContext.BaseDirectory, "Assets");
 			options.DataDir = options.DataDir ?? Path.Combine(AppContext.BaseDirectory, "data");
 			Directory.CreateDirectory(options.DataDir);
+			// the app's own files (Environment.SpecialFolder.Personal) live in the device's folder, as on a phone
+			Directory.CreateDirectory(Path.Combine(options.DataDir, "Documents"));
+			Environment.SetEnvironmentVariable("HOME", options.DataDir);
 			last = this;
 			Res = new Resources(options.App, options.ResourcesDir, options.Locale);
 			Assets = new AssetManager(options.AssetsDir);

@@ -9,37 +9,25 @@ namespace Android.Graphics
 {
 	public struct Color
 	{
-		public Color(int argb) { ToArgb = argb; }
-		public Color(int r, int g, int b) : this(255, r, g, b) {}
-		public Color(int a, int r, int g, int b) { ToArgb = (a << 24) | (r << 16) | (g << 8) | b; }
-
-		public int ToArgb { get; private set; }
-		public byte A => (byte)(ToArgb >> 24);
-		public byte R => (byte)(ToArgb >> 16);
-		public byte G => (byte)(ToArgb >> 8);
-		public byte B => (byte)ToArgb;
+		public Color(int argb) { argb_ = argb; }
+		readonly int argb_;
 
 		public static Color Transparent => new Color(0);
-		public static Color Black => new Color(0, 0, 0);
-		public static Color White => new Color(255, 255, 255);
-		public static Color Red => new Color(255, 0, 0);
-		public static Color Green => new Color(0, 128, 0);
-		public static Color Blue => new Color(0, 0, 255);
-		public static Color Gray => new Color(128, 128, 128);
-		public static Color WhiteSmoke => new Color(245, 245, 245);
+		public static Color Black => Rgb(0, 0, 0);
+		public static Color White => Rgb(255, 255, 255);
+		public static Color Red => Rgb(255, 0, 0);
+		public static Color Gray => Rgb(128, 128, 128);
+		public static Color WhiteSmoke => Rgb(245, 245, 245);
 
-		public static Color Rgb(int red, int green, int blue) { return new Color(red, green, blue); }
-		public static Color Argb(int alpha, int red, int green, int blue) { return new Color(alpha, red, green, blue); }
+		public static Color Rgb(int red, int green, int blue) { return new Color(unchecked((int)0xFF000000) | (red << 16) | (green << 8) | blue); }
 		public static Color ParseColor(string colorString) { return new Color(Resources.ParseColor(colorString)); }
 
-		public static implicit operator int(Color c) { return c.ToArgb; }
-
-		public override string ToString() { return "#" + ((uint)ToArgb).ToString("X8", CultureInfo.InvariantCulture); }
+		public override string ToString() { return "#" + ((uint)argb_).ToString("X8", CultureInfo.InvariantCulture); }
 	}
 
 	public class Bitmap : Java.Lang.Object
 	{
-		public Bitmap(int width, int height, Config config) { Width = width; Height = height; config_ = config; }
+		internal Bitmap(int width, int height, Config config) { Width = width; Height = height; config_ = config; }
 		readonly Config config_;
 
 		public int Width { get; private set; }
@@ -48,16 +36,11 @@ namespace Android.Graphics
 
 		public Config GetConfig() { return config_; }
 		public Bitmap Copy(Config config, bool isMutable) { return new Bitmap(Width, Height, config) { Name = Name }; }
-		public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap(width, height, config); }
-		public void Recycle() {}
 
 		public sealed class Config : Java.Lang.Object
 		{
-			readonly string name;
-			Config(string name) { this.name = name; }
-			public static Config Argb8888 { get; } = new Config("ARGB_8888");
-			public static Config Rgb565 { get; } = new Config("RGB_565");
-			public override string ToString() { return name; }
+			Config() {}
+			public static Config Argb8888 { get; } = new Config();
 		}
 	}
 
@@ -77,7 +60,7 @@ namespace Android.Graphics
 			return new Bitmap(64, 64, Bitmap.Config.Argb8888) { Name = res.ImageName(id) };
 		}
 
-		public static Bitmap DecodeResource(Resources res, int id, Options opts)
+		static Bitmap DecodeResource(Resources res, int id, Options opts)
 		{
 			var bitmap = DecodeResource(res, id);
 			if (opts != null)
@@ -98,21 +81,14 @@ namespace Android.Graphics
 
 	public class Rect : Java.Lang.Object
 	{
-		public Rect() {}
-		public Rect(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-		public int Left { get; set; }
-		public int Top { get; set; }
-		public int Right { get; set; }
-		public int Bottom { get; set; }
-		public int Width() { return Right - Left; }
-		public int Height() { return Bottom - Top; }
-		public void Set(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+		int left, top, right, bottom;
+		public int Width() { return right - left; }
+		public int Height() { return bottom - top; }
+		internal void Set(int left, int top, int right, int bottom) { this.left = left; this.top = top; this.right = right; this.bottom = bottom; }
 	}
 
 	public class Paint : Java.Lang.Object
 	{
-		public Paint() {}
-		public Paint(PaintFlags flags) {}
 		public Color Color { get; set; }
 		public float TextSize { get; set; } = 12f;
 
@@ -123,15 +99,10 @@ namespace Android.Graphics
 		}
 	}
 
-	[Flags]
-	public enum PaintFlags { AntiAlias = 1 }
-
 	public class Canvas : Java.Lang.Object
 	{
-		public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
-		internal Bitmap Bitmap { get; private set; }
+		public Canvas(Bitmap bitmap) {}
 		public void DrawText(string text, float x, float y, Paint paint) {}
-		public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) {}
 	}
 }
 
@@ -145,14 +116,11 @@ namespace Android.Graphics.Drawables
 
 	public class ColorDrawable : Drawable
 	{
-		public ColorDrawable(Color color) { Color = color; Name = color.ToString(); }
-		public Color Color { get; private set; }
+		public ColorDrawable(Color color) { Name = color.ToString(); }
 	}
 
 	public class BitmapDrawable : Drawable
 	{
-		public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; Name = bitmap?.Name; }
-		public BitmapDrawable(Resources res, Bitmap bitmap) : this(bitmap) {}
-		public Bitmap Bitmap { get; private set; }
+		public BitmapDrawable(Bitmap bitmap) { Name = bitmap?.Name; }
 	}
 }

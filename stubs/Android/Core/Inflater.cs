@@ -166,7 +166,7 @@ namespace Android.Views
 					button.Checked = true;
 				var src = Attr(element, "src");
 				if (view is ImageView image && src != null && src.StartsWith("@"))
-					image.SetImageDrawable(new Android.Graphics.Drawables.Drawable { Name = Image(src) });
+					image.Drawable = new Android.Graphics.Drawables.Drawable { Name = Image(src) };
 				var width = Attr(element, "layout_width");
 				var height = Attr(element, "layout_height");
 				if (width != null || height != null)

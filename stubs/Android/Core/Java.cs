@@ -56,10 +56,9 @@ namespace Java.Lang
 
 	public class Class : Object
 	{
-		public Type Type { get; private set; }
-		public static Class FromType(Type type) { return new Class { Type = type }; }
-		public string Name => Type.FullName;
-		public string SimpleName => Type.Name;
+		Type type;
+		public static Class FromType(Type type) { return new Class { type = type }; }
+		public string Name => type.FullName;
 	}
 }
 

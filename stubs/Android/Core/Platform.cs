@@ -16,7 +16,7 @@ namespace Android.OS
 	{
 	}
 
-	public class Binder : Java.Lang.Object, IBinder
+	internal class Binder : Java.Lang.Object, IBinder
 	{
 	}
 
@@ -26,25 +26,13 @@ namespace Android.OS
 
 		public void PutString(string key, string value) { values[key] = value; }
 		public void PutInt(string key, int value) { values[key] = value; }
-		public void PutBoolean(string key, bool value) { values[key] = value; }
 		public string GetString(string key) { return values.TryGetValue(key, out var v) ? v as string : null; }
-		public string GetString(string key, string defaultValue) { return values.TryGetValue(key, out var v) && v is string s ? s : defaultValue; }
-		public int GetInt(string key) { return GetInt(key, 0); }
-		public int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out var v) && v is int i ? i : defaultValue; }
-		public bool GetBoolean(string key) { return values.TryGetValue(key, out var v) && v is bool b && b; }
-		public bool ContainsKey(string key) { return values.ContainsKey(key); }
-		public int Size() { return values.Count; }
+		public int GetInt(string key) { return values.TryGetValue(key, out var v) && v is int i ? i : 0; }
 	}
 
 	public class Vibrator : Java.Lang.Object
 	{
 		public void Vibrate(long milliseconds) {}
-		public bool HasVibrator => true;
-	}
-
-	public class Handler : Java.Lang.Object
-	{
-		public bool Post(Action action) { Device.Current.Post(action); return true; }
 	}
 }
 
@@ -52,9 +40,9 @@ namespace Android.Runtime
 {
 	public class RaiseThrowableEventArgs : EventArgs
 	{
-		public RaiseThrowableEventArgs(Exception e) { Exception = e; }
-		public Exception Exception { get; private set; }
-		public bool Handled { get; set; }
+		internal RaiseThrowableEventArgs(Exception e) { Exception = e; }
+		internal Exception Exception { get; private set; }
+		public bool Handled { internal get; set; }
 	}
 
 	public static class AndroidEnvironment
@@ -81,11 +69,9 @@ namespace Android.Locations
 {
 	public class Location : Java.Lang.Object
 	{
-		public Location(string provider) { Provider = provider; }
-		public string Provider { get; private set; }
+		public Location(string provider) {}
 		public double Latitude { get; set; }
 		public double Longitude { get; set; }
-		public float Accuracy { get; set; }
 	}
 }
 
@@ -97,7 +83,6 @@ namespace Android.Net
 		Uri(string text) { this.text = text; }
 
 		public static Uri Parse(string uriString) { return new Uri(uriString); }
-		public string Scheme { get { int i = text.IndexOf(':'); return i > 0 ? text.Substring(0, i) : null; } }
 		public override string ToString() { return text; }
 	}
 
@@ -105,7 +90,6 @@ namespace Android.Net
 	{
 		internal NetworkInfo(bool connected) { IsConnected = connected; }
 		public bool IsConnected { get; private set; }
-		public bool IsConnectedOrConnecting => IsConnected;
 	}
 
 	public class ConnectivityManager : Java.Lang.Object
@@ -122,16 +106,10 @@ namespace Android.Animation
 {
 	public interface ITimeInterpolator : IDisposable
 	{
-		float GetInterpolation(float input);
-	}
-
-	public class ValueAnimator : Java.Lang.Object
-	{
-		public long Duration { get; protected set; }
 	}
 
 	// Animations end at once: the target property gets its final value when the animation starts.
-	public class ObjectAnimator : ValueAnimator
+	public class ObjectAnimator : Java.Lang.Object
 	{
 		Java.Lang.Object target;
 		string property;
@@ -142,7 +120,7 @@ namespace Android.Animation
 			return new ObjectAnimator { target = target, property = propertyName, values = values };
 		}
 
-		public ObjectAnimator SetDuration(long duration) { Duration = duration; return this; }
+		public ObjectAnimator SetDuration(long duration) { return this; }
 		public void SetInterpolator(ITimeInterpolator value) {}
 
 		public void Start()
@@ -187,7 +165,6 @@ namespace Android.Provider
 				public const string Postal = "postal";
 				public const string Name = "name";
 				public const string Phone = "phone";
-				public const string Email = "email";
 			}
 		}
 	}
@@ -197,17 +174,6 @@ namespace Android.Text
 {
 	public class TextChangedEventArgs : EventArgs
 	{
-		public TextChangedEventArgs(string text, int start, int before, int after)
-		{
-			Text = text;
-			Start = start;
-			BeforeCount = before;
-			AfterCount = after;
-		}
-		public string Text { get; private set; }
-		public int Start { get; private set; }
-		public int BeforeCount { get; private set; }
-		public int AfterCount { get; private set; }
 	}
 
 	public interface ISpanned : Java.Lang.ICharSequence
@@ -233,13 +199,7 @@ namespace Android.Text
 	[Flags]
 	public enum InputTypes
 	{
-		Null = 0,
-		ClassText = 1,
-		ClassNumber = 2,
-		ClassPhone = 3,
 		TextVariationUri = 0x10,
-		TextVariationEmailAddress = 0x20,
-		TextVariationPassword = 0x80,
 		TextVariationWebEditText = 0xa0,
 		TextFlagNoSuggestions = 0x80000,
 	}

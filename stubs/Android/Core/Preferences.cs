@@ -28,8 +28,6 @@ namespace StandIn
 					case "string": values[entry.Name] = (string)typed.Value; break;
 					case "boolean": values[entry.Name] = (bool)typed.Value; break;
 					case "int": values[entry.Name] = (int)typed.Value; break;
-					case "long": values[entry.Name] = (long)typed.Value; break;
-					case "float": values[entry.Name] = (float)typed.Value; break;
 				}
 			}
 		}
@@ -43,8 +41,6 @@ namespace StandIn
 					return defValue;
 				if (value is T typed)
 					return typed;
-				if (value == null && default(T) == null)
-					return default(T);
 				throw new InvalidCastException(value.GetType().Name + " cannot be cast to " + typeof(T).Name + " (preference '" + key + "')");
 			}
 		}
@@ -52,10 +48,6 @@ namespace StandIn
 		public string GetString(string key, string defValue) { return Get(key, defValue); }
 		public bool GetBoolean(string key, bool defValue) { return Get(key, defValue); }
 		public int GetInt(string key, int defValue) { return Get(key, defValue); }
-		public long GetLong(string key, long defValue) { return Get(key, defValue); }
-		public float GetFloat(string key, float defValue) { return Get(key, defValue); }
-		public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
-		public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
 
 		public ISharedPreferencesEditor Edit() { return new Editor(this); }
 
@@ -65,8 +57,8 @@ namespace StandIn
 			lock (values)
 				foreach (var entry in values.OrderBy(v => v.Key, StringComparer.Ordinal))
 				{
-					var kind = entry.Value is string || entry.Value == null ? "string" : entry.Value is bool ? "boolean" : entry.Value is int ? "int" : entry.Value is long ? "long" : "float";
-					json[entry.Key] = new JObject { [kind] = entry.Value == null ? JValue.CreateNull() : JToken.FromObject(entry.Value) };
+					var kind = entry.Value is string ? "string" : entry.Value is bool ? "boolean" : "int";
+					json[entry.Key] = new JObject { [kind] = JToken.FromObject(entry.Value) };
 				}
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			File.WriteAllText(file, json.ToString(Formatting.Indented));
@@ -91,8 +83,6 @@ namespace StandIn
 			public ISharedPreferencesEditor PutString(string key, string value) { return Put(key, value); }
 			public ISharedPreferencesEditor PutBoolean(string key, bool value) { return Put(key, value); }
 			public ISharedPreferencesEditor PutInt(string key, int value) { return Put(key, value); }
-			public ISharedPreferencesEditor PutLong(string key, long value) { return Put(key, value); }
-			public ISharedPreferencesEditor PutFloat(string key, float value) { return Put(key, value); }
 			public ISharedPreferencesEditor Remove(string key) { lock (changes) removed.Add(key); return this; }
 			public ISharedPreferencesEditor Clear() { clear = true; return this; }
 
@@ -107,7 +97,10 @@ namespace StandIn
 						foreach (var key in removed)
 							owner.values.Remove(key);
 						foreach (var change in changes)
-							owner.values[change.Key] = change.Value;
+							if (change.Value == null)
+								owner.values.Remove(change.Key);   // putString(key, null) removes the key
+							else
+								owner.values[change.Key] = change.Value;
 						changes.Clear();
 						removed.Clear();
 						clear = false;

@@ -23,11 +23,10 @@ namespace Android.Content.Res
 
 		public class Theme : Java.Lang.Object {}
 
-		static readonly string[] Kinds = { "Layout", "Id", "String", "Drawable", "Color", "Mipmap", "Style", "Array", "Dimension" };
+		static readonly string[] Kinds = { "Layout", "Id", "String", "Drawable", "Color", "Mipmap", "Style" };
 		readonly Dictionary<string, Dictionary<string, int>> ids = new Dictionary<string, Dictionary<string, int>>();
 		readonly Dictionary<string, Dictionary<int, string>> names = new Dictionary<string, Dictionary<int, string>>();
 		readonly Dictionary<string, string> strings = new Dictionary<string, string>();
-		readonly Dictionary<string, string[]> arrays = new Dictionary<string, string[]>();
 		readonly Dictionary<string, int> colors = new Dictionary<string, int>();
 		readonly string dir;
 
@@ -35,7 +34,7 @@ namespace Android.Content.Res
 		{
 			dir = resourcesDir;
 			Configuration = new Configuration { Locale = Java.Util.Locale.Parse(locale) };
-			DisplayMetrics = new DisplayMetrics { Density = 2f, DensityDpi = 320, WidthPixels = 1080, HeightPixels = 1920, ScaledDensity = 2f };
+			DisplayMetrics = new DisplayMetrics { Density = 2f, WidthPixels = 1080, HeightPixels = 1920 };
 			foreach (var kind in Kinds)
 			{
 				ids[kind] = new Dictionary<string, int>();
@@ -66,9 +65,6 @@ namespace Android.Content.Res
 				{
 					case "string":
 						strings[name] = Unescape(element.Value);
-						break;
-					case "string-array":
-						arrays[name] = element.Elements("item").Select(i => Unescape(i.Value)).ToArray();
 						break;
 					case "color":
 						colors[name] = ParseColor(element.Value.Trim());
@@ -166,23 +162,13 @@ namespace Android.Content.Res
 			return new Java.Lang.CharSequence(GetString(id));
 		}
 
-		public string[] GetStringArray(int id)
-		{
-			var name = Require("Array", id);
-			if (!arrays.TryGetValue(name, out var items))
-				throw Missing("Array", id, name, "Resources/values");
-			return items;
-		}
-
-		public int GetColor(int id)
+		internal int GetColor(int id)
 		{
 			var name = Require("Color", id);
 			if (!colors.TryGetValue(name, out var argb))
 				throw Missing("Color", id, name, "Resources/values");
 			return argb;
 		}
-
-		public int GetColor(int id, Theme theme) { return GetColor(id); }
 
 		// "drawable/name" or "mipmap/name" of an image resource, after checking that its file exists
 		internal string ImageName(int id)
@@ -201,8 +187,7 @@ namespace Android.Content.Res
 			return folder + "/" + name;
 		}
 
-		public Drawable GetDrawable(int id) { return new Drawable { Name = ImageName(id) }; }
-		public Drawable GetDrawable(int id, Theme theme) { return GetDrawable(id); }
+		public Drawable GetDrawable(int id, Theme theme) { return new Drawable { Name = ImageName(id) }; }
 
 		internal string LayoutFile(int id)
 		{
@@ -229,7 +214,7 @@ namespace Android.Content.Res
 
 	public class Configuration : Java.Lang.Object
 	{
-		public Java.Util.Locale Locale { get; set; }
+		public Java.Util.Locale Locale { get; internal set; }
 	}
 
 	public class AssetManager : Java.Lang.Object
@@ -251,10 +236,8 @@ namespace Android.Util
 {
 	public class DisplayMetrics : Java.Lang.Object
 	{
-		public float Density { get; set; }
-		public int DensityDpi { get; set; }
-		public float ScaledDensity { get; set; }
-		public int WidthPixels { get; set; }
-		public int HeightPixels { get; set; }
+		public float Density { get; internal set; }
+		public int WidthPixels { get; internal set; }
+		public int HeightPixels { get; internal set; }
 	}
 }

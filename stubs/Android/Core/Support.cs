@@ -24,15 +24,7 @@ namespace Android.Support.V4.App
 
 	public class FragmentManager : Java.Lang.Object
 	{
-		readonly FragmentActivity host;
-		internal FragmentManager(FragmentActivity host) { this.host = host; }
-
-		public Fragment FindFragmentById(int id)
-		{
-			return host.Fragments.OfType<Fragment>().LastOrDefault(f => f.Id == id);
-		}
-
-		public IList<Fragment> Fragments => host.Fragments.OfType<Fragment>().ToList();
+		internal FragmentManager(FragmentActivity host) {}
 	}
 
 	public class Fragment : Java.Lang.Object, IHostedFragment
@@ -40,12 +32,12 @@ namespace Android.Support.V4.App
 		Bundle saved;
 
 		public FragmentActivity Activity { get; private set; }
-		public View View { get; private set; }
-		public int Id { get; private set; }
-		public Fragment ParentFragment { get; internal set; }
+		View view;
+		int id;
+		View IHostedFragment.View => view;
+		int IHostedFragment.Id => id;
+		public Fragment ParentFragment => null;   // a fragment hosted by an activity's pager has no parent fragment
 		public Context Context => Activity;
-		public bool IsAdded => Activity != null;
-		public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
 
 		public Resources Resources
 		{
@@ -57,53 +49,38 @@ namespace Android.Support.V4.App
 			}
 		}
 
-		public virtual void OnAttach(Context context) {}
-		public virtual void OnCreate(Bundle savedInstanceState) {}
 		public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) { return null; }
 		public virtual void OnViewCreated(View view, Bundle savedInstanceState) {}
 		public virtual void OnActivityCreated(Bundle savedInstanceState) {}
-		public virtual void OnStart() {}
-		public virtual void OnResume() {}
-		public virtual void OnPause() {}
-		public virtual void OnStop() {}
-		public virtual void OnDestroyView() {}
-		public virtual void OnDestroy() {}
-		public virtual void OnDetach() {}
 		public virtual void OnSaveInstanceState(Bundle outState) {}
 
 		public string GetString(int resId) { return Resources.GetString(resId); }
-		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
 		public void StartActivity(Intent intent) { Activity.StartActivity(intent); }
 
 		void IHostedFragment.Attach(Android.App.Activity host, int id, Bundle state)
 		{
 			Activity = host as FragmentActivity ?? throw new InvalidCastException(host.GetType().Name + " cannot host the support fragment " + GetType().Name + ": it is not a FragmentActivity");
-			Id = id;
+			this.id = id;
 			saved = state;
 			host.Fragments.Add(this);
-			OnAttach(host);
-			OnCreate(saved);
 		}
 
 		View IHostedFragment.CreateView(LayoutInflater inflater, ViewGroup container)
 		{
-			View = OnCreateView(inflater, container, saved);
-			if (View != null)
-				OnViewCreated(View, saved);
+			view = OnCreateView(inflater, container, saved);
+			if (view != null)
+				OnViewCreated(view, saved);
 			OnActivityCreated(saved);
-			return View;
+			return view;
 		}
 
-		void IHostedFragment.Start() { OnStart(); }
-		void IHostedFragment.Resume() { OnResume(); }
-		void IHostedFragment.Pause() { OnPause(); }
-		void IHostedFragment.Stop() { OnStop(); }
+		void IHostedFragment.Start() {}
+		void IHostedFragment.Resume() {}
+		void IHostedFragment.Pause() {}
+		void IHostedFragment.Stop() {}
 
 		void IHostedFragment.Destroy()
 		{
-			OnDestroyView();
-			OnDestroy();
-			OnDetach();
 			Activity.Fragments.Remove(this);
 			Activity = null;
 		}
@@ -117,7 +94,6 @@ namespace Android.Support.V4.App
 
 		public Android.Widget.IListAdapter ListAdapter
 		{
-			get { return adapter; }
 			set
 			{
 				adapter = value;
@@ -125,8 +101,6 @@ namespace Android.Support.V4.App
 					list.Adapter = value;
 			}
 		}
-
-		public ListView ListView => list;
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
@@ -177,16 +151,11 @@ namespace Android.Support.V4.App
 		internal override void Remove(Android.Support.V4.View.ViewPager pager, int position, IHostedFragment hosted)
 		{
 			var fragment = (Fragment)hosted;
-			var host = fragment.Activity;
-			if (host.Lifecycle == Android.App.Activity.State.Resumed)
-				fragment.OnPause();
-			if (host.Lifecycle >= Android.App.Activity.State.Started && host.Lifecycle < Android.App.Activity.State.Stopped)
-				fragment.OnStop();
 			var state = new Bundle();
 			fragment.OnSaveInstanceState(state);
 			states[position] = state;
-			if (fragment.View != null)
-				pager.RemoveView(fragment.View);
+			if (hosted.View != null)
+				pager.RemoveView(hosted.View);
 			hosted.Destroy();
 		}
 	}
@@ -214,13 +183,12 @@ namespace Android.Support.V4.View
 		bool laidOut, layoutRequested;
 		int current;
 
-		public ViewPager(Context context) : base(context) {}
+		const int OffscreenPageLimit = 1;
 
-		public event EventHandler<PageSelectedEventArgs> PageSelected;
+		public ViewPager(Context context) : base(context) {}
 
 		public PagerAdapter Adapter
 		{
-			get { return adapter; }
 			set
 			{
 				foreach (var page in pages.ToList())
@@ -237,29 +205,16 @@ namespace Android.Support.V4.View
 			}
 		}
 
-		public int CurrentItem
-		{
-			get { return current; }
-			set { SetCurrentItem(value, true); }
-		}
-
-		public int OffscreenPageLimit { get; set; } = 1;
-
 		public void SetCurrentItem(int item, bool smoothScroll)
 		{
-			int count = adapter?.Count ?? 0;
-			item = Math.Max(0, Math.Min(item, count - 1));
-			bool changed = item != current;
-			current = item;
+			current = Math.Max(0, Math.Min(item, (adapter?.Count ?? 0) - 1));
 			if (laidOut)
 				Populate();
 			else
 				RequestLayout();
-			if (changed && adapter != null)
-				PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
 		}
 
-		public override void RequestLayout()
+		internal override void RequestLayout()
 		{
 			if (layoutRequested)
 				return;
@@ -295,12 +250,6 @@ namespace Android.Support.V4.View
 				return page != null ? new[] { page } : new Android.Views.View[0];
 			}
 		}
-
-		public class PageSelectedEventArgs : EventArgs
-		{
-			public PageSelectedEventArgs(int position) { Position = position; }
-			public int Position { get; private set; }
-		}
 	}
 }
 
@@ -311,7 +260,7 @@ namespace Android.Support.V4.Widget
 		public SwipeRefreshLayout(Context context) : base(context) {}
 
 		public event EventHandler Refresh;
-		public bool Refreshing { get; set; }
+		public bool Refreshing { internal get; set; }
 
 		public void SetColorSchemeColors(params int[] colors) {}
 		public void SetColorSchemeResources(params int[] colorResIds) {}
@@ -332,7 +281,6 @@ namespace Android.Support.V4.Content
 	public static class ContextCompat
 	{
 		public static int GetColor(Context context, int id) { return context.Resources.GetColor(id); }
-		public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) { return context.Resources.GetDrawable(id); }
 	}
 }
 
@@ -345,7 +293,7 @@ namespace Android.Support.V7.App
 
 namespace Android.Support.Design.Widget
 {
-	public class TabLayout : HorizontalScrollView
+	public class TabLayout : FrameLayout
 	{
 		readonly List<Tab> tabs = new List<Tab>();
 		Tab selected;
@@ -354,28 +302,19 @@ namespace Android.Support.Design.Widget
 		public TabLayout(Context context) : base(context) {}
 
 		public int TabCount => tabs.Count;
-		public int SelectedTabPosition => selected?.Position ?? -1;
 
 		public Tab NewTab() { return new Tab(this); }
 		public Tab GetTabAt(int index) { return index >= 0 && index < tabs.Count ? tabs[index] : null; }
 
-		public void AddTab(Tab tab) { AddTab(tab, tabs.Count == 0); }
-
-		public void AddTab(Tab tab, bool setSelected)
+		// the first tab added is selected
+		public void AddTab(Tab tab)
 		{
 			tabs.Add(tab);
-			if (setSelected)
+			if (tabs.Count == 1)
 				tab.Select();
 		}
 
-		public void RemoveAllTabs()
-		{
-			tabs.Clear();
-			selected = null;
-		}
-
 		public void SetOnTabSelectedListener(IOnTabSelectedListener listener) { this.listener = listener; }
-		public void AddOnTabSelectedListener(IOnTabSelectedListener listener) { this.listener = listener; }
 
 		internal void Select(Tab tab)
 		{
@@ -403,15 +342,11 @@ namespace Android.Support.Design.Widget
 			readonly TabLayout parent;
 			internal Tab(TabLayout parent) { this.parent = parent; }
 
-			public string Text { get; private set; } = "";
-			public Java.Lang.Object Tag { get; set; }
+			internal string Text { get; private set; } = "";
 			public int Position => parent.tabs.IndexOf(this);
-			public bool IsSelected => parent.selected == this;
+			internal bool IsSelected => parent.selected == this;
 
 			public Tab SetText(string text) { Text = text ?? ""; return this; }
-			public Tab SetText(int resId) { return SetText(parent.Context.Resources.GetString(resId)); }
-			public Tab SetTag(Java.Lang.Object tag) { Tag = tag; return this; }
-			public Tab SetIcon(int resId) { return this; }
 			public void Select() { parent.Select(this); }
 		}
 	}

@@ -36,20 +36,16 @@ namespace Android.Views
 		public virtual ViewStates Visibility { get { return visibility; } set { visibility = value; } }
 		public virtual bool Enabled { get { return enabled; } set { enabled = value; } }
 		public virtual bool Selected { get; set; }
-		public bool Clickable { get; set; }
-		public bool Focusable { get; set; }
+		internal bool Focusable { get; set; }
 		public Java.Lang.Object Tag { get; set; }
 		public IViewParent Parent { get; internal set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public float RotationX { get; set; }
 		public float RotationY { get; set; }
-		public float TranslationX { get; set; }
 		public float TranslationY { get; set; }
-		public float Alpha { get; set; } = 1f;
-		public Drawable Background { get; set; }
-		public View RootView { get { View v = this; while (v.Parent is View p) v = p; return v; } }
+		internal Drawable Background { get; private set; }
+		internal View RootView { get { View v = this; while (v.Parent is View p) v = p; return v; } }
 		public IBinder WindowToken => IsAttachedTo(null) ? new Binder() : null;
-		public bool IsFocused => Host?.Focused == this;
 
 		// a line of text the console prints for this view (libs' views override it), or null
 		public virtual string ConsoleState => null;
@@ -58,9 +54,8 @@ namespace Android.Views
 		public event EventHandler<LongClickEventArgs> LongClick;
 		internal bool HasClick => Click != null;
 		internal bool HasLongClick => LongClick != null;
-		public event EventHandler<FocusChangeEventArgs> FocusChange;
 
-		public virtual bool PerformClick()
+		internal virtual bool PerformClick()
 		{
 			if (Click == null)
 				return false;
@@ -68,7 +63,7 @@ namespace Android.Views
 			return true;
 		}
 
-		public bool PerformLongClick()
+		internal bool PerformLongClick()
 		{
 			if (LongClick == null)
 				return false;
@@ -102,29 +97,13 @@ namespace Android.Views
 			var host = Host ?? Context as Activity;
 			if (host == null)
 				return false;
-			var old = host.Focused;
 			host.Focused = this;
-			if (old != this)
-			{
-				old?.FocusChange?.Invoke(old, new FocusChangeEventArgs(false));
-				FocusChange?.Invoke(this, new FocusChangeEventArgs(true));
-			}
 			return true;
-		}
-
-		public void ClearFocus()
-		{
-			var host = Host ?? Context as Activity;
-			if (host?.Focused == this)
-				host.Focused = null;
 		}
 
 		public virtual void SetBackgroundColor(Color color) { Background = new ColorDrawable(color); }
 		public void SetBackgroundResource(int resid) { Background = resid == 0 ? null : new Drawable { Name = Context.Resources.ImageName(resid) }; }
-		public void SetBackgroundDrawable(Drawable d) { Background = d; }
-		public void SetPadding(int left, int top, int right, int bottom) {}
-		public void Invalidate() {}
-		public virtual void RequestLayout() {}
+		internal virtual void RequestLayout() {}
 
 		public View FindViewById(int id) { return FindViewTraversal(id); }
 		public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
@@ -132,7 +111,7 @@ namespace Android.Views
 		internal virtual View FindViewTraversal(int id) { return id == Id ? this : null; }
 
 		// visible itself and in all its parents
-		public bool IsShown
+		internal bool IsShown
 		{
 			get
 			{
@@ -148,12 +127,6 @@ namespace Android.Views
 			public LongClickEventArgs(bool handled) { Handled = handled; }
 			public bool Handled { get; set; }
 		}
-
-		public class FocusChangeEventArgs : EventArgs
-		{
-			public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
-			public bool HasFocus { get; private set; }
-		}
 	}
 
 	public abstract class ViewGroup : View, IViewParent
@@ -162,16 +135,13 @@ namespace Android.Views
 
 		protected ViewGroup(Context context) : base(context) {}
 
-		public int ChildCount => Children.Count;
 		public View GetChildAt(int index) { return index >= 0 && index < Children.Count ? Children[index] : null; }
-		public int IndexOfChild(View child) { return Children.IndexOf(child); }
 
 		public void AddView(View child) { AddView(child, -1, child.LayoutParameters); }
 		public void AddView(View child, int index) { AddView(child, index, child.LayoutParameters); }
 		public void AddView(View child, LayoutParams @params) { AddView(child, -1, @params); }
-		public void AddView(View child, int width, int height) { AddView(child, -1, new LayoutParams(width, height)); }
 
-		public virtual void AddView(View child, int index, LayoutParams @params)
+		void AddView(View child, int index, LayoutParams @params)
 		{
 			if (child == null)
 				throw new ArgumentException("Cannot add a null child view to a ViewGroup");
@@ -185,15 +155,13 @@ namespace Android.Views
 				Children.Insert(index, child);
 		}
 
-		public void RemoveView(View view)
+		internal void RemoveView(View view)
 		{
 			if (Children.Remove(view))
 				view.Parent = null;
 		}
 
-		public void RemoveViewAt(int index) { RemoveView(GetChildAt(index)); }
-
-		public virtual void RemoveAllViews()
+		public void RemoveAllViews()
 		{
 			foreach (var child in Children)
 				child.Parent = null;
@@ -223,63 +191,48 @@ namespace Android.Views
 			public const int WrapContent = -2;
 
 			public LayoutParams(int width, int height) { Width = width; Height = height; }
-			public int Width { get; set; }
-			public int Height { get; set; }
-		}
-
-		public class MarginLayoutParams : LayoutParams
-		{
-			public MarginLayoutParams(int width, int height) : base(width, height) {}
-			public void SetMargins(int left, int top, int right, int bottom) {}
+			internal int Width { get; private set; }
+			internal int Height { get; private set; }
 		}
 	}
 
+	// flags, gravity and background are kept; nothing reads them back
 	public class Window : Java.Lang.Object
 	{
-		public WindowManagerFlags Flags { get; private set; }
-		public GravityFlags Gravity { get; private set; }
-		public Drawable Background { get; private set; }
+		WindowManagerFlags flags;
+		GravityFlags gravity;
+		Drawable background;
 
-		public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { Flags = (Flags & ~mask) | (flags & mask); }
-		public void AddFlags(WindowManagerFlags flags) { Flags |= flags; }
-		public void ClearFlags(WindowManagerFlags flags) { Flags &= ~flags; }
-		public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
-		public void SetBackgroundDrawable(Drawable drawable) { Background = drawable; }
-		public void SetSoftInputMode(SoftInput mode) {}
+		public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { this.flags = (this.flags & ~mask) | (flags & mask); }
+		public void SetGravity(GravityFlags gravity) { this.gravity = gravity; }
+		public void SetBackgroundDrawable(Drawable drawable) { background = drawable; }
 	}
 
 	[Flags]
-	public enum WindowManagerFlags { Fullscreen = 0x400, KeepScreenOn = 0x80, Secure = 0x2000 }
+	public enum WindowManagerFlags { Secure = 0x2000 }
 
 	[Flags]
-	public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
+	public enum GravityFlags { Bottom = 80 }
 
-	[Flags]
-	public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17 }
-
-	public enum Keycode { Back = 4, Enter = 66, Menu = 82 }
-
-	public enum KeyEventActions { Down = 0, Up = 1 }
+	public enum Keycode { Back = 4 }
 
 	public class KeyEvent : Java.Lang.Object
 	{
-		public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
-		public KeyEventActions Action { get; private set; }
-		public Keycode KeyCode { get; private set; }
+		internal KeyEvent(Keycode code) { KeyCode = code; }
+		internal Keycode KeyCode { get; private set; }
 	}
 }
 
 namespace Android.Views.InputMethods
 {
-	public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
+	public enum ImeAction { Next = 5 }
 
 	[Flags]
-	public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+	public enum HideSoftInputFlags { None = 0 }
 
 	public class InputMethodManager : Java.Lang.Object
 	{
 		public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) { return windowToken != null; }
-		public bool ShowSoftInput(View view, int flags) { return view != null; }
 	}
 }
 
@@ -288,7 +241,5 @@ namespace Android.Views.Animations
 	public class DecelerateInterpolator : Java.Lang.Object, Android.Animation.ITimeInterpolator
 	{
 		public DecelerateInterpolator() {}
-		public DecelerateInterpolator(float factor) {}
-		public float GetInterpolation(float input) { return 1f - (1f - input) * (1f - input); }
 	}
 }

@@ -23,17 +23,12 @@ namespace Android.Widget
 	public class LinearLayout : ViewGroup
 	{
 		public LinearLayout(Context context) : base(context) {}
-		public Orientation Orientation { get; set; }
 
-		public new class LayoutParams : MarginLayoutParams
+		public new class LayoutParams : ViewGroup.LayoutParams
 		{
 			public LayoutParams(int width, int height) : base(width, height) {}
-			public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
-			public float Weight { get; set; }
 		}
 	}
-
-	public enum Orientation { Horizontal = 0, Vertical = 1 }
 
 	public class RelativeLayout : ViewGroup
 	{
@@ -60,11 +55,6 @@ namespace Android.Widget
 		public ScrollView(Context context) : base(context) {}
 	}
 
-	public class HorizontalScrollView : FrameLayout
-	{
-		public HorizontalScrollView(Context context) : base(context) {}
-	}
-
 	public class TextView : View
 	{
 		string text = "";
@@ -76,86 +66,47 @@ namespace Android.Widget
 			get { return text; }
 			set
 			{
-				var old = text;
 				text = value ?? "";
-				TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
-				AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
+				TextChanged?.Invoke(this, new TextChangedEventArgs());
 			}
 		}
 
 		public Java.Lang.ICharSequence TextFormatted
 		{
-			get { return new Java.Lang.CharSequence(Text); }
 			set { Text = value?.ToString(); }
 		}
 
-		public string Hint { get; set; }
-		public Java.Lang.ICharSequence HintFormatted { get { return new Java.Lang.CharSequence(Hint); } set { Hint = value?.ToString(); } }
-		public float TextSize { get; set; } = 14f;
+		internal string Hint;
+		public float TextSize { get; set; }
 		public InputTypes InputType { get; set; }
-		public ImeAction ImeOptions { get; set; }
-		public Color CurrentTextColor { get; private set; } = Color.Black;
-		public GravityFlags Gravity { get; set; }
-		internal bool AllCaps;
+		Color textColor;
+		bool allCaps;
 
 		public event EventHandler<TextChangedEventArgs> TextChanged;
-		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
 		public void SetText(int resid) { Text = Context.Resources.GetString(resid); }
 		public void SetText(string text, BufferType type) { Text = text; }
-		public void SetText(Java.Lang.ICharSequence text, BufferType type) { Text = text?.ToString(); }
-		public void SetTextColor(Color color) { CurrentTextColor = color; }
-		public void SetAllCaps(bool allCaps) { AllCaps = allCaps; }
-		public void SetTextSize(Android.Util.ComplexUnitType unit, float size) { TextSize = size; }
-		public void SetTypeface(Typeface tf, TypefaceStyle style) {}
-		public void SetHint(int resid) { Hint = Context.Resources.GetString(resid); }
+		public void SetTextColor(Color color) { textColor = color; }
+		public void SetAllCaps(bool allCaps) { this.allCaps = allCaps; }
 
-		// the user presses the keyboard's action key (Next, Done, ...) in this field
-		public bool OnEditorAction(ImeAction actionId)
-		{
-			if (EditorAction == null)
-				return false;
-			var e = new EditorActionEventArgs(false, actionId, null);
-			EditorAction(this, e);
-			return e.Handled;
-		}
-
-		public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
+		public enum BufferType { Editable = 2 }
 
 		public class EditorActionEventArgs : EventArgs
 		{
-			public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e) { Handled = handled; ActionId = actionId; Event = e; }
-			public bool Handled { get; set; }
+			internal EditorActionEventArgs(ImeAction actionId) { ActionId = actionId; }
 			public ImeAction ActionId { get; private set; }
-			public KeyEvent Event { get; private set; }
 		}
 	}
-
-	public class AfterTextChangedEventArgs : EventArgs
-	{
-	}
-
-	public class Typeface : Java.Lang.Object
-	{
-	}
-
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2 }
 
 	public class EditText : TextView
 	{
 		public EditText(Context context) : base(context) { Focusable = true; }
-		public void SetSelection(int index) {}
-	}
-
-	public class AutoCompleteTextView : EditText
-	{
-		public AutoCompleteTextView(Context context) : base(context) {}
 	}
 
 	public class Button : TextView
 	{
-		public Button(Context context) : base(context) { Clickable = true; }
+		public Button(Context context) : base(context) {}
 	}
 
 	public class CompoundButton : Button
@@ -178,18 +129,16 @@ namespace Android.Widget
 
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-		public void Toggle() { Checked = !Checked; }
-
 		// a tap toggles, then the click listeners run
-		public override bool PerformClick()
+		internal override bool PerformClick()
 		{
-			Toggle();
+			Checked = !Checked;
 			return base.PerformClick();
 		}
 
 		public class CheckedChangeEventArgs : EventArgs
 		{
-			public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
+			internal CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
 			public bool IsChecked { get; private set; }
 		}
 	}
@@ -204,47 +153,25 @@ namespace Android.Widget
 		public Switch(Context context) : base(context) {}
 	}
 
-	public class RadioButton : CompoundButton
-	{
-		public RadioButton(Context context) : base(context) {}
-	}
-
-	public class ToggleButton : CompoundButton
-	{
-		public ToggleButton(Context context) : base(context) {}
-	}
-
 	public class ImageView : View
 	{
 		public ImageView(Context context) : base(context) {}
 
-		public Drawable Drawable { get; private set; }
+		internal Drawable Drawable;
 
 		public void SetImageResource(int resId) { Drawable = resId == 0 ? null : new Drawable { Name = Context.Resources.ImageName(resId) }; }
-		public void SetImageDrawable(Drawable drawable) { Drawable = drawable; }
-		public void SetImageBitmap(Bitmap bm) { Drawable = bm == null ? null : new BitmapDrawable(bm); }
-		public void SetScaleType(ScaleType scaleType) {}
-
-		public enum ScaleType { Center, CenterCrop, CenterInside, FitCenter, FitXy }
 	}
 
 	public class ImageButton : ImageView
 	{
-		public ImageButton(Context context) : base(context) { Clickable = true; }
+		public ImageButton(Context context) : base(context) {}
 	}
 
 	public class ProgressBar : View
 	{
 		public ProgressBar(Context context) : base(context) {}
-		public int Progress { get; set; }
-		public int Max { get; set; } = 100;
-		public bool Indeterminate { get; set; }
-		public Drawable ProgressDrawable { get; set; }
-	}
-
-	public class Space : View
-	{
-		public Space(Context context) : base(context) {}
+		public int Progress { internal get; set; }
+		public Drawable ProgressDrawable { private get; set; }
 	}
 
 	// ---- adapter views ----
@@ -280,11 +207,8 @@ namespace Android.Widget
 		public abstract long GetItemId(int position);
 		public abstract View GetView(int position, View convertView, ViewGroup parent);
 		public virtual View GetDropDownView(int position, View convertView, ViewGroup parent) { return GetView(position, convertView, parent); }
-		public virtual bool IsEmpty => Count == 0;
-		public virtual bool HasStableIds => false;
 
-		public virtual void NotifyDataSetChanged() { Changed?.Invoke(); }
-		public virtual void NotifyDataSetInvalidated() { Changed?.Invoke(); }
+		public void NotifyDataSetChanged() { Changed?.Invoke(); }
 	}
 
 	public abstract class BaseAdapter<T> : BaseAdapter
@@ -306,35 +230,19 @@ namespace Android.Widget
 			items = objects.Cast<object>().ToList();
 		}
 
-		public ArrayAdapter(Context context, int resource) : this(context, resource, new List<object>()) {}
-
-		internal int DropDownResource;
-		public void SetDropDownViewResource(int resource) { DropDownResource = resource; }
-
 		public override int Count => items.Count;
 		public override Java.Lang.Object GetItem(int position) { return items[position] as Java.Lang.Object ?? new Java.Lang.Object { Value = items[position] }; }
 		public override long GetItemId(int position) { return position; }
-		public void Add(Java.Lang.Object item) { items.Add(item); NotifyDataSetChanged(); }
-		public void Clear() { items.Clear(); NotifyDataSetChanged(); }
 
-		public override View GetView(int position, View convertView, ViewGroup parent) { return Row(resource, position, convertView, parent); }
-		public override View GetDropDownView(int position, View convertView, ViewGroup parent) { return Row(DropDownResource != 0 ? DropDownResource : resource, position, convertView, parent); }
-
-		View Row(int layout, int position, View convertView, ViewGroup parent)
+		public override View GetView(int position, View convertView, ViewGroup parent)
 		{
-			var view = convertView ?? LayoutInflater.From(context).Inflate(layout, parent, false);
+			var view = convertView ?? LayoutInflater.From(context).Inflate(resource, parent, false);
 			var text = view as TextView ?? view.FindViewById<TextView>(Android.Resource.Id.Text1);
 			if (text == null)
 				throw new InvalidOperationException("ArrayAdapter requires the resource ID to be a TextView");
 			text.Text = items[position]?.ToString();
 			return view;
 		}
-	}
-
-	public class ArrayAdapter<T> : ArrayAdapter
-	{
-		public ArrayAdapter(Context context, int resource, IList<T> objects) : base(context, resource, (IList)objects.ToList()) {}
-		public ArrayAdapter(Context context, int resource, T[] objects) : base(context, resource, (IList)objects.ToList()) {}
 	}
 
 	public abstract class AdapterView : ViewGroup
@@ -346,16 +254,12 @@ namespace Android.Widget
 		protected AdapterView(Context context) : base(context) {}
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
-		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
-		public int Count => RawAdapter?.Count ?? 0;
-		public virtual int SelectedItemPosition { get; protected set; } = -1;
-		public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 ? GetItemAtPosition(SelectedItemPosition) : null;
+		internal int Count => RawAdapter?.Count ?? 0;
+		public virtual int SelectedItemPosition => -1;
 		public Java.Lang.Object GetItemAtPosition(int position) { return RawAdapter == null || position < 0 ? null : RawAdapter.GetItem(position); }
-		public long GetItemIdAtPosition(int position) { return RawAdapter == null || position < 0 ? -1 : RawAdapter.GetItemId(position); }
-		public View EmptyView { get; set; }
+		internal long GetItemIdAtPosition(int position) { return RawAdapter == null || position < 0 ? -1 : RawAdapter.GetItemId(position); }
 
 		internal void SetRawAdapter(IAdapter adapter)
 		{
@@ -375,7 +279,7 @@ namespace Android.Widget
 		void DataChanged() { RequestLayout(); }
 
 		// a layout pass is queued on the UI thread, as Android lays out after the current work
-		public override void RequestLayout()
+		internal override void RequestLayout()
 		{
 			if (layoutRequested)
 				return;
@@ -412,28 +316,14 @@ namespace Android.Widget
 			return base.FindViewTraversal(id) ?? Rows.Select(r => r.FindViewTraversal(id)).FirstOrDefault(v => v != null);
 		}
 
-		public bool PerformItemClick(View view, int position, long id)
+		internal void PerformItemClick(View view, int position, long id)
 		{
-			if (ItemClick == null)
-				return false;
-			ItemClick(this, new ItemClickEventArgs(this, view, position, id));
-			return true;
-		}
-
-		internal bool PerformItemLongClick(View view, int position)
-		{
-			if (ItemLongClick == null)
-				return false;
-			var e = new ItemLongClickEventArgs(true, this, view, position, GetItemIdAtPosition(position));
-			ItemLongClick(this, e);
-			return e.Handled;
+			ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
 		}
 
 		internal void FireSelected(int position)
 		{
-			if (position < 0)
-				NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
-			else
+			if (position >= 0)
 				ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, SelectedView, position, GetItemIdAtPosition(position)));
 		}
 
@@ -441,17 +331,7 @@ namespace Android.Widget
 
 		public class ItemClickEventArgs : EventArgs
 		{
-			public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; private set; }
-			public View View { get; private set; }
-			public int Position { get; private set; }
-			public long Id { get; private set; }
-		}
-
-		public class ItemLongClickEventArgs : EventArgs
-		{
-			public ItemLongClickEventArgs(bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
-			public bool Handled { get; set; }
+			internal ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
 			public AdapterView Parent { get; private set; }
 			public View View { get; private set; }
 			public int Position { get; private set; }
@@ -460,26 +340,15 @@ namespace Android.Widget
 
 		public class ItemSelectedEventArgs : EventArgs
 		{
-			public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
+			internal ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
 			public AdapterView Parent { get; private set; }
 			public View View { get; private set; }
 			public int Position { get; private set; }
 			public long Id { get; private set; }
 		}
-
-		public class NothingSelectedEventArgs : EventArgs
-		{
-			public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
-			public AdapterView Parent { get; private set; }
-		}
 	}
 
-	public abstract class AbsListView : AdapterView
-	{
-		protected AbsListView(Context context) : base(context) {}
-	}
-
-	public class ListView : AbsListView
+	public class ListView : AdapterView
 	{
 		public ListView(Context context) : base(context) {}
 
@@ -488,12 +357,9 @@ namespace Android.Widget
 			get { return (IListAdapter)RawAdapter; }
 			set { SetRawAdapter(value); }
 		}
-
-		public void SetSelection(int position) {}
-		public void SmoothScrollToPosition(int position) {}
 	}
 
-	public class GridView : AbsListView
+	public class GridView : AdapterView
 	{
 		public GridView(Context context) : base(context) {}
 
@@ -502,8 +368,6 @@ namespace Android.Widget
 			get { return (IListAdapter)RawAdapter; }
 			set { SetRawAdapter(value); }
 		}
-
-		public int NumColumns { get; set; }
 	}
 
 	// Shows the selected item's view; the selection (initially 0) is reported through ItemSelected after layout when it changed.
@@ -520,7 +384,7 @@ namespace Android.Widget
 			set { SetRawAdapter(value); }
 		}
 
-		public override int SelectedItemPosition { get { return selected; } protected set { selected = value; } }
+		public override int SelectedItemPosition => selected;
 		internal override View SelectedView => selectedView;
 
 		internal override void AdapterChanged()
@@ -535,8 +399,6 @@ namespace Android.Widget
 			selected = position;
 			RequestLayout();
 		}
-
-		public void SetSelection(int position, bool animate) { SetSelection(position); }
 
 		internal override void Layout()
 		{
@@ -566,8 +428,15 @@ namespace Android.Widget
 		internal List<string> Choices()
 		{
 			var choices = new List<string>();
-			for (int i = 0; i < (RawAdapter?.Count ?? 0); i++)
-				choices.Add(Render.FirstText(((ISpinnerAdapter)RawAdapter).GetDropDownView(i, null, this)));
+			try
+			{
+				for (int i = 0; i < (RawAdapter?.Count ?? 0); i++)
+					choices.Add(Render.FirstText(((ISpinnerAdapter)RawAdapter).GetDropDownView(i, null, this)));
+			}
+			catch (Exception e)
+			{
+				Device.Current.Crash(e);   // the app's adapter failed while the drop-down was built
+			}
 			return choices;
 		}
 	}
@@ -581,11 +450,10 @@ namespace Android.Widget
 		protected abstract FilterResults PerformFiltering(Java.Lang.ICharSequence constraint);
 		protected abstract void PublishResults(Java.Lang.ICharSequence constraint, FilterResults results);
 
-		public void InvokeFilter(string constraint) { InvokeFilter(constraint == null ? null : new Java.Lang.CharSequence(constraint)); }
-
 		// filtering runs on a worker thread, the results are published on the UI thread
-		public void InvokeFilter(Java.Lang.ICharSequence constraint)
+		public void InvokeFilter(string text)
 		{
+			var constraint = text == null ? null : new Java.Lang.CharSequence(text);
 			var device = Device.Current;
 			Task.Run(() =>
 			{
@@ -609,21 +477,9 @@ namespace Android.Widget
 	{
 		string text;
 
-		public Toast(Context context) {}
-
-		public static Toast MakeText(Context context, string text, ToastLength duration) { return new Toast(context) { text = text, Duration = duration }; }
+		public static Toast MakeText(Context context, string text, ToastLength duration) { return new Toast { text = text }; }
 		public static Toast MakeText(Context context, int resId, ToastLength duration) { return MakeText(context, context.Resources.GetString(resId), duration); }
-		public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) { return MakeText(context, text?.ToString(), duration); }
 
-		public ToastLength Duration { get; set; }
-		public void SetText(string s) { text = s; }
-		public void SetGravity(GravityFlags gravity, int xOffset, int yOffset) {}
 		public void Show() { Device.Current.ShowToast(text); }
-		public void Cancel() {}
 	}
-}
-
-namespace Android.Util
-{
-	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
 }
