@@ -68,6 +68,7 @@ namespace StandIn
 			Res = new Resources(options.App, options.ResourcesDir, options.Locale);
 			Assets = new AssetManager(options.AssetsDir);
 			App = new Application();
+			SaveStatics();
 			HttpWatch.Start();
 			context = new UiContext(this);
 			thread = new Thread(Loop) { IsBackground = true, Name = "UI thread" };
@@ -236,6 +237,7 @@ namespace StandIn
 				Monitor.PulseAll(queue);
 			}
 			thread.Join(2000);
+			RestoreStatics();
 			if (last == this)
 				last = null;
 		}
