@@ -32,6 +32,7 @@ namespace RocServer
 
         public string BaseUrl { get; private set; }
         public string SignInUser { get; set; }
+        public JObject[] Enquiries { get { lock (_lock) { return _enquiries.ToArray(); } } }
 
         public static Server Start(string seedPath, int port)
         {

@@ -709,9 +709,6 @@ namespace Fenvovex.ROC.Mobile.Droid {
             // aapt resource value: 0x7f08009e
             public const int InputVoltageField = 2131230878;
             
-            // aapt resource value: 0x7f08009f
-            public const int isread = 2131230879;
-            
             // aapt resource value: 0x7f0800a0
             public const int jtextView = 2131230880;
             

@@ -205,7 +205,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 				else if (_isGasVolume) 
 				{
 					VariableDictionary.Add ("a", decimal.Parse (!String.IsNullOrEmpty(_tempFromInput.Text)? _tempFromInput.Text : "0"));
-					VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_fuelDensityInput.Text)? _fuelDensityInput.Text : "0"));
+					VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_tempToInput.Text)? _tempToInput.Text : "0"));
 				}
 				else if (_isGasPower) 
 				{

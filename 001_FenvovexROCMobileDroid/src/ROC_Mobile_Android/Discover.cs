@@ -61,7 +61,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 				var itemText = _items[args.Position].Text;
 				if(itemText == m_caseStudyText)
 				{
-					var intent = new Intent (this, typeof(CaseStudyWebActivity));
+					var intent = new Intent (this, typeof(CaseStudyList));
 					StartActivity (intent);
 				}
 				else if(itemText == m_reviewText)

@@ -48,9 +48,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		void SetupTabs()
 		{
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_convert_exhaust)));
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_convert_temperature)));
-			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_convert_gasvolumes)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_calc_calculate_tab)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_calc_convert_tab)));
+			_tabLayout.AddTab(_tabLayout.NewTab().SetText(GetString(Resource.String.power_calc_size_tab)));
 
 			_viewPager = (ViewPager)FindViewById(Resource.Id.pc_view_viewpager);
 			Tab_Pager adapter = new Tab_Pager (SupportFragmentManager, _tabLayout.TabCount);

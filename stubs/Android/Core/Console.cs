@@ -510,6 +510,16 @@ namespace StandIn
 			return view?.ConsoleState ?? "";
 		}
 
+		// all texts in a view tree, one after another (a spinner's drop-down item, e.g. a name and its count)
+		internal static string Texts(View view)
+		{
+			if (view is TextView text)
+				return text.Text;
+			if (view is ViewGroup group)
+				return string.Join(" ", group.ShownChildren.Where(c => c.Visibility == ViewStates.Visible).Select(Texts).Where(t => !string.IsNullOrEmpty(t)));
+			return view?.ConsoleState ?? "";
+		}
+
 		// the views a user sees (not descending into list rows or hidden pages), depth first
 		internal static IEnumerable<View> Shown(View root)
 		{

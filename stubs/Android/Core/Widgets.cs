@@ -431,7 +431,7 @@ namespace Android.Widget
 			try
 			{
 				for (int i = 0; i < (RawAdapter?.Count ?? 0); i++)
-					choices.Add(Render.FirstText(((ISpinnerAdapter)RawAdapter).GetDropDownView(i, null, this)));
+					choices.Add(Render.Texts(((ISpinnerAdapter)RawAdapter).GetDropDownView(i, null, this)));
 			}
 			catch (Exception e)
 			{

@@ -521,7 +521,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 				waitingHelper.StartAnimation();			
 			}
 			
-			this._data = await this._dataRepo.GetData(this._theUser.AUTH_TOKEN, this._refreshNeeded);
+			this._data = await (this._dataRepo ?? new CustomerDataRepository()).GetData(this._theUser.AUTH_TOKEN, this._refreshNeeded);
 			if (this._data != null)
 			{
 				Dictionary<Site, List<Asset>> sitesAssets = new Dictionary<Site, List<Asset>>();

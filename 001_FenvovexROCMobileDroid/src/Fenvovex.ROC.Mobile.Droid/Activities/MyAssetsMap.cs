@@ -167,7 +167,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 				if (_siteId == 0) {   //User has not clicked on an Asset listing, and so would like to see all sites.
 					_sites = loginResult.Sites (scale);	
 				} else {  //Display the assets rather than the sites.
-					_assets = loginResult.Assets (scale);
+					_assets = loginResult.Sites (scale).Find (s => s.ID == _siteId).Assets;
 				}				
 			}
 			

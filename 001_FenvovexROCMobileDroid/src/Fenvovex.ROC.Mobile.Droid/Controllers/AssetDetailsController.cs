@@ -186,7 +186,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 					_plantNumberHeading.Visibility = ViewStates.Visible;
 					_aliasEditInput.Visibility = ViewStates.Gone;
 					_isEditingAlias = false;
-					LayoutHelper.HideKeyboard(ParentFragment.Activity);
+					LayoutHelper.HideKeyboard(Activity);
 				}
 			}
 			else
@@ -519,7 +519,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 					_plantNumberHeading.Visibility = ViewStates.Visible;
 					_aliasEditInput.Visibility = ViewStates.Gone;
 					_isEditingAlias = false;
-					LayoutHelper.HideKeyboard(ParentFragment.Activity);
+					LayoutHelper.HideKeyboard(Activity);
 				}
 			}
 			else
@@ -567,7 +567,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			{
 				var selectedObj = ((NotificationAdapter)listView.Adapter).GetItemAtPosition(args.Position);
 				_notificationRepo.MarkAsRead(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, selectedObj);
-				ImageView markerImg = args.View.FindViewById<ImageView>(Resource.Id.isread);
+				ImageView markerImg = args.View.FindViewById<ImageView>(Resource.Id.unreadIndicator);
 				markerImg.Visibility = ViewStates.Gone;
 
 				Intent intent = new Intent(Context, typeof(AssetDetail));

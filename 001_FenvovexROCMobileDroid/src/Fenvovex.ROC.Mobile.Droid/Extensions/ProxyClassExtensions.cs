@@ -129,7 +129,7 @@ namespace Fenvovex.ROC.Mobile
                     asset.RunStatus = source.telemetryData.running ? "Running" : "Stopped";
                 }
 
-                asset.TelemetryStatus = source.telemetryData.connected ? "Connected" : "Not connected";
+                asset.TelemetryStatus = source.telemetryData.connected ? "Connected" : "Not Connected";
 
                 asset.TelemetryDataAvailable = true;
 
@@ -307,7 +307,7 @@ namespace Fenvovex.ROC.Mobile
 
         private static string ConvertTemperatures(string metricUnit, decimal val)
         {
-            if (metricUnit.ToLower().Contains("c"))
+            if (metricUnit.ToLower().Contains("f"))
             {
                 var degrees = val * 9 / 5 + 32;
                 return Math.Round(degrees, 2).ToString(CultureInfo.InvariantCulture) + " F";

@@ -199,7 +199,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                     this._plantNumberHeading.Visibility = ViewStates.Visible;
                     this._aliasEditInput.Visibility = ViewStates.Gone;
                     this._isEditingAlias = false;
-                    LayoutHelper.HideKeyboard( this.ParentFragment.Activity );
+                    LayoutHelper.HideKeyboard( this.Activity );
                 }
             }
             else
