@@ -31,17 +31,17 @@ namespace ROC.Tests.App
 		public void ANewSiteNameIsStoredAtTheServerAndShowsInMyAssetsAfterARefresh()
 		{
 			OpenMyAssets();
-			var screen = Do("tap myAssetSiteList[0]/siteTitle", "tap sitenameEdit", "type sitenameInput Yard East", "tap sitenameEdit");
-			Assert.Contains("name TextView \"Yard East\"", screen);
+			var screen = Do("tap myAssetSiteList[0]/siteTitle", "tap sitenameEdit", "type sitenameInput Bayport North", "tap sitenameEdit");
+			Assert.Contains("name TextView \"Bayport North\"", screen);
 			Assert.Contains("sitenameEdit TextView \"Edit\"", screen);
 
 			screen = Do("back");
 			Assert.Contains("siteTitle TextView \"Bayport Yard\"", screen);
 			screen = Do("refresh myAssetSiteRefreshLayout");
-			Assert.Contains("siteTitle TextView \"Yard East\"", screen);
+			Assert.Contains("siteTitle TextView \"Bayport North\"", screen);
 			Assert.DoesNotContain("Bayport Yard", screen);
 
-			screen = Do("tap myAssetSiteList[2]/siteTitle", "tap sitenameEdit", "type sitenameInput Bayport Yard", "tap sitenameEdit");
+			screen = Do("tap myAssetSiteList[0]/siteTitle", "tap sitenameEdit", "type sitenameInput Bayport Yard", "tap sitenameEdit");
 			Assert.Contains("name TextView \"Bayport Yard\"", screen);
 		}
 
