@@ -62,7 +62,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             var listView = FindViewById<ListView>(Resource.Id.list);
             listView.Adapter = new NotificationAdapter (this, NotificationItems);
-            listView.ItemClick += (sender, args) => {
+            if (showSpinner) listView.ItemClick += (sender, args) => {
                 var clickedNotification = ((NotificationAdapter)listView.Adapter).GetItemAtPosition(args.Position);
                 _notificationRepo.MarkAsRead(UserInfo_Droid.Instance.AUTH_TOKEN, clickedNotification);
 
@@ -74,7 +74,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             };
 
             var emptyMessageHolder = FindViewById<TableLayout> (Resource.Id.emptyMessageHolder);
-            emptyMessageHolder.Click += HandleEmptyRowClick;
+            if (showSpinner) emptyMessageHolder.Click += HandleEmptyRowClick;
             emptyMessageHolder.Visibility = NotificationItems.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
             listView.Visibility = NotificationItems.Count > 0 ? ViewStates.Visible : ViewStates.Gone;
 
