@@ -117,17 +117,16 @@ namespace StandIn
 			return Settle();
 		}
 
-		// the back key: closes a cancelable dialog, else goes to the front activity
+		// the back key: closes the open dialog, else goes to the front activity
 		void Back()
 		{
 			var dialog = FrontDialog();
 			if (dialog != null)
 			{
-				if (dialog.Cancelable)
-					dialog.Dismiss();
+				dialog.Dismiss();
 				return;
 			}
-			Front?.OnKeyDown(Android.Views.Keycode.Back, new Android.Views.KeyEvent(Android.Views.Keycode.Back));
+			Front?.OnKeyDown(Android.Views.Keycode.Back, new Android.Views.KeyEvent());
 		}
 
 		internal Dialog FrontDialog()

@@ -116,7 +116,6 @@ namespace Android.App
 		void Pause();
 		void Stop();
 		void Destroy();
-		int Id { get; }
 		View View { get; }
 	}
 
@@ -174,9 +173,7 @@ namespace Android.App
 		internal readonly Context Owner;
 		internal string TitleText;
 		internal View ContentView;
-		internal bool Cancelable = true;
 
-		public Dialog(Context context) : this(context, 0) {}
 		public Dialog(Context context, int themeResId)
 		{
 			Owner = context;
@@ -187,7 +184,6 @@ namespace Android.App
 		internal bool IsShowing { get; private set; }
 
 		public void SetTitle(string title) { TitleText = title; }
-		public void SetCancelable(bool flag) { Cancelable = flag; }
 
 		public virtual void Show()
 		{
@@ -211,9 +207,8 @@ namespace Android.App
 	public class AlertDialog : Dialog
 	{
 		public const int ThemeHoloLight = 3;
-		const int ButtonPositive = -1, ButtonNegative = -2, ButtonNeutral = -3;
+		const int ButtonPositive = -1, ButtonNegative = -2;
 
-		internal string Message;
 		internal readonly List<(int Which, string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons = new List<(int, string, EventHandler<DialogClickEventArgs>)>();
 
 		internal AlertDialog(Context context, int theme) : base(context, theme) {}
@@ -229,7 +224,7 @@ namespace Android.App
 		internal void Press(int which)
 		{
 			var button = Buttons.First(b => b.Which == which);
-			button.Handler?.Invoke(this, new DialogClickEventArgs(which));
+			button.Handler?.Invoke(this, new DialogClickEventArgs());
 			Dismiss();
 		}
 
@@ -241,12 +236,9 @@ namespace Android.App
 			public Builder(Context context, int themeResId) { dialog = new AlertDialog(context, themeResId); }
 
 			public Builder SetTitle(string title) { dialog.TitleText = title; return this; }
-			public Builder SetMessage(string message) { dialog.Message = message; return this; }
 			public Builder SetView(View view) { dialog.ContentView = view; return this; }
-			public Builder SetCancelable(bool cancelable) { dialog.Cancelable = cancelable; return this; }
 			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonPositive, text, handler); return this; }
 			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonNegative, text, handler); return this; }
-			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(ButtonNeutral, text, handler); return this; }
 
 			public AlertDialog Create() { return dialog; }
 

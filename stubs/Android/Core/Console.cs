@@ -232,7 +232,6 @@ namespace StandIn
 			public AdapterView List;   // set when the target is a row or lies in a row
 			public int Row = -1;
 			public View RowView;
-			public bool IsRow;
 		}
 
 		// what the user can touch: the open dialog, else the front activity's content
@@ -280,7 +279,6 @@ namespace StandIn
 					return null;
 				}
 				target.View = view;
-				target.IsRow = false;
 				if (m.Groups[2].Success)
 				{
 					if (!(view is AdapterView list) || view is Spinner)
@@ -306,7 +304,6 @@ namespace StandIn
 					target.Row = row;
 					target.RowView = list.Rows[row];
 					target.View = scope = list.Rows[row];
-					target.IsRow = true;
 				}
 				else
 					scope = view;
@@ -382,8 +379,6 @@ namespace StandIn
 				text.AppendLine("dialog" + (dialog.TitleText != null ? " \"" + Quote(dialog.TitleText) + "\"" : ""));
 				if (dialog is AlertDialog alert)
 				{
-					if (alert.Message != null)
-						text.AppendLine("  message \"" + Quote(alert.Message) + "\"");
 					if (dialog.ContentView != null)
 						Tree(text, dialog.ContentView, 1, device);
 					if (alert.Buttons.Count > 0)

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Content and Android.Content.Res: contexts, intents, shared preferences (kept in a JSON
-// file per name under the device's data folder) and the app's resources (read from its Resources folder).
+// Stand-in for Mono.Android's Android.Content: contexts (the device's resources, services and shared preferences), intents
+// (one for another app is shown as "opened ...") and the shared preferences' interfaces.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,8 +22,6 @@ namespace Android.Content
 		public virtual Context ApplicationContext => Application.Context;
 
 		public string GetString(int resId) { return Resources.GetString(resId); }
-		public string GetString(int resId, params object[] formatArgs) { return Resources.GetString(resId, formatArgs); }
-		public Java.Lang.ICharSequence GetText(int resId) { return Resources.GetText(resId); }
 
 		public virtual void StartActivity(Intent intent) { Device.Current.StartActivity(intent, this as Activity); }
 		public void StartActivity(Type type) { StartActivity(new Intent(this, type)); }
@@ -128,8 +126,6 @@ namespace Android.Content
 
 	public class DialogClickEventArgs : EventArgs
 	{
-		public DialogClickEventArgs(int which) { Which = which; }
-		public int Which { get; private set; }
 	}
 
 	public interface ISharedPreferences : IDisposable
@@ -145,9 +141,6 @@ namespace Android.Content
 		ISharedPreferencesEditor PutString(string key, string value);
 		ISharedPreferencesEditor PutBoolean(string key, bool value);
 		ISharedPreferencesEditor PutInt(string key, int value);
-		ISharedPreferencesEditor Remove(string key);
-		ISharedPreferencesEditor Clear();
 		bool Commit();
-		void Apply();
 	}
 }

@@ -264,7 +264,7 @@ namespace StandIn
 		{
 			if (e is TargetInvocationException && e.InnerException != null)
 				e = e.InnerException;
-			try { Android.Runtime.AndroidEnvironment.Raise(e); }
+			try { Android.Runtime.AndroidEnvironment.Raise(); }
 			catch (Exception) {}
 			var lines = e.ToString().Split('\n').Select(l => l.TrimEnd()).Where(l => l.Length > 0).Take(4);
 			lock (notes)

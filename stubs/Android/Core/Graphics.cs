@@ -16,7 +16,6 @@ namespace Android.Graphics
 		public static Color Black => Rgb(0, 0, 0);
 		public static Color White => Rgb(255, 255, 255);
 		public static Color Red => Rgb(255, 0, 0);
-		public static Color Gray => Rgb(128, 128, 128);
 		public static Color WhiteSmoke => Rgb(245, 245, 245);
 
 		public static Color Rgb(int red, int green, int blue) { return new Color(unchecked((int)0xFF000000) | (red << 16) | (green << 8) | blue); }

@@ -167,10 +167,6 @@ namespace Android.Views
 				var src = Attr(element, "src");
 				if (view is ImageView image && src != null && src.StartsWith("@"))
 					image.Drawable = new Android.Graphics.Drawables.Drawable { Name = Image(src) };
-				var width = Attr(element, "layout_width");
-				var height = Attr(element, "layout_height");
-				if (width != null || height != null)
-					view.LayoutParameters = new ViewGroup.LayoutParams(Size(width), Size(height));
 			}
 			catch (Resources.NotFoundException e)
 			{
@@ -187,17 +183,6 @@ namespace Android.Views
 			if (id == null)
 				throw new Resources.NotFoundException(reference + " is not in Resource." + kind);
 			return Context.Resources.ImageName(id.Value);
-		}
-
-		static int Size(string value)
-		{
-			switch (value)
-			{
-				case "match_parent":
-				case "fill_parent": return ViewGroup.LayoutParams.MatchParent;
-				case "wrap_content": return ViewGroup.LayoutParams.WrapContent;
-				default: return 0;
-			}
 		}
 
 		static ViewStates Visibility(string value)

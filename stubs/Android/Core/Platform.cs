@@ -40,8 +40,6 @@ namespace Android.Runtime
 {
 	public class RaiseThrowableEventArgs : EventArgs
 	{
-		internal RaiseThrowableEventArgs(Exception e) { Exception = e; }
-		internal Exception Exception { get; private set; }
 		public bool Handled { internal get; set; }
 	}
 
@@ -50,11 +48,9 @@ namespace Android.Runtime
 		public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
 		// an exception that reaches the UI thread's loop is offered to the app's handlers first
-		internal static bool Raise(Exception e)
+		internal static void Raise()
 		{
-			var args = new RaiseThrowableEventArgs(e);
-			UnhandledExceptionRaiser?.Invoke(null, args);
-			return args.Handled;
+			UnhandledExceptionRaiser?.Invoke(null, new RaiseThrowableEventArgs());
 		}
 	}
 

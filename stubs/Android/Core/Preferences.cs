@@ -68,8 +68,6 @@ namespace StandIn
 		{
 			readonly Preferences owner;
 			readonly Dictionary<string, object> changes = new Dictionary<string, object>();
-			readonly HashSet<string> removed = new HashSet<string>();
-			bool clear;
 
 			public Editor(Preferences owner) { this.owner = owner; }
 
@@ -83,34 +81,24 @@ namespace StandIn
 			public ISharedPreferencesEditor PutString(string key, string value) { return Put(key, value); }
 			public ISharedPreferencesEditor PutBoolean(string key, bool value) { return Put(key, value); }
 			public ISharedPreferencesEditor PutInt(string key, int value) { return Put(key, value); }
-			public ISharedPreferencesEditor Remove(string key) { lock (changes) removed.Add(key); return this; }
-			public ISharedPreferencesEditor Clear() { clear = true; return this; }
 
 			public bool Commit()
 			{
 				lock (owner.values)
 				{
-					if (clear)
-						owner.values.Clear();
 					lock (changes)
 					{
-						foreach (var key in removed)
-							owner.values.Remove(key);
 						foreach (var change in changes)
 							if (change.Value == null)
 								owner.values.Remove(change.Key);   // putString(key, null) removes the key
 							else
 								owner.values[change.Key] = change.Value;
 						changes.Clear();
-						removed.Clear();
-						clear = false;
 					}
 					owner.Save();
 				}
 				return true;
 			}
-
-			public void Apply() { Commit(); }
 		}
 	}
 }

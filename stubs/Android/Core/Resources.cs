@@ -152,16 +152,6 @@ namespace Android.Content.Res
 			return text;
 		}
 
-		public string GetString(int id, params object[] formatArgs)
-		{
-			return string.Format(GetString(id), formatArgs);
-		}
-
-		public Java.Lang.ICharSequence GetText(int id)
-		{
-			return new Java.Lang.CharSequence(GetString(id));
-		}
-
 		internal int GetColor(int id)
 		{
 			var name = Require("Color", id);

@@ -33,10 +33,7 @@ namespace Android.Support.V4.App
 
 		public FragmentActivity Activity { get; private set; }
 		View view;
-		int id;
 		View IHostedFragment.View => view;
-		int IHostedFragment.Id => id;
-		public Fragment ParentFragment => null;   // a fragment hosted by an activity's pager has no parent fragment
 		public Context Context => Activity;
 
 		public Resources Resources
@@ -60,7 +57,6 @@ namespace Android.Support.V4.App
 		void IHostedFragment.Attach(Android.App.Activity host, int id, Bundle state)
 		{
 			Activity = host as FragmentActivity ?? throw new InvalidCastException(host.GetType().Name + " cannot host the support fragment " + GetType().Name + ": it is not a FragmentActivity");
-			this.id = id;
 			saved = state;
 			host.Fragments.Add(this);
 		}
@@ -167,9 +163,7 @@ namespace Android.Support.V4.View
 
 	public abstract class PagerAdapter : Java.Lang.Object
 	{
-		internal event Action Changed;
 		public abstract int Count { get; }
-		public virtual void NotifyDataSetChanged() { Changed?.Invoke(); }
 
 		internal abstract Android.App.IHostedFragment Instantiate(ViewPager pager, int position);
 		internal abstract void Remove(ViewPager pager, int position, Android.App.IHostedFragment page);
@@ -194,13 +188,9 @@ namespace Android.Support.V4.View
 				foreach (var page in pages.ToList())
 					adapter.Remove(this, page.Key, page.Value);
 				pages.Clear();
-				if (adapter != null)
-					adapter.Changed -= RequestLayout;
 				adapter = value;
 				current = 0;
 				laidOut = false;
-				if (adapter != null)
-					adapter.Changed += RequestLayout;
 				RequestLayout();
 			}
 		}

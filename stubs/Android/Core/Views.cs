@@ -43,7 +43,6 @@ namespace Android.Views
 		public float RotationX { get; set; }
 		public float RotationY { get; set; }
 		public float TranslationY { get; set; }
-		internal Drawable Background { get; private set; }
 		internal View RootView { get { View v = this; while (v.Parent is View p) v = p; return v; } }
 		public IBinder WindowToken => IsAttachedTo(null) ? new Binder() : null;
 
@@ -101,8 +100,8 @@ namespace Android.Views
 			return true;
 		}
 
-		public virtual void SetBackgroundColor(Color color) { Background = new ColorDrawable(color); }
-		public void SetBackgroundResource(int resid) { Background = resid == 0 ? null : new Drawable { Name = Context.Resources.ImageName(resid) }; }
+		public virtual void SetBackgroundColor(Color color) {}
+		public void SetBackgroundResource(int resid) {}
 		internal virtual void RequestLayout() {}
 
 		public View FindViewById(int id) { return FindViewTraversal(id); }
@@ -190,22 +189,16 @@ namespace Android.Views
 			public const int FillParent = -1;
 			public const int WrapContent = -2;
 
-			public LayoutParams(int width, int height) { Width = width; Height = height; }
-			internal int Width { get; private set; }
-			internal int Height { get; private set; }
+			public LayoutParams(int width, int height) {}
 		}
 	}
 
-	// flags, gravity and background are kept; nothing reads them back
+	// nothing reads the window's flags, gravity or background back
 	public class Window : Java.Lang.Object
 	{
-		WindowManagerFlags flags;
-		GravityFlags gravity;
-		Drawable background;
-
-		public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { this.flags = (this.flags & ~mask) | (flags & mask); }
-		public void SetGravity(GravityFlags gravity) { this.gravity = gravity; }
-		public void SetBackgroundDrawable(Drawable drawable) { background = drawable; }
+		public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) {}
+		public void SetGravity(GravityFlags gravity) {}
+		public void SetBackgroundDrawable(Drawable drawable) {}
 	}
 
 	[Flags]
@@ -218,8 +211,6 @@ namespace Android.Views
 
 	public class KeyEvent : Java.Lang.Object
 	{
-		internal KeyEvent(Keycode code) { KeyCode = code; }
-		internal Keycode KeyCode { get; private set; }
 	}
 }
 
@@ -228,7 +219,7 @@ namespace Android.Views.InputMethods
 	public enum ImeAction { Next = 5 }
 
 	[Flags]
-	public enum HideSoftInputFlags { None = 0 }
+	public enum HideSoftInputFlags {}
 
 	public class InputMethodManager : Java.Lang.Object
 	{

@@ -79,23 +79,20 @@ namespace Android.Widget
 		internal string Hint;
 		public float TextSize { get; set; }
 		public InputTypes InputType { get; set; }
-		Color textColor;
-		bool allCaps;
 
 		public event EventHandler<TextChangedEventArgs> TextChanged;
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
 		public void SetText(int resid) { Text = Context.Resources.GetString(resid); }
 		public void SetText(string text, BufferType type) { Text = text; }
-		public void SetTextColor(Color color) { textColor = color; }
-		public void SetAllCaps(bool allCaps) { this.allCaps = allCaps; }
+		public void SetTextColor(Color color) {}
+		public void SetAllCaps(bool allCaps) {}
 
 		public enum BufferType { Editable = 2 }
 
 		public class EditorActionEventArgs : EventArgs
 		{
-			internal EditorActionEventArgs(ImeAction actionId) { ActionId = actionId; }
-			public ImeAction ActionId { get; private set; }
+			public ImeAction ActionId { get; }
 		}
 	}
 
@@ -318,21 +315,18 @@ namespace Android.Widget
 
 		internal void PerformItemClick(View view, int position, long id)
 		{
-			ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
+			ItemClick?.Invoke(this, new ItemClickEventArgs(view, position, id));
 		}
 
 		internal void FireSelected(int position)
 		{
 			if (position >= 0)
-				ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, SelectedView, position, GetItemIdAtPosition(position)));
+				ItemSelected?.Invoke(this, new ItemSelectedEventArgs(position));
 		}
-
-		internal virtual View SelectedView => null;
 
 		public class ItemClickEventArgs : EventArgs
 		{
-			internal ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; private set; }
+			internal ItemClickEventArgs(View view, int position, long id) { View = view; Position = position; Id = id; }
 			public View View { get; private set; }
 			public int Position { get; private set; }
 			public long Id { get; private set; }
@@ -340,28 +334,14 @@ namespace Android.Widget
 
 		public class ItemSelectedEventArgs : EventArgs
 		{
-			internal ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; private set; }
-			public View View { get; private set; }
+			internal ItemSelectedEventArgs(int position) { Position = position; }
 			public int Position { get; private set; }
-			public long Id { get; private set; }
 		}
 	}
 
 	public class ListView : AdapterView
 	{
 		public ListView(Context context) : base(context) {}
-
-		public IListAdapter Adapter
-		{
-			get { return (IListAdapter)RawAdapter; }
-			set { SetRawAdapter(value); }
-		}
-	}
-
-	public class GridView : AdapterView
-	{
-		public GridView(Context context) : base(context) {}
 
 		public IListAdapter Adapter
 		{
@@ -385,7 +365,7 @@ namespace Android.Widget
 		}
 
 		public override int SelectedItemPosition => selected;
-		internal override View SelectedView => selectedView;
+		internal View SelectedView => selectedView;
 
 		internal override void AdapterChanged()
 		{

@@ -257,23 +257,20 @@ namespace Android.Gms.Maps.Model
 		}
 	}
 
-	// What an icon was made from: a drawable resource id or a bitmap.
 	public sealed class BitmapDescriptor : Java.Lang.Object
 	{
-		internal int ResourceId;
-		internal Android.Graphics.Bitmap Bitmap;
 	}
 
 	public static class BitmapDescriptorFactory
 	{
 		public static BitmapDescriptor FromResource(int resourceId)
 		{
-			return new BitmapDescriptor { ResourceId = resourceId };
+			return new BitmapDescriptor();
 		}
 
 		public static BitmapDescriptor FromBitmap(Android.Graphics.Bitmap image)
 		{
-			return new BitmapDescriptor { Bitmap = image };
+			return new BitmapDescriptor();
 		}
 	}
 
@@ -282,7 +279,6 @@ namespace Android.Gms.Maps.Model
 		internal LatLng Position;
 		internal string Title;
 		internal string Snippet;
-		internal BitmapDescriptor Icon;
 
 		public MarkerOptions SetPosition(LatLng latLng)
 		{
@@ -304,7 +300,6 @@ namespace Android.Gms.Maps.Model
 
 		public MarkerOptions SetIcon(BitmapDescriptor icon)
 		{
-			Icon = icon;
 			return this;
 		}
 	}
@@ -315,7 +310,7 @@ namespace Android.Gms.Maps.Model
 
 		internal Marker(MarkerOptions options)
 		{
-			Options = new MarkerOptions().SetPosition(options.Position).SetTitle(options.Title).SetSnippet(options.Snippet).SetIcon(options.Icon);
+			Options = new MarkerOptions().SetPosition(options.Position).SetTitle(options.Title).SetSnippet(options.Snippet);
 		}
 
 		public string Title => Options.Title;
@@ -323,7 +318,6 @@ namespace Android.Gms.Maps.Model
 
 		public void SetIcon(BitmapDescriptor icon)
 		{
-			Options.Icon = icon;
 		}
 	}
 }
