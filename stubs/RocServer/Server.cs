@@ -349,7 +349,7 @@ namespace RocServer
                 ["agreement"] = new JObject
                 {
                     ["agreementNo"] = agreement["agreementNo"],
-                    ["customer"] = new JObject { ["id"] = customer["id"], ["name"] = customer["name"], ["number"] = customer["number"] },
+                    ["customer"] = CustomerId(customer),
                     ["site"] = site.DeepClone(),
                     ["contacts"] = new JArray(),
                     ["isPremium"] = agreement["isPremium"] ?? false,

@@ -6,13 +6,7 @@ namespace ROC.Tests.App
 	{
 		public AccountTests(ServerFixture fixture) : base(fixture) { }
 
-		// Signs in for the first time and walks the setup, which ends on MyAccount.
-		string OpenMyAccount(string email)
-		{
-			Boot();
-			SignIn(email);
-			return Do("tap buttonContinue", "tap continueButton", "tap btnOk");
-		}
+		string OpenMyAccount(string email) => SignInAndSetUp(email, "btnOk");
 
 		[Fact]
 		public void MyAccountSettingsChangeNotificationsAndUnitsAndAreKept()

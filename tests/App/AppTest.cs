@@ -59,6 +59,14 @@ namespace ROC.Tests.App
 			return Do("tap button_welcome_login", "tap google_login");
 		}
 
+		// Signs the user in for the first time and walks the setup (MySites, MyContacts, InstantNotifications), which ends on MyAccount.
+		protected string SignInAndSetUp(string email, string notificationsButton = "btnNoThanks")
+		{
+			Boot();
+			SignIn(email);
+			return Do("tap buttonContinue", "tap continueButton", "tap " + notificationsButton);
+		}
+
 		static string Check(string screen)
 		{
 			Assert.False(screen.StartsWith("error:") || screen.Contains("crash:"), screen);

@@ -168,9 +168,7 @@ namespace ROC.Tests.App
 		[Fact]
 		public void AnEnquiryWithoutATelephoneNumberSaysWhatIsMissing()
 		{
-			Boot();
-			SignIn("casey.brown@northwind.example");
-			Do("tap buttonContinue", "tap continueButton", "tap btnNoThanks");
+			SignInAndSetUp("casey.brown@northwind.example");
 			int sent = Fixture.Server.Enquiries.Length;
 			var screen = Do("tap memberNavAssetsButton", "tap nextStep", "tap nextStep", "tap nextStep", "tap nextStep",
 				"tap myAssetSiteList[2]/listSiteAssets[1]", "tap requestfuel_btn");

@@ -11,9 +11,8 @@ namespace ROC.Tests.App
 
 		string OpenNotifications(string email)
 		{
-			Boot();
-			SignIn(email);
-			return Do("tap buttonContinue", "tap continueButton", "tap btnNoThanks", "tap memberNavNotificationsButton");
+			SignInAndSetUp(email);
+			return Do("tap memberNavNotificationsButton");
 		}
 
 		// the day part of the time label of a notification made that many days ago: today, yesterday, the weekday within a week, else the date

@@ -92,17 +92,17 @@ namespace Android.App
 
 		// the device runs the lifecycle through these
 		internal void PerformCreate(Bundle state) { Lifecycle = State.Created; OnCreate(state); }
-		internal void PerformStart() { Lifecycle = State.Started; ForEachFragment(f => f.Start()); }
-		internal void PerformResume() { Lifecycle = State.Resumed; OnResume(); ForEachFragment(f => f.Resume()); }
-		internal void PerformPause() { Lifecycle = State.Paused; ForEachFragment(f => f.Pause()); OnPause(); }
+		internal void PerformStart() { Lifecycle = State.Started; }
+		internal void PerformResume() { Lifecycle = State.Resumed; OnResume(); }
+		internal void PerformPause() { Lifecycle = State.Paused; OnPause(); }
 		internal void PerformSaveInstanceState(Bundle state) { OnSaveInstanceState(state); }
-		internal void PerformStop() { Lifecycle = State.Stopped; ForEachFragment(f => f.Stop()); OnStop(); }
-		internal void PerformDestroy() { Lifecycle = State.Destroyed; ForEachFragment(f => f.Destroy()); }
+		internal void PerformStop() { Lifecycle = State.Stopped; OnStop(); }
 
-		void ForEachFragment(Action<IHostedFragment> action)
+		internal void PerformDestroy()
 		{
+			Lifecycle = State.Destroyed;
 			foreach (var fragment in Fragments.ToList())
-				action(fragment);
+				fragment.Destroy();
 		}
 	}
 
@@ -111,10 +111,6 @@ namespace Android.App
 	{
 		void Attach(Activity host, int id, Bundle state);
 		View CreateView(LayoutInflater inflater, ViewGroup container);
-		void Start();
-		void Resume();
-		void Pause();
-		void Stop();
 		void Destroy();
 		View View { get; }
 	}
@@ -150,10 +146,6 @@ namespace Android.App
 			return View;
 		}
 
-		void IHostedFragment.Start() {}
-		void IHostedFragment.Resume() {}
-		void IHostedFragment.Pause() {}
-		void IHostedFragment.Stop() {}
 		void IHostedFragment.Destroy() { Activity.Fragments.Remove(this); }
 	}
 
@@ -262,6 +254,9 @@ namespace Android
 			public const int Empty = 0x01020004;
 			public const int List = 0x0102000a;
 			public const int Text1 = 0x01020014;
+
+			// the ones layouts name (@android:id/list), by the name the console prints and takes
+			internal static readonly Dictionary<string, int> Named = new Dictionary<string, int> { ["list"] = List, ["empty"] = Empty, ["text1"] = Text1 };
 		}
 	}
 }

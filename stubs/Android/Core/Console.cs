@@ -207,14 +207,9 @@ namespace StandIn
 					return null;
 				}
 				case "scan":
-				{
-					var scanner = typeof(Device).Assembly.GetType("ZXing.Mobile.MobileBarcodeScanner");
-					var deliver = scanner?.GetMethod("Deliver", new[] { typeof(string) });
-					if (deliver == null)
-						return "no barcode scanner";
-					Task.Run(() => deliver.Invoke(null, new object[] { rest })).ContinueWith(t => Post(() => Crash(t.Exception.InnerException)), TaskContinuationOptions.OnlyOnFaulted);
+					// the camera hands the code to the scanner's callback off the UI thread
+					Task.Run(() => ZXing.Mobile.MobileBarcodeScanner.Deliver(rest)).ContinueWith(t => Post(() => Crash(t.Exception.InnerException)), TaskContinuationOptions.OnlyOnFaulted);
 					return null;
-				}
 				case "back":
 					Back();
 					return null;
@@ -541,18 +536,12 @@ namespace StandIn
 		// the platform's ids that layouts name as @android:id/list, /empty, /text1, printed as list, empty, text1
 		internal static int? PlatformId(string name)
 		{
-			switch (name)
-			{
-				case "list": return Android.Resource.Id.List;
-				case "empty": return Android.Resource.Id.Empty;
-				case "text1": return Android.Resource.Id.Text1;
-				default: return null;
-			}
+			return Android.Resource.Id.Named.TryGetValue(name, out var id) ? id : (int?)null;
 		}
 
 		static string PlatformName(int id)
 		{
-			return id == Android.Resource.Id.List ? "list" : id == Android.Resource.Id.Empty ? "empty" : id == Android.Resource.Id.Text1 ? "text1" : null;
+			return Android.Resource.Id.Named.FirstOrDefault(n => n.Value == id).Key;
 		}
 	}
 }

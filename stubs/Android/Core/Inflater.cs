@@ -113,10 +113,6 @@ namespace Android.Views
 			var view = fragment.CreateView(this, parent) ?? throw Error(element, file, "Fragment " + name + " did not create a view.", null);
 			if (view.Id == View.NoId)
 				view.Id = id;
-			if (host.Lifecycle >= Activity.State.Started && host.Lifecycle < Activity.State.Stopped)
-				fragment.Start();
-			if (host.Lifecycle == Activity.State.Resumed)
-				fragment.Resume();
 			return view;
 		}
 
@@ -198,12 +194,8 @@ namespace Android.Views
 		// "@+id/name", "@id/name" -> Resource.Id.name; "@android:id/name" -> the platform's id
 		int Id(string value, XElement element, string file)
 		{
-			switch (value)
-			{
-				case "@android:id/list": return Android.Resource.Id.List;
-				case "@android:id/empty": return Android.Resource.Id.Empty;
-				case "@android:id/text1": return Android.Resource.Id.Text1;
-			}
+			if (value.StartsWith("@android:id/") && Android.Resource.Id.Named.TryGetValue(value.Substring("@android:id/".Length), out var platform))
+				return platform;
 			var name = value.Substring(value.IndexOf('/') + 1);
 			var id = Context.Resources.IdOf("Id", name);
 			if (id == null)

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Content.Res: the app's resources as a phone holds them. Names and ids come from the app's
-// Resource class (Layout, Id, String, Drawable, Color, Mipmap, Style, Array), texts and colours from Resources/values*/*.xml,
+// Resource class (Layout, Id, String, Drawable, Color, Mipmap, Style), texts and colours from Resources/values*/*.xml,
 // layouts from Resources/layout/<Name>.axml, images from Resources/drawable*/ and mipmap*/. A missing one throws NotFoundException.
 using System;
 using System.Collections.Generic;

@@ -70,11 +70,6 @@ namespace Android.Support.V4.App
 			return view;
 		}
 
-		void IHostedFragment.Start() {}
-		void IHostedFragment.Resume() {}
-		void IHostedFragment.Pause() {}
-		void IHostedFragment.Stop() {}
-
 		void IHostedFragment.Destroy()
 		{
 			Activity.Fragments.Remove(this);
@@ -137,10 +132,6 @@ namespace Android.Support.V4.App
 			var view = hosted.CreateView(LayoutInflater.From(host), pager);
 			if (view != null)
 				pager.AddView(view);
-			if (host.Lifecycle >= Android.App.Activity.State.Started && host.Lifecycle < Android.App.Activity.State.Stopped)
-				hosted.Start();
-			if (host.Lifecycle == Android.App.Activity.State.Resumed)
-				hosted.Resume();
 			return hosted;
 		}
 

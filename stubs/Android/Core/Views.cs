@@ -74,9 +74,7 @@ namespace Android.Views
 		// true when the view hangs in an activity's content (or in root when given)
 		internal bool IsAttachedTo(View root)
 		{
-			View v = this;
-			while (v.Parent is View p)
-				v = p;
+			var v = RootView;
 			return root != null ? v == root : v.Id == Android.Resource.Id.Content && v.Context is Activity;
 		}
 

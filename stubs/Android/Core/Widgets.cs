@@ -293,10 +293,9 @@ namespace Android.Widget
 		// every row, asked from the adapter (the old row view at a position is handed back for reuse)
 		internal void BuildRows()
 		{
-			int count = RawAdapter?.Count ?? 0;
 			var old = Rows.ToList();
 			Rows.Clear();
-			for (int i = 0; i < count; i++)
+			for (int i = 0; i < Count; i++)
 			{
 				var row = RawAdapter.GetView(i, i < old.Count ? old[i] : null, this);
 				if (row == null)
@@ -369,7 +368,7 @@ namespace Android.Widget
 
 		internal override void AdapterChanged()
 		{
-			selected = RawAdapter != null && RawAdapter.Count > 0 ? 0 : -1;
+			selected = Count > 0 ? 0 : -1;
 			reported = -1;
 			selectedView = null;
 		}
@@ -382,10 +381,9 @@ namespace Android.Widget
 
 		internal override void Layout()
 		{
-			int count = RawAdapter?.Count ?? 0;
-			if (selected >= count)
-				selected = count - 1;
-			if (selected < 0 && count > 0)
+			if (selected >= Count)
+				selected = Count - 1;
+			if (selected < 0 && Count > 0)
 				selected = 0;
 			if (selectedView != null)
 				selectedView.Parent = null;
@@ -410,7 +408,7 @@ namespace Android.Widget
 			var choices = new List<string>();
 			try
 			{
-				for (int i = 0; i < (RawAdapter?.Count ?? 0); i++)
+				for (int i = 0; i < Count; i++)
 					choices.Add(Render.Texts(((ISpinnerAdapter)RawAdapter).GetDropDownView(i, null, this)));
 			}
 			catch (Exception e)
