@@ -58,6 +58,7 @@ namespace ROC.Tests.App
 		{
 			var screen = OpenAddUser("lakeside");
 			Assert.Contains("mainLabel TextView \"Jesse Cole\"\n          subLabel TextView \"jesse.cole@lakeside.example\"\n          rightLabel TextView \"" + System.DateTime.Now.AddDays(-20).ToString("dd/MM/yyyy") + "\"", screen);
+			Assert.Contains("newRightButton ImageView mipmap/ic_resend_icon_48x48", screen);
 			screen = Do("tap search_user_listview[0]/newRightButton");
 			Assert.Contains("dialog \"Do you want to resend this invitation?\"", screen);
 			screen = Do("dialog OK");

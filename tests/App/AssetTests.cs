@@ -206,6 +206,8 @@ namespace ROC.Tests.App
 			screen = Do("tap asset_notifications_list[0]", "tab 2");
 			Assert.Contains("[0]\n          notificationTitleText TextView \"Generator started\"", screen);
 			Assert.Contains("[1]\n          unreadIndicator ImageView", screen);
+			screen = Do("refresh assetNotificationRefresher", "tap asset_notifications_list[1]", "back");
+			Assert.Contains("asset_notifications_list ListView 2 rows", screen);
 
 			Boot();
 			Do("tap button_welcome_login", "tap memberNavAccountButton", "pick spinnerNotificationSetting 0");

@@ -47,7 +47,9 @@ namespace ROC.Tests.App
 
 			screen = Do("tap pastperformance_important_row");
 			Assert.Contains("title_TextView TextView \"Commonwealth Games Glasgow 2014\"", screen);
-			Assert.Contains("== Enquiry ==", Do("tap case_study_get_in_touch"));
+			screen = Do("back", "back");
+			Assert.Contains("list ListView 4 rows", screen);
+			Assert.Contains("== Enquiry ==", Do("tap list[1]", "tap case_study_get_in_touch"));
 		}
 
 		[Theory]
@@ -69,6 +71,7 @@ namespace ROC.Tests.App
 			var screen = Do("tap list_discover[0]");
 			Assert.Contains("== ServiceCentres ==", screen);
 			Assert.Contains("Marker 3: Fenvovex Rotterdam", screen);
+			Assert.DoesNotContain("memberNavAssetsButton", screen);
 
 			screen = Do("type SearchInput irving", "tap SearchButton");
 			Assert.Contains("Marker 0: Fenvovex Dallas", screen);
@@ -153,7 +156,7 @@ namespace ROC.Tests.App
 		public void ReviewAndPrivacyOpenTheStoreAndTheLocalPrivacyPage()
 		{
 			Discover("de_DE");
-			Assert.Contains("opened https://play.google.com/store/apps/details?id=", Do("tap list_discover[4]"));
+			Assert.Contains("opened https://play.google.com/store/apps/details?id=com.fenvovex.roc.mobile.droid&reviewId=0", Do("tap list_discover[4]"));
 			Assert.Contains("opened https://www.fenvovex.com/de-DE/privacy", Do("tap list_discover[6]"));
 		}
 	}

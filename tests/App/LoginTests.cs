@@ -80,5 +80,17 @@ namespace ROC.Tests.App
 			Assert.Contains("\"Summer Festival Grounds\"", screen);
 			Assert.DoesNotContain("Riverside Tower Project", screen);
 		}
+
+		[Fact]
+		public void AnotherCustomersUserSignedInAfterASignOutSeesTheirOwnSites()
+		{
+			SignInAndSetUp("jordan.lee@northwind.example");
+			Assert.Contains("\"Riverside Tower Project\"", Do("tap memberNavAssetsButton"));
+			Do("tap memberNavAccountButton", "tap buttonSignout");
+			var screen = SignIn("riley.park@harbourview.example");
+			Assert.Contains("== MyAssets ==", screen);
+			Assert.Contains("\"Summer Festival Grounds\"", screen);
+			Assert.DoesNotContain("Riverside Tower Project", screen);
+		}
 	}
 }

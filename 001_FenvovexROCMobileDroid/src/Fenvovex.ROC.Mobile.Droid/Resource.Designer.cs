@@ -1614,6 +1614,9 @@ namespace Fenvovex.ROC.Mobile.Droid {
             // aapt resource value: 0x7f0c0003
             public const int ic_remove_icon_interface_48x48 = 2131492867;
             
+            // aapt resource value: 0x7f0c0004
+            public const int ic_resend_icon_48x48 = 2131492868;
+            
             static Mipmap() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }

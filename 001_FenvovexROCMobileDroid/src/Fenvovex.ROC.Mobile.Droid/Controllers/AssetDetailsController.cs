@@ -535,7 +535,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			_plantNumberHeading.Text = _theAsset.PlantNumber;
 			_lastupdated.Text = GetString(Resource.String.assetdetail_overview_lastupdated) + " " + DateTime.Now.ToString("dd MMM yyyy HH:mm:ss");
-			await RefreshDataAsync();
+			await RefreshDataAsync(true);
 
 
 			//Attach the OnRefresh event
@@ -548,7 +548,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			};
 		}
 
-		private async Task RefreshDataAsync()
+		private async Task RefreshDataAsync(bool firstLoad = false)
 		{
 			_notificationRepo = new NotificationRepository();
 
@@ -563,7 +563,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			ListView listView = _mainView.FindViewById<ListView>(Resource.Id.asset_notifications_list);
 	
 			listView.Adapter = new NotificationAdapter(Activity, NotificationItems);
-			listView.ItemClick += (sender, args) =>
+			if (firstLoad) listView.ItemClick += (sender, args) =>
 			{
 				var selectedObj = ((NotificationAdapter)listView.Adapter).GetItemAtPosition(args.Position);
 				_notificationRepo.MarkAsRead(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, selectedObj);
@@ -576,7 +576,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			};
 
 			TableLayout emptyLayout = _mainView.FindViewById<TableLayout>(Resource.Id.emptyOrderRow);
-			emptyLayout.Click += HandleEmptyRowClick;
+			if (firstLoad) emptyLayout.Click += HandleEmptyRowClick;
 			emptyLayout.Visibility = (NotificationItems.Count == 0) ? ViewStates.Visible : ViewStates.Gone;
 			listView.Visibility = (NotificationItems.Count > 0) ? ViewStates.Visible : ViewStates.Gone;
 		}

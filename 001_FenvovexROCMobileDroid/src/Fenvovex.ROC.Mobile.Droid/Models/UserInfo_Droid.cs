@@ -30,6 +30,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             AUTH_TOKEN_EXPIRY = v_timeoutDateTime.ToString(CultureInfo.InvariantCulture);     
             IS_FENVOVEX_USER = token["Permissions"]["IsFenvovexUser"].Value<bool>();
             CUSTOMER_CODE = null;
+            DataRefreshRequired = true;
 
             if (Preferences == null)
             {

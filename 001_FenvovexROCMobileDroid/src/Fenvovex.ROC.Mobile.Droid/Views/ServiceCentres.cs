@@ -56,7 +56,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             //Setup nav
             NavigationHelper v_navigation = new NavigationHelper(this, null);
-            if (!UserInfo_Droid.Instance.Preferences.isLoggedInRoute)
+            if (UserInfo_Droid.Instance.Preferences.isLoggedInRoute)
             {
                 v_navigation.SetupLoggedInNav(FindViewById<LinearLayout>(Resource.Id.footerMenuView),
                     MemberNavState.Discover);

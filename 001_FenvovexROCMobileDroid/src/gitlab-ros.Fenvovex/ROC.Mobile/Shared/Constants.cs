@@ -43,7 +43,7 @@ namespace Fenvovex.ROC.Mobile
         public static string Contact_Telephone = "+1.555.010.0100";
 
         public static string App_Store_Url = "https://itunes.apple.com/gb/app/remote-monitoring/id<app-store-id>?mt=8";
-        public static string Android_App_Store_Url = "https://play.google.com/store/apps/details?id=<android-package-id>&reviewId=0";
+        public static string Android_App_Store_Url = "https://play.google.com/store/apps/details?id=com.fenvovex.roc.mobile.droid&reviewId=0";
 
         public static decimal Conversion_Litres_to_UsGallon = 0.26417205235818m;
         public static decimal Conversion_Litres_to_ImperialGallon = 0.219969248299m;

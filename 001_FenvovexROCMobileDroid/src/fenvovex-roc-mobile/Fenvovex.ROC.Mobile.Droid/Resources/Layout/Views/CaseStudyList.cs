@@ -70,6 +70,12 @@ namespace Fenvovex.ROC.Mobile.Droid
             }
             base.OnStop();
         }
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (_listview != null && _listview.Adapter == null)
+                _listview.Adapter = new GridAdapter(this, m_items.Where(f => _shownStudies.Any(s => s.Title == f.Text)).ToList(), Resource.Layout.CaseStudyListTemplate);
+        }
         private void SetupSpinner()
         {
             _filterSpinner.ItemSelected += UpdateToSelectedSpinner;
