@@ -187,6 +187,7 @@ namespace ROC.Tests.App
 			Assert.Contains("assetDetail_outputVoltage TextView \"480V\"", screen);
 			Assert.Contains("assetDetail_activePower TextView \"212.4kW\"", screen);
 			Assert.Contains($"assetDetail_defTankTemp TextView \"{defTankTemp}\"", screen);
+			Assert.Contains("assetDetail_defTankLevel TextView \"" + 0.71m.ToString("P", new System.Globalization.CultureInfo("en-US")) + "\"", screen);
 			Assert.DoesNotContain("assetDetail_liquidSetPoint", screen);
 
 			screen = Do("back", "tap myAssetSiteList[1]/listSiteAssets[0]", "tab 1");

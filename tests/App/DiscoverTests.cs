@@ -20,6 +20,8 @@ namespace ROC.Tests.App
 			Assert.Contains("list_discover ListView 7 rows", screen);
 			foreach (var item in new[] { "Locations", "Case studies", "Power calculators", "Enquire now", "Write a review", "Feedback", "Privacy" })
 				Assert.Contains("textview_list_view_menu_item_text TextView \"" + item + "\"", screen);
+			Assert.Contains("== Feedback ==", Do("tap list_discover[5]"));
+			Assert.Contains("== Discover ==", Do("back", "tap list_discover[2]", "back"));
 			Assert.Contains("== WelcomeActivity ==", Do("tap backButton"));
 		}
 
@@ -67,9 +69,10 @@ namespace ROC.Tests.App
 		[Fact]
 		public void ServiceCentresAreSearchedAndACentresDialogOpensItsParts()
 		{
-			Discover();
+			Discover("en_US", 51.9, 4.4);
 			var screen = Do("tap list_discover[0]");
 			Assert.Contains("== ServiceCentres ==", screen);
+			Assert.Contains("@51.9,4.4 zoom 4", screen);
 			Assert.Contains("Marker 3: Fenvovex Rotterdam", screen);
 			Assert.DoesNotContain("memberNavAssetsButton", screen);
 

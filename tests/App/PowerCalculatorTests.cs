@@ -44,6 +44,7 @@ namespace ROC.Tests.App
 			screen = Do("pick convert_result_spinner 3", "type convert_fuel_lhv 11.9", "type convert_fuel_density 0.84");
 			Assert.Contains("convert_result_unit_text TextView \"kWh\"", screen);
 			Assert.Contains("convert_result_text TextView \"999.60 \"", screen);
+			Assert.Contains("convert_result_text TextView \"999.60 \"", Do("type convert_from_text abc", "type convert_from_text 100"));
 
 			Assert.Contains("convert_result_text TextView \"0\"", Do("type convert_from_text 0"));
 			Assert.Contains("convert_result_text TextView \"0\"", Do("type convert_from_text"));

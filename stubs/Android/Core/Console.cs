@@ -12,6 +12,7 @@ using Android.App;
 using Android.Support.Design.Widget;
 using Android.Support.V4.View;
 using Android.Support.V4.Widget;
+using Android.Text;
 using Android.Views;
 using Android.Widget;
 
@@ -130,7 +131,7 @@ namespace StandIn
 						return "'" + target.Path + "' is disabled";
 					field.Focusable = true;
 					field.RequestFocus();
-					field.Text = space < 0 ? "" : rest.Substring(space + 1);
+					field.Text = Keyboard(field.InputType, space < 0 ? "" : rest.Substring(space + 1));
 					return null;
 				}
 				case "pick":
@@ -304,6 +305,19 @@ namespace StandIn
 					scope = view;
 			}
 			return target;
+		}
+
+		// a number field's keyboard types digits, one decimal point where decimal and a leading minus where signed; others type all
+		static string Keyboard(InputTypes type, string text)
+		{
+			if (((int)type & 0xf) != (int)InputTypes.ClassNumber)
+				return text;
+			var typed = new StringBuilder();
+			foreach (var c in text)
+				if (c >= '0' && c <= '9' || c == '.' && type.HasFlag(InputTypes.NumberFlagDecimal) && !typed.ToString().Contains('.')
+					|| c == '-' && type.HasFlag(InputTypes.NumberFlagSigned) && typed.Length == 0)
+					typed.Append(c);
+			return typed.ToString();
 		}
 
 		// a touch goes to the deepest view and up to the first one that handles clicks; in a list row, to the row

@@ -1,9 +1,11 @@
 // Stand-in for the phone itself: the device that runs the app's activities on one UI thread (a single-threaded
-// SynchronizationContext), keeps the back stack, dialogs, toasts and "opened ..." lines, the shared preferences and the system
-// services, and waits until the app is idle after each user action. The console (Console.cs) drives it.
+// SynchronizationContext, in the device locale's culture), keeps the back stack, dialogs, toasts and "opened ..." lines, the
+// shared preferences and the system services, and waits until the app is idle after each user action. The console
+// (Console.cs) drives it.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -92,6 +94,9 @@ namespace StandIn
 		{
 			flow.Value = this;
 			SynchronizationContext.SetSynchronizationContext(context);
+			// as on a phone, the UI thread formats in the device locale's culture
+			var locale = Res.Configuration.Locale;
+			CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo(locale.Language + (locale.Country == "" ? "" : "-" + locale.Country));
 			while (true)
 			{
 				Action work;

@@ -1,7 +1,7 @@
 // Stand-in for Android's LayoutInflater: builds the view tree of Resources/layout/<Name>.axml (Name: the Resource.Layout field
 // holding the id). Views are created by element name (widgets, fully qualified support/design/library names, app views),
 // <include layout="@layout/x"/> and <fragment android:name="..."/> are expanded; id, text, hint, visibility, enabled, checked,
-// src and tag are set from the attributes.
+// src, tag and the number input types are set from the attributes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +10,7 @@ using System.Xml.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
+using Android.Text;
 using Android.Widget;
 using StandIn;
 
@@ -157,6 +158,9 @@ namespace Android.Views
 					if (value != null)
 						text.Text = res.Text(value);
 					text.Hint = res.Text(Attr(element, "hint"));
+					foreach (var type in (Attr(element, "inputType") ?? "").Split('|'))
+						text.InputType |= type == "number" ? InputTypes.ClassNumber : type == "numberSigned" ? InputTypes.ClassNumber | InputTypes.NumberFlagSigned
+							: type == "numberDecimal" ? InputTypes.ClassNumber | InputTypes.NumberFlagDecimal : 0;
 				}
 				if (view is CompoundButton button && Attr(element, "checked") == "true")
 					button.Checked = true;

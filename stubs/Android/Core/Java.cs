@@ -9,10 +9,13 @@ namespace Java.Lang
 	{
 		internal object Value;   // a .NET value carried by a wrapped object (string, array)
 
+		internal int Disposals;   // the phone drops a disposed managed peer and hands out a new one (see Android.Views.Listener)
+
 		public Object() {}
 
 		public void Dispose()
 		{
+			Disposals++;
 			Dispose(true);
 		}
 

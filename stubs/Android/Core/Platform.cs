@@ -195,6 +195,9 @@ namespace Android.Text
 	[Flags]
 	public enum InputTypes
 	{
+		ClassNumber = 0x2,
+		NumberFlagSigned = 0x1000,
+		NumberFlagDecimal = 0x2000,
 		TextVariationUri = 0x10,
 		TextVariationWebEditText = 0xa0,
 		TextFlagNoSuggestions = 0x80000,

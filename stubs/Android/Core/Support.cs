@@ -240,7 +240,8 @@ namespace Android.Support.V4.Widget
 	{
 		public SwipeRefreshLayout(Context context) : base(context) {}
 
-		public event EventHandler Refresh;
+		readonly Listener<EventHandler> refresh = new Listener<EventHandler>();
+		public event EventHandler Refresh { add { refresh.Add(this, value); } remove { refresh.Remove(value); } }
 		public bool Refreshing { internal get; set; }
 
 		public void SetColorSchemeColors(params int[] colors) {}
@@ -252,7 +253,7 @@ namespace Android.Support.V4.Widget
 			if (!Enabled || Refreshing)
 				return;
 			Refreshing = true;
-			Refresh?.Invoke(this, EventArgs.Empty);
+			refresh.Handlers?.Invoke(this, EventArgs.Empty);
 		}
 	}
 }

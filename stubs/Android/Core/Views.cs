@@ -18,6 +18,24 @@ namespace Android.Views
 	{
 	}
 
+	// The listener a Java view holds (setOn...Listener), which an event's handlers go to. Once the managed peer was disposed, the
+	// next handler comes through a new peer and sets a new listener, so the handlers added before are dropped.
+	internal sealed class Listener<T> where T : Delegate
+	{
+		int disposals;
+		internal T Handlers;
+
+		internal void Add(Java.Lang.Object peer, T handler)
+		{
+			if (peer.Disposals != disposals)
+				Handlers = null;
+			disposals = peer.Disposals;
+			Handlers = (T)Delegate.Combine(Handlers, handler);
+		}
+
+		internal void Remove(T handler) { Handlers = (T)Delegate.Remove(Handlers, handler); }
+	}
+
 	public class View : Java.Lang.Object
 	{
 		public const int NoId = -1;
@@ -49,25 +67,27 @@ namespace Android.Views
 		// a line of text the console prints for this view (libs' views override it), or null
 		public virtual string ConsoleState => null;
 
-		public event EventHandler Click;
-		public event EventHandler<LongClickEventArgs> LongClick;
-		internal bool HasClick => Click != null;
-		internal bool HasLongClick => LongClick != null;
+		readonly Listener<EventHandler> click = new Listener<EventHandler>();
+		readonly Listener<EventHandler<LongClickEventArgs>> longClick = new Listener<EventHandler<LongClickEventArgs>>();
+		public event EventHandler Click { add { click.Add(this, value); } remove { click.Remove(value); } }
+		public event EventHandler<LongClickEventArgs> LongClick { add { longClick.Add(this, value); } remove { longClick.Remove(value); } }
+		internal bool HasClick => click.Handlers != null;
+		internal bool HasLongClick => longClick.Handlers != null;
 
 		internal virtual bool PerformClick()
 		{
-			if (Click == null)
+			if (click.Handlers == null)
 				return false;
-			Click(this, EventArgs.Empty);
+			click.Handlers(this, EventArgs.Empty);
 			return true;
 		}
 
 		internal bool PerformLongClick()
 		{
-			if (LongClick == null)
+			if (longClick.Handlers == null)
 				return false;
 			var e = new LongClickEventArgs(true);
-			LongClick(this, e);
+			longClick.Handlers(this, e);
 			return e.Handled;
 		}
 

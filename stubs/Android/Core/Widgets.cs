@@ -120,11 +120,12 @@ namespace Android.Widget
 				if (isChecked == value)
 					return;
 				isChecked = value;
-				CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+				checkedChange.Handlers?.Invoke(this, new CheckedChangeEventArgs(value));
 			}
 		}
 
-		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+		readonly Listener<EventHandler<CheckedChangeEventArgs>> checkedChange = new Listener<EventHandler<CheckedChangeEventArgs>>();
+		public event EventHandler<CheckedChangeEventArgs> CheckedChange { add { checkedChange.Add(this, value); } remove { checkedChange.Remove(value); } }
 
 		// a tap toggles, then the click listeners run
 		internal override bool PerformClick()
@@ -250,8 +251,10 @@ namespace Android.Widget
 
 		protected AdapterView(Context context) : base(context) {}
 
-		public event EventHandler<ItemClickEventArgs> ItemClick;
-		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+		readonly Listener<EventHandler<ItemClickEventArgs>> itemClick = new Listener<EventHandler<ItemClickEventArgs>>();
+		readonly Listener<EventHandler<ItemSelectedEventArgs>> itemSelected = new Listener<EventHandler<ItemSelectedEventArgs>>();
+		public event EventHandler<ItemClickEventArgs> ItemClick { add { itemClick.Add(this, value); } remove { itemClick.Remove(value); } }
+		public event EventHandler<ItemSelectedEventArgs> ItemSelected { add { itemSelected.Add(this, value); } remove { itemSelected.Remove(value); } }
 
 		internal int Count => RawAdapter?.Count ?? 0;
 		public virtual int SelectedItemPosition => -1;
@@ -314,13 +317,13 @@ namespace Android.Widget
 
 		internal void PerformItemClick(View view, int position, long id)
 		{
-			ItemClick?.Invoke(this, new ItemClickEventArgs(view, position, id));
+			itemClick.Handlers?.Invoke(this, new ItemClickEventArgs(view, position, id));
 		}
 
 		internal void FireSelected(int position)
 		{
 			if (position >= 0)
-				ItemSelected?.Invoke(this, new ItemSelectedEventArgs(position));
+				itemSelected.Handlers?.Invoke(this, new ItemSelectedEventArgs(position));
 		}
 
 		public class ItemClickEventArgs : EventArgs

@@ -1,5 +1,6 @@
 // Stand-in for Google Play services (Android.Gms.Common, Android.Gms.Common.Apis, Android.Gms.Location, Android.Gms.Security):
-// the API client connects at once and the fused location is the device's location (DeviceOptions.Latitude/Longitude).
+// the API client connects (reported a turn after the work posted with it) and the fused location is the device's location
+// (DeviceOptions.Latitude/Longitude).
 using System.Collections.Generic;
 using Android.Content;
 using Android.OS;
@@ -77,17 +78,19 @@ namespace Android.Gms.Common.Apis
 				_callbacks = callbacks;
 			}
 
-			// Play services are always present here: the connection succeeds and is reported on the UI thread.
+			// Play services are always present here: the connection succeeds and is reported on the UI thread, a turn after
+			// the work posted with it (a map in the layout is ready first), as the answer comes from another process.
 			public override void Connect()
 			{
-				StandIn.Device.Current.Post(() =>
+				var device = StandIn.Device.Current;
+				device.Post(() => device.Post(() =>
 				{
 					if (_connected)
 						return;
 					_connected = true;
 					foreach (var callback in _callbacks)
 						callback.OnConnected(null);
-				});
+				}));
 			}
 		}
 	}
