@@ -310,7 +310,7 @@ namespace StandIn
 		// a number field's keyboard types digits, one decimal point where decimal and a leading minus where signed; others type all
 		static string Keyboard(InputTypes type, string text)
 		{
-			if (((int)type & 0xf) != (int)InputTypes.ClassNumber)
+			if ((type & InputTypes.MaskClass) != InputTypes.ClassNumber)
 				return text;
 			var typed = new StringBuilder();
 			foreach (var c in text)

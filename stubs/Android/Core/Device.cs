@@ -95,8 +95,7 @@ namespace StandIn
 			flow.Value = this;
 			SynchronizationContext.SetSynchronizationContext(context);
 			// as on a phone, the UI thread formats in the device locale's culture
-			var locale = Res.Configuration.Locale;
-			CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo(locale.Language + (locale.Country == "" ? "" : "-" + locale.Country));
+			CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo(Res.Configuration.Locale.ToString().Replace('_', '-'));
 			while (true)
 			{
 				Action work;

@@ -195,6 +195,7 @@ namespace Android.Text
 	[Flags]
 	public enum InputTypes
 	{
+		MaskClass = 0xf,
 		ClassNumber = 0x2,
 		NumberFlagSigned = 0x1000,
 		NumberFlagDecimal = 0x2000,
