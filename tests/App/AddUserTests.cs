@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Text.RegularExpressions;
+using Fenvovex.ROC.Mobile;
 using Xunit;
 
 namespace ROC.Tests.App
@@ -51,6 +52,26 @@ namespace ROC.Tests.App
 			Assert.Contains("recipientsEmailLabel TextView \"Fenvovex email addresses cannot be invited.\"", screen);
 			Assert.DoesNotContain("dialog", screen);
 			Assert.DoesNotContain("Alex Morgan", Names(screen));
+		}
+
+		[Fact]
+		public void FailedRequestsAreReportedAndLeaveNoSpinner()
+		{
+			OpenAddUser("northwind");
+			Constants.FENVOVEX_REG_API_URL = Unreachable + "/reg";
+			var screen = Do("type RecipientNameTextBox Blake Ross", "type emailEditText blake.ross@northwind.example", "tap send_invite");
+			Assert.Contains("toast: Your request could not be sent. Please try again.", screen);
+			Assert.Contains("toast: The data could not be loaded from the server.", screen);
+			Assert.DoesNotContain("gifLoader", screen);
+
+			Fixture.PointTheAppHere();
+			Phone.Options.Network = false;
+			screen = Do("tap buttonAccepted");
+			Assert.Contains("toast: The data could not be loaded from the server.", screen);
+			Assert.DoesNotContain("gifLoader", screen);
+
+			screen = Do("back", "tap addUserButton", "type RecipientNameTextBox Blake Ross", "type emailEditText blake.ross@northwind.example", "tap send_invite");
+			Assert.Contains("toast: Your request could not be sent. Please try again.", screen);
 		}
 
 		[Fact]

@@ -15,6 +15,12 @@ namespace ROC.Tests.App
 
 		public ServerFixture()
 		{
+			PointTheAppHere();
+		}
+
+		// a test may point one of the URLs elsewhere (Unreachable, another server); each test ends by pointing them back
+		public void PointTheAppHere()
+		{
 			Constants.API_URL = Server.BaseUrl + "/api";
 			Constants.FENVOVEX_REG_API_URL = Server.BaseUrl + "/reg";
 			Constants.FENVOVEX_AUTH_URL = Server.BaseUrl + "/auth";
@@ -31,6 +37,8 @@ namespace ROC.Tests.App
 	public abstract class AppTest : IDisposable
 	{
 		protected readonly ServerFixture Fixture;
+		// a service that can't be reached (nothing listens on the discard port)
+		protected const string Unreachable = "http://127.0.0.1:9";
 		protected Device Phone;
 		readonly string dataDir = Path.Combine(Path.GetTempPath(), "roc-device-" + Guid.NewGuid().ToString("N"));
 
@@ -76,6 +84,7 @@ namespace ROC.Tests.App
 		public void Dispose()
 		{
 			Phone?.Dispose();
+			Fixture.PointTheAppHere();
 			try { Directory.Delete(dataDir, true); } catch (IOException) { }
 		}
 	}

@@ -117,6 +117,9 @@ namespace ROC.Tests.App
 			Assert.Contains("asset_fuelresponsibility TextView \"Fenvovex\"", screen);
 			Assert.Contains("asset_agreement TextView \"AGR-300101\"", screen);
 
+			Assert.Contains("asset_overview_tabs TabLayout Overview | [Detail] | Notifications", Do("swipe left"));
+			Do("swipe right");
+
 			screen = Do("tap edit_alias", "type alias_input Tower gen", "tap edit_alias");
 			Assert.Contains("detailPlantNumber TextView \"Tower gen\"", screen);
 			Assert.Contains("edit_alias TextView \"Edit alias\"", screen);
@@ -209,6 +212,8 @@ namespace ROC.Tests.App
 			Assert.Contains("[1]\n          unreadIndicator ImageView", screen);
 			screen = Do("refresh assetNotificationRefresher", "tap asset_notifications_list[1]", "back");
 			Assert.Contains("asset_notifications_list ListView 2 rows", screen);
+			Phone.Options.Network = false;
+			Assert.Contains("emptyOrderRow TableLayout", Do("refresh assetNotificationRefresher"));
 
 			Boot();
 			Do("tap button_welcome_login", "tap memberNavAccountButton", "pick spinnerNotificationSetting 0");

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using Fenvovex.ROC.Mobile;
 using Xunit;
 
 namespace ROC.Tests.App
@@ -93,6 +96,14 @@ namespace ROC.Tests.App
 			Assert.Contains("opened geo:32.795,-96.831", Do("tap textAddressServiceCentre"));
 			Assert.Contains("name=Fenvovex Dallas phone=+1 214 555 0110", Do("tap button_add_to_contacts"));
 			Assert.DoesNotContain("dialog", Do("tap textCloseServiceCentre"));
+
+			screen = Do("type SearchInput aberdeen", "tap SearchButton", "marker 0");
+			Assert.Contains("marker_sub TextView \"\"", screen);
+			Assert.Contains("textBusinessNameServiceCentre TextView \"Fenvovex Aberdeen\"", Do("info 0"));
+
+			// a day later the centres are fetched again, after the map is ready
+			File.SetLastWriteTimeUtc(Path.Combine(Phone.Options.DataDir, "Documents", "fenvovexservicecentres.json"), DateTime.UtcNow.AddDays(-2));
+			Assert.Contains("Marker 3: Fenvovex Rotterdam", Do("tap textCloseServiceCentre", "back", "tap list_discover[0]"));
 		}
 
 		[Fact]
@@ -141,6 +152,21 @@ namespace ROC.Tests.App
 			Assert.Contains("== Enquiry ==", screen);
 			Assert.Contains("toast: Your message could not be sent. Please try again.", screen);
 			Assert.Equal(sent, Fixture.Server.Enquiries.Length);
+
+			Phone.Options.Network = true;
+			Constants.API_URL = Unreachable + "/api";
+			screen = Do("tap buttonSendEnquiry");
+			Assert.Contains("== Enquiry ==", screen);
+			Assert.Contains("toast: Your message could not be sent. Please try again.", screen);
+		}
+
+		[Fact]
+		public void WithTheRegistrationServiceDownTheAppStartsAndFeedbackIsStillSent()
+		{
+			Constants.FENVOVEX_REG_API_URL = Unreachable + "/reg";
+			Discover();
+			var screen = Do("tap list_discover[5]", "type textInputContactName Alex", "type textInputContactEmail alex@example.com", "type textInputFeedbackComment Great app", "tap buttonSendFeedback");
+			Assert.Contains("toast: Thank you, your message has been sent.", screen);
 		}
 
 		[Fact]

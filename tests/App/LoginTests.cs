@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
+using Fenvovex.ROC.Mobile;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -50,6 +52,21 @@ namespace ROC.Tests.App
 			File.WriteAllText(file, prefs.ToString());
 			Boot();
 			Assert.Contains("== Login ==", Do("tap button_welcome_login"));
+		}
+
+		[Fact]
+		public void AnExpiredSessionSignsOutOnceAndReturnsToWelcome()
+		{
+			SignInAndSetUp("jordan.lee@northwind.example");
+			Do("tap memberNavDiscoverButton", "tap memberNavAccountButton");
+			using (var restarted = RocServer.Server.Start(Path.Combine(AppContext.BaseDirectory, "seed.json"), 0))
+			{
+				Constants.API_URL = restarted.BaseUrl + "/api";   // a server that never issued the phone's token
+				var screen = Do("tap memberNavNotificationsButton");
+				Assert.Contains("== WelcomeActivity ==", screen);
+				Assert.Single(Regex.Matches(screen, "toast: Your session has expired. Please sign in again."));
+				Assert.Contains("== Login ==", Do("tap button_welcome_login"));
+			}
 		}
 
 		[Fact]

@@ -62,12 +62,15 @@ namespace ROC.Tests.App
 		}
 
 		[Fact]
-		public void WithNoNotificationsTheEmptyMessageOpensMySites()
+		public void WithNoNotificationsOrNoNetworkTheEmptyMessageShowsAndOpensMySites()
 		{
 			var screen = OpenNotifications("alex.kim@lakeside.example");
 			Assert.Contains("TextView \"Nothing to show\"", screen);
 			Assert.DoesNotContain("list ListView", screen);
 			Assert.Contains("== MySites ==", Do("tap emptyMessageHolder"));
+
+			Phone.Options.Network = false;
+			Assert.Contains("TextView \"Nothing to show\"", Do("back", "refresh swipeRefreshBucket"));
 		}
 	}
 }

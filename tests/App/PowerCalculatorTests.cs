@@ -25,6 +25,16 @@ namespace ROC.Tests.App
 			Assert.Contains("OutputDescription TextView \"Single phase: 100 kW at 230 V and power factor 0.8 draws 543.48 A.\"", screen);
 
 			Assert.Contains("OutputCalculation TextView \"\"", Do("type InputVoltageField abc"));
+			Assert.Contains("pc_view_tabs TabLayout Calculate | [Convert] | Size", Do("swipe left"));
+		}
+
+		[Fact]
+		public void NumbersTypedWithAPointReadTheSameInADecimalCommaLocale()
+		{
+			Boot("fr_FR");
+			var screen = Do("tap button_welcome_discover", "tap list_discover[2]", "type InputPowerField 100", "type InputVoltageField 230.5");
+			Assert.Contains("OutputCalculation TextView \"433.84\"", screen);
+			Assert.Contains("convert_result_text TextView \"0.40 \"", Do("tab 1", "tap list[0]", "type convert_from_text 1.5"));
 		}
 
 		[Fact]
@@ -48,6 +58,8 @@ namespace ROC.Tests.App
 
 			Assert.Contains("convert_result_text TextView \"0\"", Do("type convert_from_text 0"));
 			Assert.Contains("convert_result_text TextView \"0\"", Do("type convert_from_text"));
+			Assert.Contains("convert_result_text TextView \"0\"", Do("type convert_from_text -"));
+			Assert.Contains("convert_result_text TextView \"0.00 \"", Do("type convert_from_text 100", "type convert_fuel_lhv ."));
 		}
 
 		[Fact]

@@ -22,6 +22,15 @@ namespace ROC.Tests.App
 			Assert.Contains("== MyAssets ==", screen);
 			Assert.Contains("siteTitle TextView \"Data Hall B\"", screen);
 			Assert.DoesNotContain("Riverside Tower Project", screen);
+
+			// without a network MySites has no list; leaving it keeps the choice
+			Boot();
+			Phone.Options.Network = false;
+			Assert.Contains("== MyAccount ==", Do("tap button_welcome_login", "tap memberNavAccountButton", "tap gridLayoutMySites", "back"));
+			Boot();
+			screen = Do("tap button_welcome_login");
+			Assert.Contains("siteTitle TextView \"Data Hall B\"", screen);
+			Assert.DoesNotContain("Riverside Tower Project", screen);
 		}
 
 		[Fact]

@@ -180,7 +180,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		void PerformConversion()
 		{
-			decimal fromInput = decimal.Parse (!String.IsNullOrEmpty(_fromTextInput.Text)? _fromTextInput.Text : "0");
+			decimal fromInput = ParseInput (_fromTextInput.Text);
 			Dictionary<string,decimal> VariableDictionary = new Dictionary<string, decimal> ();
 
 			//If the selected conversion has any variables we need to populate the dictionary
@@ -190,22 +190,22 @@ namespace Fenvovex.ROC.Mobile.Droid
 				{
 					if(_quantities_isBoth)
 					{
-						VariableDictionary.Add ("a", decimal.Parse (!String.IsNullOrEmpty(_fuelLhvInput.Text)? _fuelLhvInput.Text : "0"));
-						VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_fuelDensityInput.Text)? _fuelDensityInput.Text : "0"));
+						VariableDictionary.Add ("a", ParseInput (_fuelLhvInput.Text));
+						VariableDictionary.Add ("b", ParseInput (_fuelDensityInput.Text));
 					}
 					else if(_quantities_isLhv)
 					{
-						VariableDictionary.Add ("a", decimal.Parse (!String.IsNullOrEmpty(_fuelLhvInput.Text)? _fuelLhvInput.Text : "0"));
+						VariableDictionary.Add ("a", ParseInput (_fuelLhvInput.Text));
 					}
 					else if(_quantities_isFuelDensity)
 					{
-						VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_fuelDensityInput.Text)? _fuelDensityInput.Text : "0"));
+						VariableDictionary.Add ("b", ParseInput (_fuelDensityInput.Text));
 					}
 				}
 				else if (_isGasVolume) 
 				{
-					VariableDictionary.Add ("a", decimal.Parse (!String.IsNullOrEmpty(_tempFromInput.Text)? _tempFromInput.Text : "0"));
-					VariableDictionary.Add ("b", decimal.Parse (!String.IsNullOrEmpty(_tempToInput.Text)? _tempToInput.Text : "0"));
+					VariableDictionary.Add ("a", ParseInput (_tempFromInput.Text));
+					VariableDictionary.Add ("b", ParseInput (_tempToInput.Text));
 				}
 				else if (_isGasPower) 
 				{
@@ -235,6 +235,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 			{
 				_resultValueOutput.Text = "0";
 			}
+		}
+
+		// what a number field holds, as its keyboard types it (a point for decimals); 0 while it holds no number yet
+		static decimal ParseInput(string text)
+		{
+			decimal value;
+			decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
+			return value;
 		}
 
 		void SetupLayoutVisiblity()
@@ -270,6 +278,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		void SetupConversionValuesForGasPower()
 		{
+			// once: a new unit keeps the chosen values and adds no handlers
+			if (_gasPower_frequencyInput.Adapter != null)
+				return;
+
 			Variable frequencyVar = _selectionSection.Variables.Where (f => f.Name == "Frequency").First ();
             _gasPower_frequencyInput.Adapter = new SpinnerAdapter (this, frequencyVar.ValueCodes.ToList());
 			_gasPower_frequencyInput.ItemSelected += UpdateToVariabelSpinners; 

@@ -53,10 +53,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			base.OnResume ();
 
+			bool listDropped = _items == null;   // first resume, or after OnStop; a resume after a pause alone keeps the handler
 			_items = GetItems ();
 			_listview = FindViewById<ListView> (Resource.Id.list_discover);       
 			_listview.Adapter = new GridAdapter (this, _items, Resource.Layout.ListViewTemplate);
-			_listview.ItemClick += (object sender, AdapterView.ItemClickEventArgs args) => 
+			if (listDropped) _listview.ItemClick += (object sender, AdapterView.ItemClickEventArgs args) => 
 			{
 				var itemText = _items[args.Position].Text;
 				if(itemText == m_caseStudyText)
@@ -117,6 +118,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		public void OnConnected (Bundle connectionHint)
 		{
 			_lastLocation = LocationServices.FusedLocationApi.GetLastLocation (googleApiClient);
+			googleApiClient.Disconnect ();
 			DisplayActionDialog ();
 		}
 
@@ -159,7 +161,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			callButton.Click += (a, c) => 
 			{
 				theDialog.Dismiss();
-				Android.Net.Uri uri = Android.Net.Uri.Parse ("tel:"+enquirySettings.Telephone);
+				Android.Net.Uri uri = Android.Net.Uri.Parse ("tel:"+enquirySettings?.Telephone);
 				var intent = new Intent(Intent.ActionDial,uri);
 				intent.AddFlags(ActivityFlags.ClearTop);
 				intent.PutExtra("CallingType",this.GetType().ToString()); 

@@ -57,6 +57,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			_viewPager.Adapter = adapter;
 			_tabLayout.SetOnTabSelectedListener (this);
+			_viewPager.AddOnPageChangeListener (new TabLayout.TabLayoutOnPageChangeListener (_tabLayout));
 
 			_viewPager.SetCurrentItem (_currentTabPosition, false);
             _tabLayout.GetTabAt(_currentTabPosition).Select();

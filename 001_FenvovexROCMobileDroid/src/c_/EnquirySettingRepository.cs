@@ -84,6 +84,11 @@ namespace Fenvovex.ROC.Mobile
                     _enquirySettings = settings;
                     PutInCache(JsonConvert.SerializeObject(settings));
                 }
+                else if (GetFromCache(true) != null)
+                {
+                    // the service failed: the settings cached before are better than none
+                    _enquirySettings = JsonConvert.DeserializeObject<List<EnquirySetting>>(GetFromCache(true));
+                }
             }
             else
             {

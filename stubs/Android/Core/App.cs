@@ -53,6 +53,7 @@ namespace Android.App
 		protected virtual void OnResume() {}
 		protected virtual void OnPause() {}
 		protected virtual void OnStop() {}
+		protected virtual void OnDestroy() {}
 		protected virtual void OnSaveInstanceState(Bundle outState) {}
 
 		public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e)
@@ -103,6 +104,7 @@ namespace Android.App
 			Lifecycle = State.Destroyed;
 			foreach (var fragment in Fragments.ToList())
 				fragment.Destroy();
+			OnDestroy();
 		}
 	}
 

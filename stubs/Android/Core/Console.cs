@@ -173,6 +173,16 @@ namespace StandIn
 					tabs.GetTabAt(number).Select();
 					return null;
 				}
+				case "swipe":
+				{
+					var pager = Render.Shown(Root()).OfType<ViewPager>().FirstOrDefault();
+					if (pager == null)
+						return "no pages to swipe on the screen";
+					if (rest != "left" && rest != "right")
+						return "swipe needs left (to the next page) or right (to the previous page)";
+					pager.Swipe(rest == "left" ? 1 : -1);
+					return null;
+				}
 				case "refresh":
 				{
 					var target = Find(rest, out var error);
@@ -215,7 +225,7 @@ namespace StandIn
 					Back();
 					return null;
 				default:
-					return "unknown command '" + word + "' (show, tap, longtap, type, pick, check, uncheck, tab, refresh, marker, info, dialog, scan, back, quit)";
+					return "unknown command '" + word + "' (show, tap, longtap, type, pick, check, uncheck, tab, swipe, refresh, marker, info, dialog, scan, back, quit)";
 			}
 		}
 

@@ -75,7 +75,9 @@ namespace Android.Content
 		internal string Type { get; private set; }
 		internal ActivityFlags Flags { get; private set; }
 
-		public Intent SetType(string type) { Type = type; return this; }
+		// as on Android, setting the type clears the data
+		public Intent SetType(string type) { Data = null; Type = type; return this; }
+		public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
 		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
 
 		public Intent PutExtra(string name, string value) { Extras[name] = value; return this; }

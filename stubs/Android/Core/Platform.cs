@@ -196,10 +196,11 @@ namespace Android.Text
 	public enum InputTypes
 	{
 		MaskClass = 0xf,
+		ClassText = 0x1,
 		ClassNumber = 0x2,
 		NumberFlagSigned = 0x1000,
 		NumberFlagDecimal = 0x2000,
-		TextVariationUri = 0x10,
+		TextVariationEmailAddress = 0x20,
 		TextVariationWebEditText = 0xa0,
 		TextFlagNoSuggestions = 0x80000,
 	}

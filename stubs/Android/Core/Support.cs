@@ -34,6 +34,8 @@ namespace Android.Support.V4.App
 		public FragmentActivity Activity { get; private set; }
 		View view;
 		View IHostedFragment.View => view;
+		// the view OnCreateView returned, once it has returned
+		public View View => view;
 		public Context Context => Activity;
 
 		public Resources Resources
@@ -167,6 +169,7 @@ namespace Android.Support.V4.View
 		readonly Dictionary<int, Android.App.IHostedFragment> pages = new Dictionary<int, Android.App.IHostedFragment>();
 		bool laidOut, layoutRequested;
 		int current;
+		readonly List<IOnPageChangeListener> pageChangeListeners = new List<IOnPageChangeListener>();
 
 		const int OffscreenPageLimit = 1;
 
@@ -188,11 +191,25 @@ namespace Android.Support.V4.View
 
 		public void SetCurrentItem(int item, bool smoothScroll)
 		{
+			int old = current;
 			current = Math.Max(0, Math.Min(item, (adapter?.Count ?? 0) - 1));
 			if (laidOut)
 				Populate();
 			else
 				RequestLayout();
+			if (current != old)
+				foreach (var listener in pageChangeListeners.ToList())
+					listener.OnPageSelected(current);
+		}
+
+		public void AddOnPageChangeListener(IOnPageChangeListener listener) { pageChangeListeners.Add(listener); }
+
+		// the user swipes to the next (1) or previous (-1) page
+		internal void Swipe(int direction) { SetCurrentItem(current + direction, true); }
+
+		public interface IOnPageChangeListener
+		{
+			void OnPageSelected(int position);
 		}
 
 		internal override void RequestLayout()
@@ -244,7 +261,6 @@ namespace Android.Support.V4.Widget
 		public event EventHandler Refresh { add { refresh.Add(this, value); } remove { refresh.Remove(value); } }
 		public bool Refreshing { internal get; set; }
 
-		public void SetColorSchemeColors(params int[] colors) {}
 		public void SetColorSchemeResources(params int[] colorResIds) {}
 
 		// the user pulls the content down
@@ -310,6 +326,20 @@ namespace Android.Support.Design.Widget
 			if (old != null)
 				listener?.OnTabUnselected(old);
 			listener?.OnTabSelected(tab);
+		}
+
+		// selects the tab of the page the pager shows
+		public class TabLayoutOnPageChangeListener : Java.Lang.Object, Android.Support.V4.View.ViewPager.IOnPageChangeListener
+		{
+			readonly TabLayout tabLayout;
+			public TabLayoutOnPageChangeListener(TabLayout tabLayout) { this.tabLayout = tabLayout; }
+
+			public void OnPageSelected(int position)
+			{
+				var tab = tabLayout.GetTabAt(position);
+				if (tab != null && !tab.IsSelected)
+					tab.Select();
+			}
 		}
 
 		public interface IOnTabSelectedListener

@@ -25,6 +25,7 @@ namespace Android.Gms.Common.Apis
 	public abstract class GoogleApiClient : Java.Lang.Object
 	{
 		public abstract void Connect();
+		public abstract void Disconnect();
 
 		public interface IConnectionCallbacks
 		{
@@ -71,7 +72,7 @@ namespace Android.Gms.Common.Apis
 		sealed class Client : GoogleApiClient
 		{
 			readonly List<IConnectionCallbacks> _callbacks;
-			bool _connected;
+			bool _connected, _wanted;
 
 			internal Client(List<IConnectionCallbacks> callbacks)
 			{
@@ -83,14 +84,22 @@ namespace Android.Gms.Common.Apis
 			public override void Connect()
 			{
 				var device = StandIn.Device.Current;
+				_wanted = true;
 				device.Post(() => device.Post(() =>
 				{
-					if (_connected)
+					if (_connected || !_wanted)
 						return;
 					_connected = true;
 					foreach (var callback in _callbacks)
 						callback.OnConnected(null);
 				}));
+			}
+
+			// a connection under way is dropped too
+			public override void Disconnect()
+			{
+				_wanted = false;
+				_connected = false;
 			}
 		}
 	}

@@ -48,7 +48,6 @@ namespace Fenvovex.ROC.Mobile.Droid
       SetContentView(Resource.Layout.SiteDetail);
 
             _mapFragment = FragmentManager.FindFragmentById<MapFragment>(Resource.Id.map);
-            _mapFragment.GetMapAsync(this);
       _isEditingAlias = false;
             _theUser = UserInfo<UserInfo_Droid>.Instance;
             string assetGuid = Intent.GetStringExtra("ChosenAsset");
@@ -59,6 +58,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             Asset myAsset = await getAssetTask; 
 
             _theSite = myAsset.Site;
+            _mapFragment.GetMapAsync(this);
 
       _sitenameText = FindViewById<TextView>(Resource.Id.name);
       _sitenameEdit = FindViewById<TextView>(Resource.Id.sitenameEdit);
@@ -159,9 +159,9 @@ namespace Fenvovex.ROC.Mobile.Droid
             {
                 string messageBody = GetString(Resource.String.sitedetail_dialog_messagebody);
                 var uri = Android.Net.Uri.Parse("tel:" + StringHelpers.StripHtml(chosenContact.Telephone));
-                var intent = new Intent(Intent.ActionView, uri);
+                var intent = new Intent(Intent.ActionView);
                 intent.PutExtra("sms_body", String.Format(messageBody, _theSite.Name, _theSite.Address));
-                intent.SetType("vnd.android-dir/mms-sms");
+                intent.SetDataAndType(uri, "vnd.android-dir/mms-sms");
 
                 StartActivity(intent);
             };
@@ -308,7 +308,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         }
 
         EnquirySetting contactForEnquiry = await EnquiryContactHelper.GetSettingForEnquiry(coords);
-        Boolean success = await EnquiryHelper.SendEnquiry(type, name, email, contactTelephone, message, contactForEnquiry.EmailAddress);
+        Boolean success = await EnquiryHelper.SendEnquiry(type, name, email, contactTelephone, message, contactForEnquiry?.EmailAddress);
         if (!success)
         {
           Toast.MakeText(BaseContext, Resource.String.enquiry_err_senderror, ToastLength.Long).Show();

@@ -138,6 +138,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             alert.SetTitle(sMesssage);
             
 
+            int tab = ((AddUserAdapter)_listView.Adapter).IType;
             alert.SetPositiveButton(GetString(Resource.String.okText), (senderAlert, args) =>
             {
                 switch (data._type)
@@ -158,9 +159,9 @@ namespace Fenvovex.ROC.Mobile.Droid
                             };
                             await customerRepo.CancelInvite(theUser.AUTH_TOKEN, testmodel);
 
-                           await GetData(0);
+                           await GetData(tab);
 
-                        });
+                        }).ContinueWith(t => ShowRequestFailed(), TaskContinuationOptions.OnlyOnFaulted);
 
                         break;
 
@@ -180,9 +181,9 @@ namespace Fenvovex.ROC.Mobile.Droid
                             };
                             await customerRepo1.ResendInvite(theUser1.AUTH_TOKEN, testmodel);
 
-                                await GetData(0);
+                                await GetData(tab);
 
-                        });
+                        }).ContinueWith(t => ShowRequestFailed(), TaskContinuationOptions.OnlyOnFaulted);
                         break;
 
                     case 2:
@@ -203,7 +204,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
                                 await GetData(1);
 
-                        });
+                        }).ContinueWith(t => ShowRequestFailed(), TaskContinuationOptions.OnlyOnFaulted);
 
                         break;
 
@@ -225,7 +226,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
                             await GetData(1);
 
-                        });
+                        }).ContinueWith(t => ShowRequestFailed(), TaskContinuationOptions.OnlyOnFaulted);
                         break;
 
                     case 4:
@@ -246,7 +247,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
                             await GetData(1);
 
-                        });
+                        }).ContinueWith(t => ShowRequestFailed(), TaskContinuationOptions.OnlyOnFaulted);
                         break;
 
                     default:
@@ -299,7 +300,17 @@ namespace Fenvovex.ROC.Mobile.Droid
             UserInfo_Droid theUser = UserInfo<UserInfo_Droid>.Instance;
             InviteRepository testRepo = new InviteRepository();
 
-            CustomerInviteModel model = await testRepo.GetData(theUser.AUTH_TOKEN);
+            CustomerInviteModel model;
+            try
+            {
+                model = await testRepo.GetData(theUser.AUTH_TOKEN);
+            }
+            catch (Exception)
+            {
+                LoadingOverlayOff(_waitingHelper);
+                RunOnUiThread(() => Toast.MakeText(this, Resource.String.serverError, ToastLength.Long).Show());
+                return;
+            }
 
             AllUsers = model.Users;
 
@@ -341,7 +352,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             CustomerId testId = await customerRepo.GetMy(theUser.AUTH_TOKEN);
 
-            CustomerLabel.Text = testId.Number + " " + testId.Name;
+            CustomerLabel.Text = testId?.Number + " " + testId?.Name;
         }
 
         private void PostUser(object sender, EventArgs e)
@@ -363,14 +374,14 @@ namespace Fenvovex.ROC.Mobile.Droid
                 return;
             }
 
-            if (AllUsers.Find(s => s.RecipientEmail.ToLower() == Email.Text.ToLower()) != null)
+            if (AllUsers?.Find(s => s.RecipientEmail.ToLower() == Email.Text.ToLower()) != null)
             {
                 RecipientsEmailLabel.Text = base.GetString(Resource.String.user_exists);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
-            if (Email.Text.Contains("@fenvovex."))
+            if (Email.Text.ToLower().Contains("@fenvovex."))
             {
                 RecipientsEmailLabel.Text = base.GetString(Resource.String.fenvovex_email);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
@@ -425,13 +436,23 @@ namespace Fenvovex.ROC.Mobile.Droid
                         alert.Show();
                     });
                 }
+                else
+                {
+                    ShowRequestFailed();
+                }
 
                 await GetData(0);
 
-            });
+            }).ContinueWith(t => ShowRequestFailed(), TaskContinuationOptions.OnlyOnFaulted);
         }
 
        
+
+        // a request that failed, or whose work failed, is reported instead of being lost
+        private void ShowRequestFailed()
+        {
+            RunOnUiThread(() => Toast.MakeText(this, Resource.String.failedMessage, ToastLength.Long).Show());
+        }
 
         private void LoadingOverlayOn(WaitingHelper waitingHelper)
         {

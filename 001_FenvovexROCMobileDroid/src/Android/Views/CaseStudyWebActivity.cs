@@ -29,7 +29,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             {
                 view.LoadUrl(request.Url.ToString());
 
-                return false;
+                return true;
             }
 
             public override void OnPageStarted(WebView view, string url, Bitmap favicon)

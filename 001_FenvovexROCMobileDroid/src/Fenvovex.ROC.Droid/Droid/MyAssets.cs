@@ -46,8 +46,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 			this._gifImageView = this._spinnerView.FindViewById<GifImageView>(Resource.Id.gifLoader);
 
 			using (var stream = new IO.MemoryStream())
+			using (var gif = theActivity.Assets.Open("loading.gif"))
 			{
-				theActivity.Assets.Open("loading.gif").CopyTo(stream);
+				gif.CopyTo(stream);
 				this._gifImageView.SetBytes(stream.ToArray());
 			}            
 		}
@@ -313,7 +314,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			var cancelButton = promptView.FindViewById<Button>(Resource.Id.cancelButton);
             callButton.Click += (a, c) =>
 				{
-					var uri = Android.Net.Uri.Parse("tel:" + enquirySettings.Telephone);
+					var uri = Android.Net.Uri.Parse("tel:" + enquirySettings?.Telephone);
 					var intent = new Intent(Intent.ActionDial, uri);
 					this._activity.StartActivity(intent);
 				};
@@ -354,6 +355,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		public void OnConnected(Bundle connectionHint)
 		{
 			this._lastLocation = LocationServices.FusedLocationApi.GetLastLocation(this.googleApiClient);
+			this.googleApiClient.Disconnect();
 			this.DisplayActionDialog();			
 		}
 
@@ -444,7 +446,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		private void SetupRefeshHandling()
 		{
 			var refresher = this.FindViewById<SwipeRefreshLayout>(Resource.Id.myAssetSiteRefreshLayout);
-			refresher.SetColorSchemeColors(Resource.Color.fenvovex_skyblue);
+			refresher.SetColorSchemeResources(Resource.Color.fenvovex_skyblue);
 			refresher.Refresh += async (a, c) =>
 				{                        
 					this._refreshNeeded = true;
@@ -621,6 +623,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			options.PossibleFormats = new List<BarcodeFormat>() { BarcodeFormat.CODE_39, BarcodeFormat.QR_CODE };
 			var inflate = this.LayoutInflater;
 
+			this._lastBarcode = null;   // a new scan may read the asset opened last time
 			this._scanner = new MobileBarcodeScanner();
 			this._scanner.UseCustomOverlay = true;
 			this._scanner.CustomOverlay = inflate.Inflate(Resource.Layout.Scanner_Overlay, null);

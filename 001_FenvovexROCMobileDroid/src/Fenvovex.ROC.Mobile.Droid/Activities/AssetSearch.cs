@@ -126,18 +126,20 @@ namespace Fenvovex.ROC.Mobile.Droid
 	
 			view.FindViewById<TextView>(Resource.Id.PlantNumber).Text = assetItem.PlantNumberNoAlias;
 			view.FindViewById<TextView>(Resource.Id.Status).Text = TranslationsHelper.ConvertRunStatus(_context, assetItem.RunStatus);
+			view.Tag = assetItem.PlantNumberNoAlias;
 			
-			view.FindViewById<ImageView>(Resource.Id.mapMarker).Click += delegate 
+			// a recycled row keeps the handlers it was given when it was made
+			if (convertView == null) view.FindViewById<ImageView>(Resource.Id.mapMarker).Click += delegate 
 			{
 				Android.Content.Intent intent = new Android.Content.Intent (_context, typeof(MyAssetsMap_Assets));
-				intent.PutExtra ("ChosenAsset", assetItem.PlantNumberNoAlias);
+				intent.PutExtra ("ChosenAsset", view.Tag.ToString());
 				_context.StartActivity (intent);
 			};
 			
-			view.FindViewById<LinearLayout>(Resource.Id.innerLL).Click += delegate 
+			if (convertView == null) view.FindViewById<LinearLayout>(Resource.Id.innerLL).Click += delegate 
 			{
 				Android.Content.Intent intent = new Android.Content.Intent (_context, typeof(AssetDetail));
-				intent.PutExtra("ChosenAsset", assetItem.PlantNumberNoAlias);
+				intent.PutExtra("ChosenAsset", view.Tag.ToString());
 
 				//From AssetSearch, return to AssetDetail on back/up navigation.
 				intent.PutExtra ("FromAssetSearch", "1");

@@ -52,7 +52,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			
 			var customInfoWindow = LayoutInflater.From (_context).Inflate (Resource.Layout.Googlemap_InfoWindow, null);
 			customInfoWindow.FindViewById<TextView> (Resource.Id.marker_title).Text = marker.Title;
-			customInfoWindow.FindViewById<TextView> (Resource.Id.marker_sub).Text = marker.Snippet.Split (new string[]{"######"}, StringSplitOptions.RemoveEmptyEntries) [0];			
+			customInfoWindow.FindViewById<TextView> (Resource.Id.marker_sub).Text = marker.Snippet.Split (new string[]{"######"}, StringSplitOptions.None) [0];			
 			
 			SetActiveState (marker);
 

@@ -98,7 +98,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		public override void OnSaveInstanceState(Bundle outState)
 		{
-			outState.PutString(_storageKeyName, _theAsset.PlantNumberNoAlias);
+			outState.PutString(_storageKeyName, _theAsset?.PlantNumberNoAlias);
 			base.OnSaveInstanceState(outState);
 		}
 
@@ -160,6 +160,15 @@ namespace Fenvovex.ROC.Mobile.Droid
 				string tempscale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
 				Asset theAsset = await assets.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempscale, false);
 				_theAsset = theAsset;
+				// loaded after OnCreateView returned: fill the view now
+				if (_theAsset != null && View != null)
+				{
+					PopulateFirstGroup();
+					PopulateFuelSection();
+					PopulateAgreementGroup();
+					ComputeVisibilities();
+					SetupButtons();
+				}
 			}
 		}
 
@@ -235,7 +244,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			}
 
 			EnquirySetting enquiryDestination = await EnquiryContactHelper.GetSettingForEnquiry(currentGps);
-			bool result = await EnquiryHelper.SendEnquiry(type, name, email, contactTelephone, message, enquiryDestination.EmailAddress);
+			bool result = await EnquiryHelper.SendEnquiry(type, name, email, contactTelephone, message, enquiryDestination?.EmailAddress);
 			if (!result)
 			{
 				Toast.MakeText(Context, GetString(Resource.String.failedMessage), ToastLength.Long).Show();
@@ -342,7 +351,6 @@ namespace Fenvovex.ROC.Mobile.Droid
 				 
 			_tabLayout = FindViewById(Resource.Id.asset_overview_tabs) as TabLayout;
 			_mapFragment = FragmentManager.FindFragmentById<MapFragment>(Resource.Id.asset_overview_map);
-			_mapFragment.GetMapAsync(this);
 
 			string plantNumber = Intent.GetStringExtra("ChosenAsset");
 			var assets = new AssetRepository();
@@ -354,8 +362,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 			{
 				Intent returnToCaller = new Intent(this, typeof(MyAssets));
 				StartActivity(returnToCaller);
+				Finish();
+				return;
 			}
 
+			_mapFragment.GetMapAsync(this);
 			SetupTabs();
 			SetupNavigation();
 		}
@@ -393,6 +404,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_viewPager.Adapter = pagerAdapter;
 
 			_tabLayout.SetOnTabSelectedListener(this);
+			_viewPager.AddOnPageChangeListener(new TabLayout.TabLayoutOnPageChangeListener(_tabLayout));
 			_viewPager.SetCurrentItem(_currentTabPosition, false);
 			_tabLayout.GetTabAt(_currentTabPosition).Select();
 		}
@@ -460,7 +472,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		public override void OnSaveInstanceState(Bundle outState)
 		{
-			outState.PutString(_storageKeyName, _theAsset.PlantNumberNoAlias);
+			outState.PutString(_storageKeyName, _theAsset?.PlantNumberNoAlias);
 			base.OnSaveInstanceState(outState);
 		}
 
@@ -498,6 +510,12 @@ namespace Fenvovex.ROC.Mobile.Droid
 				string tempscale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
 				Asset theAsset = await assets.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempscale, false);
 				_theAsset = theAsset;
+				// loaded after OnCreateView returned: fill the view now
+				if (_theAsset != null && View != null)
+				{
+					SetupNotifications();
+					SetupButtons();
+				}
 			}
 		}
 
@@ -558,7 +576,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			DateTime startSearchDate = DateTime.Now.AddDays((notificationDaysToShow * -1));
 
 			var result = await _notificationRepo.GetByAsset(_theUser.AUTH_TOKEN, _theAsset.PlantNumberNoAlias, startSearchDate);
-			NotificationItems = result == null ? null : result.ToList();
+			NotificationItems = result == null ? new List<Notification>() : result.ToList();
 
 			ListView listView = _mainView.FindViewById<ListView>(Resource.Id.asset_notifications_list);
 	

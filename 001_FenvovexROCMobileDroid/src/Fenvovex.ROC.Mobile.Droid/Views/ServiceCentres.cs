@@ -99,13 +99,25 @@ namespace Fenvovex.ROC.Mobile.Droid
 			AddMarkers();
 			_gMap.SetInfoWindowAdapter(new GoogleMaps_InfoWindowAdapter(this, _mList, GoogleMapPinType.ServiceCentre));
             _gMap.SetOnInfoWindowClickListener(this);
+			// the location came before the map: move to it now
+			if (_currentLocation != null)
+				OnConnected(null);
         }
+
+		protected override void OnDestroy()
+		{
+			_googleApiClient.Disconnect();
+			base.OnDestroy();
+		}
         #endregion
 
 		private async void LoadServiceCentres()
 		{
             var serviceCentreRepository = new ServiceCentreRepository();
 			_serviceCentres = await serviceCentreRepository.GetServiceCentres();
+			// the map was ready before the centres came
+			if (_gMap != null)
+				AddMarkers();
 		}
         
         private void AddMarkers()
@@ -125,7 +137,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             }
             catch (System.TimeoutException)
             {
-                Toast.MakeText(this.BaseContext, GetString(Resource.String.timeout_error_message), ToastLength.Long);
+                Toast.MakeText(this.BaseContext, GetString(Resource.String.timeout_error_message), ToastLength.Long).Show();
             }
         }
 
@@ -139,7 +151,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             View convertView = LayoutInflater.From(BaseContext).Inflate(Resource.Layout.ServiceCentres_Action_Alert, null);
 
-			int serviceCentreId = int.Parse(marker.Snippet.Split(new string[] { "######" }, StringSplitOptions.RemoveEmptyEntries)[1]);
+			int serviceCentreId = int.Parse(marker.Snippet.Split(new string[] { "######" }, StringSplitOptions.None)[1]);
 			_selectedCentre = _serviceCentres.Find(f => f.ID == serviceCentreId);
 
             AlertDialog.Builder alert = new AlertDialog.Builder((sendingObject as View).Context, AlertDialog.ThemeHoloLight);

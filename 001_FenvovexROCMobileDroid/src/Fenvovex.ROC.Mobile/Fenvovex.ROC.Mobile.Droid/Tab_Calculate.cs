@@ -102,8 +102,8 @@ namespace Fenvovex.ROC.Mobile.Droid
             try
             {
                 var phase = _selectedPhase;
-                var power = double.Parse(_powerInput.Text);
-                var voltage = double.Parse(_voltageInput.Text);
+                var power = double.Parse(_powerInput.Text, CultureInfo.InvariantCulture);
+                var voltage = double.Parse(_voltageInput.Text, CultureInfo.InvariantCulture);
                 double result = 0;
 
                 if (phase == 1)
@@ -127,6 +127,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             catch
             {
                 _calcOutput.Text = "";
+                _infoOutout.Text = "";
             }
 
         }

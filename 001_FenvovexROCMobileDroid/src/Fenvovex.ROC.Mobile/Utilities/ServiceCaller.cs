@@ -3,6 +3,7 @@ using Android.Runtime;
 using Java.Util;
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -52,12 +53,16 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
+                        {
+                            UnauthorizedFromService(null, EventArgs.Empty);
+                        }
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
-                catch (AggregateException ae)
+                catch (Exception ex)
                 {
-                    foreach (Exception e in ae.InnerExceptions)
+                    foreach (Exception e in (ex as AggregateException)?.InnerExceptions ?? (IEnumerable<Exception>)new[] { ex })
                     {
                         WebException we = e as WebException;
                         if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
@@ -113,6 +118,10 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
+                        {
+                            UnauthorizedFromService(null, EventArgs.Empty);
+                        }
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
@@ -126,6 +135,7 @@ namespace Fenvovex.ROC.Mobile
                         }
                     }
                     HandleUnauthorisedResponses(e);
+                    Console.WriteLine($"Exception calling {apiPath}: {e.Message}");
                 }
             }
             return default(T);
@@ -201,12 +211,16 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
+                        {
+                            UnauthorizedFromService(null, EventArgs.Empty);
+                        }
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
-                catch (AggregateException ae)
+                catch (Exception ex)
                 {
-                    foreach (Exception e in ae.InnerExceptions)
+                    foreach (Exception e in (ex as AggregateException)?.InnerExceptions ?? (IEnumerable<Exception>)new[] { ex })
                     {
                         WebException we = e as WebException;
                         if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
@@ -251,12 +265,16 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
+                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
+                        {
+                            UnauthorizedFromService(null, EventArgs.Empty);
+                        }
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
-                catch (AggregateException ae)
+                catch (Exception ex)
                 {
-                    foreach (Exception e in ae.InnerExceptions)
+                    foreach (Exception e in (ex as AggregateException)?.InnerExceptions ?? (IEnumerable<Exception>)new[] { ex })
                     {
                         WebException we = e as WebException;
                         if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)

@@ -21,6 +21,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 	{
 		public AppBaseActivity() {}
 
+		EventHandler _unauthorizedHandler;
+
 
 		void HandleAction(string obj)
 		{
@@ -39,10 +41,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			Window.SetFlags(WindowManagerFlags.Secure, WindowManagerFlags.Secure);
 
-			ServiceCaller.UnauthorizedFromService += (sender, e) =>
+			_unauthorizedHandler = (sender, e) =>
 			{
 				Toast.MakeText (BaseContext, BaseContext.GetString (Resource.String.logout_expired_session), ToastLength.Short).Show ();
 				System.Threading.Thread.Sleep(0);
+				AuthenticationHandler.Logout();
 
 				Intent startIntent = new Intent(this, typeof(WelcomeActivity));
 				startIntent.AddFlags(ActivityFlags.ClearTop);
@@ -50,9 +53,22 @@ namespace Fenvovex.ROC.Mobile.Droid
 			};
 		}
 
+		// only the activity in front answers an expired session, so one Welcome screen opens
+		protected override void OnResume()
+		{
+			base.OnResume();
+			ServiceCaller.UnauthorizedFromService += _unauthorizedHandler;
+		}
+
+		protected override void OnPause()
+		{
+			ServiceCaller.UnauthorizedFromService -= _unauthorizedHandler;
+			base.OnPause();
+		}
+
 	    private void StoreLogger(object sender, Android.Runtime.RaiseThrowableEventArgs e)
 		{
-			e.Handled = true;
+			e.Handled = false;
 	    }
 	}
 }

@@ -79,6 +79,10 @@ namespace Fenvovex.ROC.Mobile.Droid
                 var statusLayout = view.FindViewById<LinearLayout>(Resource.Id.linearLayoutStatusContainer);
                 statusLayout.Visibility = ViewStates.Invisible;
             }
+            else
+            {
+                view.FindViewById<LinearLayout>(Resource.Id.linearLayoutStatusContainer).Visibility = ViewStates.Visible;
+            }
 
             _fuelStatusText = view.FindViewById<TextView>(Resource.Id.fuelStateData);
             _fuelProgressBar = view.FindViewById<ProgressBar>(Resource.Id.progressBarFuel);

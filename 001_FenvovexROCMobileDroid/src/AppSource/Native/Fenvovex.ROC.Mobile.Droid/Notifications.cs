@@ -36,7 +36,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             await RefreshDataAsync(true);
 
             var refresher = FindViewById<SwipeRefreshLayout> (Resource.Id.swipeRefreshBucket);
-            refresher.SetColorSchemeColors (Resource.Color.Aqua, Resource.Color.GrayDark, Resource.Color.GrayRegular);
+            refresher.SetColorSchemeResources (Resource.Color.Aqua, Resource.Color.GrayDark, Resource.Color.GrayRegular);
             refresher.Refresh += async delegate {
                 await RefreshDataAsync();
                 refresher.Refreshing = false;
@@ -58,7 +58,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             var searchdate = DateTime.Now.AddDays (numberOfDays * -1).ToString("yyyyMMdd");
             var notifications = await _notificationRepo.GetFromDate(_theUser.AUTH_TOKEN, searchdate);
             
-            NotificationItems = notifications == null ? null : notifications.ToList();
+            NotificationItems = notifications == null ? new List<Notification>() : notifications.ToList();
 
             var listView = FindViewById<ListView>(Resource.Id.list);
             listView.Adapter = new NotificationAdapter (this, NotificationItems);

@@ -70,11 +70,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			var title = view.FindViewById<TextView>(Resource.Id.siteTitle);
 			title.Text = site.Name;
+			title.Tag = theAssets[0].PlantNumberNoAlias;
 
-			title.Click += (sender, e) =>
+			// a recycled row keeps the handlers it was given when it was made
+			if (convertView == null) title.Click += (sender, e) =>
 			{
 				var assetDetailViewIntent = new Intent(_context, typeof(SiteDetail));
-				assetDetailViewIntent.PutExtra("ChosenAsset", theAssets[0].PlantNumberNoAlias);
+				assetDetailViewIntent.PutExtra("ChosenAsset", title.Tag.ToString());
 				assetDetailViewIntent.PutExtra("FromList", "1");
 				_context.StartActivity(assetDetailViewIntent);
 			};
@@ -89,7 +91,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			assetList.Adapter = new AssetListAdapter(_context, theAssets);
 
-			assetList.ItemClick += (sender, args) =>
+			if (convertView == null) assetList.ItemClick += (sender, args) =>
 			{					
 				var siteDetailViewIntent = new Intent(_context, typeof(AssetDetail));
 				var siteDetail = ((AssetListAdapter)((ListView)sender).Adapter).GetItemAtPosition(args.Position);

@@ -175,6 +175,12 @@ namespace Fenvovex.ROC.Mobile.Droid
 
                 Asset returnedAsset = await repo.GetAssetById( UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempSettings, false );
                 this._theAsset = returnedAsset;
+                // loaded after OnCreateView returned: fill the view now
+                if ( this._theAsset != null && this.View != null )
+                {
+                    PopulateItems();
+                    SetupButtons();
+                }
             }
             return true;
         }

@@ -125,7 +125,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			};
 
 			_nameInput.InputType = InputTypes.TextVariationWebEditText;
-			_emailInput.InputType = InputTypes.TextFlagNoSuggestions | InputTypes.TextVariationUri;
+			_emailInput.InputType = InputTypes.ClassText | InputTypes.TextFlagNoSuggestions | InputTypes.TextVariationEmailAddress;
 		}
 		
 		private async void HandleSubmitClick()
@@ -161,7 +161,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			{
 			    Toast.MakeText (BaseContext, GetString(Resource.String.EnquireToastThanks), ToastLength.Long).Show();
 
-				Thread.Sleep(1000);
+				await System.Threading.Tasks.Task.Delay(1000);
 
 			    if (!string.IsNullOrEmpty(_callingType))
 			    {
@@ -203,7 +203,13 @@ namespace Fenvovex.ROC.Mobile.Droid
                 currentPosition.Add(myLastLocation.Longitude);
             }
             var result = await EnquiryContactHelper.GetSettingForEnquiry(currentPosition);
-            _receivingEmailAddress = result.EmailAddress;
+            _receivingEmailAddress = result != null ? result.EmailAddress : "";
+        }
+
+        protected override void OnDestroy()
+        {
+            googleApiClient.Disconnect();
+            base.OnDestroy();
         }
 
         public void OnConnectionSuspended(int cause)

@@ -31,7 +31,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         protected override void OnStop()
         {          
-            if (!_receiveAllSitesSwitch.Checked)
+            // no list while the sites load or when none came: keep the choice already saved
+            if (!_receiveAllSitesSwitch.Checked && _listView.Adapter != null)
             {
                 List<Site> viewModel = ((SiteNotificationAdapter)_listView.Adapter).CollectionViewModel;
                 List<string> selectedIds = new List<string>();

@@ -120,7 +120,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                 string _img_name = theStudy.ImageName.Replace("CaseStudy_", "") + "_Wide";
                 int resID = (int)typeof(Resource.Drawable).GetField(_img_name).GetValue(null);
                 relWrapper.SetBackgroundResource(resID);
-                _idIndustry.Text = theStudy.Industry.ToString();
+                _idIndustry.Text = new CaseStudyEnumHelper(Resources.Configuration.Locale.ToString().Substring(0, 2)).TranslateEnumStack(theStudy.Industry.ToString());
                 _idDescription.Text = theStudy.Situation.Length > 200 ? theStudy.Situation.Substring(0, 200) + "...." : theStudy.Situation;
                 _idTitle.Text = theStudy.Title;
                 relWrapper.Click += (a, c) =>
