@@ -84,10 +84,14 @@ namespace Fenvovex.ROC.Mobile
                     _enquirySettings = settings;
                     PutInCache(JsonConvert.SerializeObject(settings));
                 }
-                else if (GetFromCache(true) != null)
+                else
                 {
                     // the service failed: the settings cached before are better than none
-                    _enquirySettings = JsonConvert.DeserializeObject<List<EnquirySetting>>(GetFromCache(true));
+                    response = GetFromCache(true);
+                    if (response != null)
+                    {
+                        _enquirySettings = JsonConvert.DeserializeObject<List<EnquirySetting>>(response);
+                    }
                 }
             }
             else

@@ -53,10 +53,7 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
-                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
-                        {
-                            UnauthorizedFromService(null, EventArgs.Empty);
-                        }
+                        HandleUnauthorisedStatus(response.StatusCode);
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
@@ -118,10 +115,7 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
-                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
-                        {
-                            UnauthorizedFromService(null, EventArgs.Empty);
-                        }
+                        HandleUnauthorisedStatus(response.StatusCode);
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
@@ -150,6 +144,15 @@ namespace Fenvovex.ROC.Mobile
                 {
                     UnauthorizedFromService(null, EventArgs.Empty);
                 }
+            }
+        }
+
+        // HttpClient answers a 401 with its status, not an exception
+        private static void HandleUnauthorisedStatus(HttpStatusCode status)
+        {
+            if (status == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
+            {
+                UnauthorizedFromService(null, EventArgs.Empty);
             }
         }
 
@@ -211,10 +214,7 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
-                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
-                        {
-                            UnauthorizedFromService(null, EventArgs.Empty);
-                        }
+                        HandleUnauthorisedStatus(response.StatusCode);
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
@@ -265,10 +265,7 @@ namespace Fenvovex.ROC.Mobile
                     }
                     else
                     {
-                        if (response.StatusCode == HttpStatusCode.Unauthorized && UnauthorizedFromService != null)
-                        {
-                            UnauthorizedFromService(null, EventArgs.Empty);
-                        }
+                        HandleUnauthorisedStatus(response.StatusCode);
                         Console.WriteLine($"Timeout calling {apiPath}");
                     }
                 }
