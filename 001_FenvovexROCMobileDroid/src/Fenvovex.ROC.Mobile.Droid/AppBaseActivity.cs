@@ -33,8 +33,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			base.OnCreate(savedInstanceState);
 
-			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= StoreLogger;
-			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += StoreLogger;
+			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= HandleUnhandledException;
+			Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser += HandleUnhandledException;
 
 			AppCenter.Start("APP_CENTER_SECRET_PLACEHOLDER",
 				   typeof(Analytics), typeof(Crashes));
@@ -66,7 +66,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			base.OnPause();
 		}
 
-	    private void StoreLogger(object sender, Android.Runtime.RaiseThrowableEventArgs e)
+	    private void HandleUnhandledException(object sender, Android.Runtime.RaiseThrowableEventArgs e)
 		{
 			e.Handled = false;
 	    }

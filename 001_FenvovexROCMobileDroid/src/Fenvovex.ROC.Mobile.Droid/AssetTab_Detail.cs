@@ -60,7 +60,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         RelativeLayout _liquidLeavingTempHolder;
         RelativeLayout _liquidReturningTempHolder;
         RelativeLayout _dischargeairpressureHolder;
-        RelativeLayout _deftanklevelHolder;
+        RelativeLayout _defTankLevelHolder;
         RelativeLayout _defTankTempHolder;
         RelativeLayout _dewPointHolder;
         RelativeLayout _dieselExhaustFluidLevelPercentHolder;
@@ -137,7 +137,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             this._liquidLeavingTempHolder = view.FindViewById<RelativeLayout>( Resource.Id.assetDetail_liquidLeavingTempHolder );
             this._liquidReturningTempHolder = view.FindViewById<RelativeLayout>( Resource.Id.assetDetail_liquidReturningTempHolder );
             this._dischargeairpressureHolder = view.FindViewById<RelativeLayout>( Resource.Id.assetDetail_dischargeairpressureHolder );
-            this._deftanklevelHolder = view.FindViewById<RelativeLayout>( Resource.Id.assetDetail_defTankLevelHolder );
+            this._defTankLevelHolder = view.FindViewById<RelativeLayout>( Resource.Id.assetDetail_defTankLevelHolder );
 
             this._defTankTempHolder = view.FindViewById<RelativeLayout>( Resource.Id.assetDetail_defTankTempHolder );
             this._dewPointHolder = view.FindViewById<RelativeLayout>( Resource.Id.assetDetail_dewPointHolder );
@@ -173,8 +173,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                 AssetRepository repo = new AssetRepository();
                 var tempSettings = StringHelpers.ComputeTempScale( UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit );
 
-                Asset returnedAsset = await repo.GetAssetById( UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempSettings, false );
-                this._theAsset = returnedAsset;
+                this._theAsset = await repo.GetAssetById( UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempSettings, false );
                 // loaded after OnCreateView returned: fill the view now
                 if ( this._theAsset != null && this.View != null )
                 {
@@ -187,10 +186,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         void SetupButtons()
         {
-            this._editAlias.Click += this.EditAssetAlais;
+            this._editAlias.Click += this.EditAssetAlias;
         }
 
-        void EditAssetAlais( Object sender, EventArgs e )
+        void EditAssetAlias( Object sender, EventArgs e )
         {
             if ( this._isEditingAlias )
             {
@@ -274,7 +273,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             this._dischargeairpressureHolder.Visibility = this._theAsset.Details.Where( e => e.Label == "Discharge Air Pressure" ).Any() ? ViewStates.Visible : ViewStates.Gone;
             this._dischargeairpressure.Text = this._theAsset.Details.Where( e => e.Label == "Discharge Air Pressure" ).Any() ? this._theAsset.Details.Where( e => e.Label == "Discharge Air Pressure" ).Single().Value : "";
 
-            this._deftanklevelHolder.Visibility = this._theAsset.Details.Where( e => e.Label == "DEF Tank Level" ).Any() ? ViewStates.Visible : ViewStates.Gone;
+            this._defTankLevelHolder.Visibility = this._theAsset.Details.Where( e => e.Label == "DEF Tank Level" ).Any() ? ViewStates.Visible : ViewStates.Gone;
             this._defTankLevel.Text = this._theAsset.Details.Where( e => e.Label == "DEF Tank Level" ).Any() ? this._theAsset.Details.Where( e => e.Label == "DEF Tank Level" ).Single().Value : "";
 
             this._defTankTempHolder.Visibility = this._theAsset.Details.Where( e => e.Label == "DEF Tank Temp" ).Any() ? ViewStates.Visible : ViewStates.Gone;

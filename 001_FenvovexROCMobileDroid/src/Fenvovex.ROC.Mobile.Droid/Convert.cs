@@ -19,7 +19,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 	{
 		ConversionCalculator _calc = new ConversionCalculator();
 
-		Section _selectionSection;
+		Section _selectedSection;
         Conversion _selectedConversion;
 
         string _conversionType;
@@ -125,7 +125,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_toSpinner = FindViewById<Spinner> (Resource.Id.convert_result_spinner);
 			_fromSpinner = FindViewById<Spinner> (Resource.Id.convert_fromvalue_spinner);
 
-			var units = _selectionSection.Units;
+			var units = _selectedSection.Units;
 			var unitsNameList = new List<string> ();
 
 			foreach(var unit in units)
@@ -133,9 +133,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 				unitsNameList.Add (unit.Name);
 			}
 
-			var Fromadapter = new ArrayAdapter (this, Resource.Layout.SpinnerItemText, unitsNameList);
+			var fromAdapter = new ArrayAdapter (this, Resource.Layout.SpinnerItemText, unitsNameList);
 			_fromSpinner.ItemSelected += UpdateToSelectedSpinner; 
-			_fromSpinner.Adapter = Fromadapter;
+			_fromSpinner.Adapter = fromAdapter;
 
 			_toSpinner.Adapter = new SpinnerConversionAdapter (this, units[0].Conversions.ToList());
 			_toSpinner.ItemSelected += HandleToSpinnerClick;
@@ -143,10 +143,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_resultUnitOutput.Text = units [0].Conversions [0].To;
 			_selectedConversion = units [0].Conversions [0];
 
-            SetupLayoutVisiblity();
+            SetupLayoutVisibility();
 		}
 
-		void UpdateToVariabelSpinners (object sender, AdapterView.ItemSelectedEventArgs e)
+		void UpdateToVariableSpinners (object sender, AdapterView.ItemSelectedEventArgs e)
 		{
 			PerformConversion ();
 		}
@@ -154,7 +154,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		void UpdateToSelectedSpinner (object sender, AdapterView.ItemSelectedEventArgs e)
 		{
 			Spinner spinner = (Spinner)sender;
-			Unit fromUnitSelected = _selectionSection.Units.Where (f => f.Name == spinner.GetItemAtPosition (e.Position).ToString ()).First ();
+			Unit fromUnitSelected = _selectedSection.Units.Where (f => f.Name == spinner.GetItemAtPosition (e.Position).ToString ()).First ();
 
 			SpinnerConversionAdapter adapter = new SpinnerConversionAdapter (this, fromUnitSelected.Conversions.ToList ());
 			this._toSpinner.Adapter = adapter; //set to select 1st option auto
@@ -162,7 +162,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_resultUnitOutput.Text = fromUnitSelected.Conversions [0].To;
 			_selectedConversion = fromUnitSelected.Conversions [0];
 
-            SetupLayoutVisiblity();
+            SetupLayoutVisibility();
 		}
 
 		void HandleToSpinnerClick (object sender, AdapterView.ItemSelectedEventArgs e)
@@ -174,14 +174,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 				_selectedConversion = ((SpinnerConversionAdapter)spinner.Adapter) [e.Position];
 			}
 
-            SetupLayoutVisiblity();
+            SetupLayoutVisibility();
 			PerformConversion ();
 		}
 
 		void PerformConversion()
 		{
 			decimal fromInput = ParseInput (_fromTextInput.Text);
-			Dictionary<string,decimal> VariableDictionary = new Dictionary<string, decimal> ();
+			Dictionary<string,decimal> variables = new Dictionary<string, decimal> ();
 
 			//If the selected conversion has any variables we need to populate the dictionary
 			if(_selectedConversion.Variables.Length != 0)
@@ -190,22 +190,22 @@ namespace Fenvovex.ROC.Mobile.Droid
 				{
 					if(_quantities_isBoth)
 					{
-						VariableDictionary.Add ("a", ParseInput (_fuelLhvInput.Text));
-						VariableDictionary.Add ("b", ParseInput (_fuelDensityInput.Text));
+						variables.Add ("a", ParseInput (_fuelLhvInput.Text));
+						variables.Add ("b", ParseInput (_fuelDensityInput.Text));
 					}
 					else if(_quantities_isLhv)
 					{
-						VariableDictionary.Add ("a", ParseInput (_fuelLhvInput.Text));
+						variables.Add ("a", ParseInput (_fuelLhvInput.Text));
 					}
 					else if(_quantities_isFuelDensity)
 					{
-						VariableDictionary.Add ("b", ParseInput (_fuelDensityInput.Text));
+						variables.Add ("b", ParseInput (_fuelDensityInput.Text));
 					}
 				}
 				else if (_isGasVolume) 
 				{
-					VariableDictionary.Add ("a", ParseInput (_tempFromInput.Text));
-					VariableDictionary.Add ("b", ParseInput (_tempToInput.Text));
+					variables.Add ("a", ParseInput (_tempFromInput.Text));
+					variables.Add ("b", ParseInput (_tempToInput.Text));
 				}
 				else if (_isGasPower) 
 				{
@@ -213,9 +213,9 @@ namespace Fenvovex.ROC.Mobile.Droid
                     var voltageValue = ((SpinnerAdapter)_gasPower_voltageInput.Adapter).GetItemAtPosition(_gasPower_voltageInput.SelectedItemPosition).Value;
                     var lhvValue = ((SpinnerAdapter)_gasPower_lhvInput.Adapter).GetItemAtPosition(_gasPower_lhvInput.SelectedItemPosition).Value;
 
-					VariableDictionary.Add ("a",frequencyValue);
-					VariableDictionary.Add ("b", voltageValue);
-					VariableDictionary.Add ("c",lhvValue);
+					variables.Add ("a",frequencyValue);
+					variables.Add ("b", voltageValue);
+					variables.Add ("c",lhvValue);
 				}
 			}
 
@@ -223,7 +223,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			{
 				try
 				{
-					decimal convertResult = _calc.Convert (fromInput, _selectionSection, _selectedConversion, VariableDictionary);
+					decimal convertResult = _calc.Convert (fromInput, _selectedSection, _selectedConversion, variables);
 					_resultValueOutput.Text = string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0:0.00} ", convertResult);
 				}
 				catch (Exception)
@@ -245,7 +245,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			return value;
 		}
 
-		void SetupLayoutVisiblity()
+		void SetupLayoutVisibility()
 		{
 			_variablesFuelQuantity = FindViewById<LinearLayout> (Resource.Id.convert_layout_fuelqty_additional);
 			_variableGasVolume = FindViewById<LinearLayout> (Resource.Id.convert_layout_gasvol_additional);
@@ -282,17 +282,17 @@ namespace Fenvovex.ROC.Mobile.Droid
 			if (_gasPower_frequencyInput.Adapter != null)
 				return;
 
-			Variable frequencyVar = _selectionSection.Variables.Where (f => f.Name == "Frequency").First ();
+			Variable frequencyVar = _selectedSection.Variables.Where (f => f.Name == "Frequency").First ();
             _gasPower_frequencyInput.Adapter = new SpinnerAdapter (this, frequencyVar.ValueCodes.ToList());
-			_gasPower_frequencyInput.ItemSelected += UpdateToVariabelSpinners; 
+			_gasPower_frequencyInput.ItemSelected += UpdateToVariableSpinners; 
 
-			Variable voltageVar = _selectionSection.Variables.Where (f => f.Name == "Voltage Type").First ();
+			Variable voltageVar = _selectedSection.Variables.Where (f => f.Name == "Voltage Type").First ();
 			_gasPower_voltageInput.Adapter = new SpinnerAdapter (this, voltageVar.ValueCodes.ToList());
-			_gasPower_voltageInput.ItemSelected += UpdateToVariabelSpinners; 
+			_gasPower_voltageInput.ItemSelected += UpdateToVariableSpinners; 
 
-			Variable lhvVar = _selectionSection.Variables.Where (f => f.Name == "LHV").First ();
+			Variable lhvVar = _selectedSection.Variables.Where (f => f.Name == "LHV").First ();
 			_gasPower_lhvInput.Adapter = new SpinnerAdapter (this, lhvVar.ValueCodes.ToList());
-			_gasPower_lhvInput.ItemSelected += UpdateToVariabelSpinners;
+			_gasPower_lhvInput.ItemSelected += UpdateToVariableSpinners;
 		}
 		#endregion
 
@@ -302,39 +302,39 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			if(_conversionType == GetString(Resource.String.power_convert_exhaust))
 			{
-				_selectionSection = calcSections [5];
+				_selectedSection = calcSections [5];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_fuelquantites))
 			{
-				_selectionSection = calcSections [0];
+				_selectedSection = calcSections [0];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_gaspressures))
 			{
-				_selectionSection = calcSections [8];
+				_selectedSection = calcSections [8];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_gasvolumes))
 			{
-				_selectionSection = calcSections [7];
+				_selectedSection = calcSections [7];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_heatandenergy))
 			{
-				_selectionSection = calcSections [1];
+				_selectedSection = calcSections [1];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_liquidfuel))
 			{
-				_selectionSection = calcSections [4];
+				_selectedSection = calcSections [4];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_gastopower))
 			{
-				_selectionSection = calcSections [2];
+				_selectedSection = calcSections [2];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_temperature))
 			{
-				_selectionSection = calcSections [3];
+				_selectedSection = calcSections [3];
 			}
 			else if(_conversionType == GetString(Resource.String.power_convert_flowrate))
 			{
-				_selectionSection = calcSections [6];
+				_selectedSection = calcSections [6];
 			}
 		}
 	}

@@ -93,9 +93,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 				}
 				else if(itemText == m_privacyText)
 				{
-					var u = Resources.Configuration.Locale;
-					var pa = u.ToString ();
-					var uri = Android.Net.Uri.Parse ("https://www.fenvovex.com/"+pa.Replace("_","-")+"/privacy");
+					var locale = Resources.Configuration.Locale;
+					var localeName = locale.ToString ();
+					var uri = Android.Net.Uri.Parse ("https://www.fenvovex.com/"+localeName.Replace("_","-")+"/privacy");
 					var intent = new Intent(Intent.ActionView, uri);
 					StartActivity(intent);
 				}
@@ -137,7 +137,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			View dialogView = LayoutInflater.From(BaseContext).Inflate(Resource.Layout.contact_splash, null);
 
-			AlertDialog.Builder dialogBuilder =  new AlertDialog.Builder(((View)_sendingObject).Context, 3);
+			AlertDialog.Builder dialogBuilder =  new AlertDialog.Builder(((View)_sendingObject).Context, AlertDialog.ThemeHoloLight);
 			dialogBuilder.SetView(dialogView);
 			var theDialog = dialogBuilder.Create();
 			theDialog.Window.SetGravity (GravityFlags.Bottom);
@@ -155,8 +155,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 				coords.Add (_lastLocation.Longitude);
 			}
 
-			var result = await EnquiryContactHelper.GetSettingForEnquiry (coords);
-			var enquirySettings = result;
+			var enquirySettings = await EnquiryContactHelper.GetSettingForEnquiry (coords);
 
 			callButton.Click += (a, c) => 
 			{

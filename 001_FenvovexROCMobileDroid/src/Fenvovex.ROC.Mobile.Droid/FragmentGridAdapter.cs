@@ -11,7 +11,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		private int _resourceIdToLoad;
 		private List<ListViewMenuItem> _listItems;
 
-		public FragmentGridAdapter(Activity c, List<ListViewMenuItem> listItems, int resourceIdToLoad)
+		public FragmentGridAdapter(Activity activity, List<ListViewMenuItem> listItems, int resourceIdToLoad)
 		{
 			_listItems = listItems;
 			_resourceIdToLoad = resourceIdToLoad;

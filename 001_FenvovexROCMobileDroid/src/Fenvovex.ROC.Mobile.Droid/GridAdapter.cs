@@ -36,11 +36,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 		private List<ListViewMenuItem> _listItems;
 		private CaseStudyEnumHelper _csHelper;
 
-		public GridAdapter(Context c, List<ListViewMenuItem> listItems, int resourceIdToLoad)
+		public GridAdapter(Context context, List<ListViewMenuItem> listItems, int resourceIdToLoad)
 		{
 			_listItems = listItems;
 			_resourceIdToLoad = resourceIdToLoad;
-			_csHelper = new CaseStudyEnumHelper(c.Resources.Configuration.Locale.ToString().Substring(0, 2));
+			_csHelper = new CaseStudyEnumHelper(context.Resources.Configuration.Locale.ToString().Substring(0, 2));
 		}
 
 		public override int Count

@@ -174,12 +174,12 @@ namespace Fenvovex.ROC.Mobile.Droid
 			var menu = this._activity.FindViewById<LinearLayout>(Resource.Id.navMenu);
 
 			View menuInflate = this._activity.LayoutInflater.Inflate(Resource.Layout.Header_Layout, null);
-			ImageButton theButton = menuInflate.FindViewById<ImageButton>(Resource.Id.backButton);
+			ImageButton backButton = menuInflate.FindViewById<ImageButton>(Resource.Id.backButton);
 
 			if (navText.Equals("AddUser"))
 			{
 				navText = string.Empty;
-				theButton.Visibility = ViewStates.Invisible;
+				backButton.Visibility = ViewStates.Invisible;
 				var addButton = menuInflate.FindViewById<ImageButton>(Resource.Id.addUserButton);
 				addButton.Visibility = ViewStates.Visible;
 
@@ -188,13 +188,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 					addButton.Click += (a, c) => this.HandleAddUserClick(navigationSource);
 				}
 			}
-			else if (theButton != null && !string.IsNullOrEmpty(navText))
+			else if (backButton != null && !string.IsNullOrEmpty(navText))
 			{
-				theButton.Click += (a, c) => this.HandleBackClick(navigationSource);
+				backButton.Click += (a, c) => this.HandleBackClick(navigationSource);
 			}
-			else if (theButton != null)
+			else if (backButton != null)
 			{
-				theButton.Visibility = ViewStates.Invisible;
+				backButton.Visibility = ViewStates.Invisible;
 			}
 
 			var buttonText = menuInflate.FindViewById<TextView>(Resource.Id.navBackText);
@@ -231,10 +231,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 				centerText = this._activity.GetString(Resource.String.nav_default_text);
 			}
 
-			var centreText = menuInflate.FindViewById<TextView>(Resource.Id.navigationCenterText);
-			if (centreText != null)
+			var centreTextView = menuInflate.FindViewById<TextView>(Resource.Id.navigationCenterText);
+			if (centreTextView != null)
 			{
-				centreText.Text = centerText;
+				centreTextView.Text = centerText;
 			}
 		}
 
@@ -294,7 +294,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			LayoutInflater inflater = LayoutInflater.From(this._activity.BaseContext);
 			View promptView = inflater.Inflate(Resource.Layout.EnquiryActionLayout, null);
-			AlertDialog.Builder builder = new AlertDialog.Builder(this._enquiryButton.Context, 3);
+			AlertDialog.Builder builder = new AlertDialog.Builder(this._enquiryButton.Context, AlertDialog.ThemeHoloLight);
 			builder.SetView(promptView);
 			var theDialog = builder.Create();
 
@@ -410,7 +410,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			this._tableLayout.Visibility = ViewStates.Gone;
 
 			this.SetupEvents();
-			this.SetupRefeshHandling();
+			this.SetupRefreshHandling();
 
 			var navigation = new NavigationHelper(this);
 			navigation.SetupLoggedInNav(this.FindViewById<RelativeLayout>(Resource.Id.mainPageMenu), MemberNavState.MyAssets);
@@ -441,9 +441,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 		}
 
 		/// <summary>
-		/// Setups the refesh handling.
+		/// Setups the refresh handling.
 		/// </summary>
-		private void SetupRefeshHandling()
+		private void SetupRefreshHandling()
 		{
 			var refresher = this.FindViewById<SwipeRefreshLayout>(Resource.Id.myAssetSiteRefreshLayout);
 			refresher.SetColorSchemeResources(Resource.Color.fenvovex_skyblue);

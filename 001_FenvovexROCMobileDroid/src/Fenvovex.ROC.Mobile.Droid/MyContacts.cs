@@ -85,7 +85,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             PopulateUserSettings();
             SetupNavigation();
             await RefreshDataAsync();            
-            PopulateSiteDropdown(!_receiveAllSitesSwitch.Checked);
+            PopulateSiteList(!_receiveAllSitesSwitch.Checked);
         }
 
         private void SetupNavigation()
@@ -133,17 +133,17 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private void SetupEvents()
         {
-            _receiveAllSitesSwitch.CheckedChange += HandleNotificationChange;
+            _receiveAllSitesSwitch.CheckedChange += HandleReceiveAllSitesChange;
         }
 
-        private void HandleNotificationChange(object sender, CompoundButton.CheckedChangeEventArgs e)
+        private void HandleReceiveAllSitesChange(object sender, CompoundButton.CheckedChangeEventArgs e)
         {
             _theUser.Preferences.ContactForAllSites = e.IsChecked;
             _theUser.Preferences.Save();
-            PopulateSiteDropdown(!e.IsChecked);
+            PopulateSiteList(!e.IsChecked);
         }
 
-        private void PopulateSiteDropdown(bool doDisplay)
+        private void PopulateSiteList(bool doDisplay)
 		{
             if (doDisplay)
             {

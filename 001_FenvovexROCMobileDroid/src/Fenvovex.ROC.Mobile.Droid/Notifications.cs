@@ -142,7 +142,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             var assetTitle = view.FindViewById<TextView>(Resource.Id.notificationAssetDetailText);
             var content = view.FindViewById<TextView>(Resource.Id.notificationContentText);
             var date = view.FindViewById<TextView>(Resource.Id.notificationTimestampText);
-            var isRead = view.FindViewById<ImageView>(Resource.Id.unreadIndicator);
+            var unreadIndicator = view.FindViewById<ImageView>(Resource.Id.unreadIndicator);
 
             title.Text = item.Title;
             assetTitle.Text = item.AssetName;
@@ -174,7 +174,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                                            notificationCreatedInMemberTime.ToString("MMMMM"));
             }
 
-            isRead.Visibility = item.IsRead ? ViewStates.Gone : ViewStates.Visible;
+            unreadIndicator.Visibility = item.IsRead ? ViewStates.Gone : ViewStates.Visible;
 
             var timeText = "<p><b>" + dateString + "</b> " + notificationCreatedInMemberTime.ToString("HH:mm") + "</p>";
             date.TextFormatted = Html.FromHtml(timeText);

@@ -13,7 +13,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 	{
 		Android.App.Activity _context;
 		Dictionary <Site, List <Asset>> _collectionViewModel;
-		int _dp;
+		int _assetRowHeight;
 
 		public Dictionary<Site, List<Asset>> CollectionViewModel
 		{
@@ -25,14 +25,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_context = context;
 			_collectionViewModel = data;
 			var metrics = _context.Resources.DisplayMetrics;
-			_dp = (int)(265 * metrics.Density + 0.5f);
+			_assetRowHeight = (int)(265 * metrics.Density + 0.5f);
 			metrics.Dispose();
 			metrics = null;
 		}
 
-		public List <Asset> GetItemAtPosition(Site position)
+		public List <Asset> GetItemAtPosition(Site site)
 		{
-			return _collectionViewModel[position];
+			return _collectionViewModel[site];
 		}
 
 		public override Java.Lang.Object GetItem(int position)
@@ -75,10 +75,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 			// a recycled row keeps the handlers it was given when it was made
 			if (convertView == null) title.Click += (sender, e) =>
 			{
-				var assetDetailViewIntent = new Intent(_context, typeof(SiteDetail));
-				assetDetailViewIntent.PutExtra("ChosenAsset", title.Tag.ToString());
-				assetDetailViewIntent.PutExtra("FromList", "1");
-				_context.StartActivity(assetDetailViewIntent);
+				var siteDetailViewIntent = new Intent(_context, typeof(SiteDetail));
+				siteDetailViewIntent.PutExtra("ChosenAsset", title.Tag.ToString());
+				siteDetailViewIntent.PutExtra("FromList", "1");
+				_context.StartActivity(siteDetailViewIntent);
 			};
 
 			var assetList = view.FindViewById<ListView>(Resource.Id.listSiteAssets);
@@ -93,13 +93,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			if (convertView == null) assetList.ItemClick += (sender, args) =>
 			{					
-				var siteDetailViewIntent = new Intent(_context, typeof(AssetDetail));
-				var siteDetail = ((AssetListAdapter)((ListView)sender).Adapter).GetItemAtPosition(args.Position);
-				siteDetailViewIntent.PutExtra("ChosenAsset", siteDetail.PlantNumberNoAlias);
-				_context.StartActivity(siteDetailViewIntent);
+				var assetDetailViewIntent = new Intent(_context, typeof(AssetDetail));
+				var asset = ((AssetListAdapter)((ListView)sender).Adapter).GetItemAtPosition(args.Position);
+				assetDetailViewIntent.PutExtra("ChosenAsset", asset.PlantNumberNoAlias);
+				_context.StartActivity(assetDetailViewIntent);
 			};
 
-			assetList.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, _dp * theAssets.Count());
+			assetList.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, _assetRowHeight * theAssets.Count());
 
 			return view;
 		}

@@ -68,14 +68,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			var image = view.FindViewById<ImageView>(Resource.Id.spinner_industry_image);
 			var helper = new CaseStudyEnumHelper(_context.Resources.Configuration.Locale.ToString().Substring(0,2));
-			var translatedName = helper.TranslateEnumStackFromValue(viewModel.Text);
-			if(translatedName == CaseStudy.IndustryType.All_Industries.ToString())
+			var industryName = helper.TranslateEnumStackFromValue(viewModel.Text);
+			if(industryName == CaseStudy.IndustryType.All_Industries.ToString())
 			{
 				image.SetImageResource(0);
 			}
 			else
 			{
-				string resourceName = "Study_Filter_" + translatedName.Replace("Power", "").Replace("And", "").Replace("_", "");
+				string resourceName = "Study_Filter_" + industryName.Replace("Power", "").Replace("And", "").Replace("_", "");
 				int resourceId = (int)typeof(Resource.Drawable).GetField(resourceName).GetValue(null);
 				image.SetImageResource(resourceId);
 			}

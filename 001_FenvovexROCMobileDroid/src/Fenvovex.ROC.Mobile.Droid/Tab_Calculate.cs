@@ -14,10 +14,10 @@ namespace Fenvovex.ROC.Mobile.Droid
     {
         Button _phase1Button, _phase3Button, _kVaButton, _kwButton;
         EditText _powerInput, _voltageInput;
-        TextView _calcOutput, _infoOutout;
+        TextView _calcOutput, _infoOutput;
 
         int _selectedPhase = 1;
-        double _selectedUnit = 1.0;
+        double _powerFactor = 1.0;
         string _selectedUnitText = "kVa";
 
         public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
@@ -31,7 +31,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             _powerInput = view.FindViewById<EditText>(Resource.Id.InputPowerField);
             _voltageInput = view.FindViewById<EditText>(Resource.Id.InputVoltageField);
             _calcOutput = view.FindViewById<TextView>(Resource.Id.OutputCalculation);
-            _infoOutout = view.FindViewById<TextView>(Resource.Id.OutputDescription);
+            _infoOutput = view.FindViewById<TextView>(Resource.Id.OutputDescription);
 
             SetupEvents();
 
@@ -56,7 +56,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             _kVaButton.Click += delegate 
             {
-                _selectedUnit = 1;
+                _powerFactor = 1;
                 _selectedUnitText = "kVa";
                 HandlePowerClick(true);
                 PerformCalculation();
@@ -64,7 +64,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             _kwButton.Click += delegate 
             {
-                _selectedUnit = 0.8;
+                _powerFactor = 0.8;
                 _selectedUnitText = "kW";
                 HandlePowerClick(false);
                 PerformCalculation();
@@ -108,16 +108,16 @@ namespace Fenvovex.ROC.Mobile.Droid
 
                 if (phase == 1)
                 {
-                    result = (power * 1000) / (voltage * _selectedUnit);
+                    result = (power * 1000) / (voltage * _powerFactor);
 
-                    _infoOutout.Text = _selectedUnit < 1 ?
+                    _infoOutput.Text = _powerFactor < 1 ?
                         string.Format(Context.GetString(Resource.String.power_calc_info_kw_phase1), result, power, _selectedUnitText, voltage) :
                         string.Format(Context.GetString(Resource.String.power_calc_info_kva_phase1), result, power, _selectedUnitText, voltage);
                 }
                 else if (phase == 3)
                 {
-                    result = (power * 1000) / (1.73 * voltage * _selectedUnit);
-                    _infoOutout.Text = _selectedUnit < 1 ?
+                    result = (power * 1000) / (1.73 * voltage * _powerFactor);
+                    _infoOutput.Text = _powerFactor < 1 ?
                         string.Format(Context.GetString(Resource.String.power_calc_info_kw_phase3), result, power, _selectedUnitText, voltage) :
                         string.Format(Context.GetString(Resource.String.power_calc_info_kva_phase3), result, power, _selectedUnitText, voltage);
                 }
@@ -127,7 +127,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             catch
             {
                 _calcOutput.Text = "";
-                _infoOutout.Text = "";
+                _infoOutput.Text = "";
             }
 
         }

@@ -27,7 +27,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             ListAdapter = adapter;
         }
 
-        public override void OnListItemClick(ListView lValue, View vValue, int position, long id)
+        public override void OnListItemClick(ListView l, View v, int position, long id)
         {
             var intent = new Intent(Activity, typeof(Convert));
             intent.PutExtra("ConvertTypeString", _items[position].Text);

@@ -12,7 +12,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 {
     public class Tab_Size : Android.Support.V4.App.Fragment
     {
-        List<Android.Views.View> _generators = new List<Android.Views.View>();
+        List<Android.Views.View> _motorRows = new List<Android.Views.View>();
         Android.Views.View _mainView;
         EditText _outputStartingKva, _outputStartingKw, _outputRunningKva, _outputRunningKw, _outputRecommendedKva, _outputRecommendedKw;
         Android.Views.LayoutInflater _inflater;
@@ -35,14 +35,14 @@ namespace Fenvovex.ROC.Mobile.Droid
             var addButton = _mainView.FindViewById<Button>(Resource.Id.SizeButtonAddInputField);
             addButton.Click += AddNewMotor;
 
-            var root1 = _inputTable.FindViewById<TableRow>(Resource.Id.tableRowStarter);
-            _generators.Add(root1);
+            var firstMotorRow = _inputTable.FindViewById<TableRow>(Resource.Id.tableRowStarter);
+            _motorRows.Add(firstMotorRow);
 
-            var yy2 = _generators[0].FindViewById<EditText>(Resource.Id.sizeInputHPField);
-            yy2.TextChanged += TextChangedOnInput;
-            _generators[0].FindViewById<Button>(Resource.Id.sizeButtonStartMethodDOL).Click += HandleDOLHolderClick;
-            _generators[0].FindViewById<Button>(Resource.Id.sizeButtonStartMethodStarDelta).Click += HandleStarDeltaHolderClick;
-            _generators[0].FindViewById<Button>(Resource.Id.sizeInputDeleteButton).Click += HandleDeleteClick;
+            var hpInput = _motorRows[0].FindViewById<EditText>(Resource.Id.sizeInputHPField);
+            hpInput.TextChanged += TextChangedOnInput;
+            _motorRows[0].FindViewById<Button>(Resource.Id.sizeButtonStartMethodDOL).Click += HandleDOLHolderClick;
+            _motorRows[0].FindViewById<Button>(Resource.Id.sizeButtonStartMethodStarDelta).Click += HandleStarDeltaHolderClick;
+            _motorRows[0].FindViewById<Button>(Resource.Id.sizeInputDeleteButton).Click += HandleDeleteClick;
 
             _mainView.FindViewById<Button>(Resource.Id.SizeButtonRequestQuote1).Click += delegate 
             {
@@ -57,7 +57,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         void HandleDeleteClick(object sender, EventArgs e)
         {
             var motor = int.Parse(((Button)sender).Text);
-            _generators[motor].Visibility = ViewStates.Gone;
+            _motorRows[motor].Visibility = ViewStates.Gone;
             Recalculate();
         }
 
@@ -65,14 +65,14 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             var addView = _inflater.Inflate(Resource.Layout.SizeInputRow, _inputTable, false);
 
-            var yy2 = addView.FindViewById<EditText>(Resource.Id.sizeInputHPField);
-            yy2.TextChanged += TextChangedOnInput;
+            var hpInput = addView.FindViewById<EditText>(Resource.Id.sizeInputHPField);
+            hpInput.TextChanged += TextChangedOnInput;
             addView.FindViewById<Button>(Resource.Id.sizeButtonStartMethodDOL).Click += HandleDOLHolderClick;
             addView.FindViewById<Button>(Resource.Id.sizeButtonStartMethodStarDelta).Click += HandleStarDeltaHolderClick;
-            addView.FindViewById<Button>(Resource.Id.sizeInputDeleteButton).Text = _generators.Count.ToString();
+            addView.FindViewById<Button>(Resource.Id.sizeInputDeleteButton).Text = _motorRows.Count.ToString();
             addView.FindViewById<Button>(Resource.Id.sizeInputDeleteButton).Click += HandleDeleteClick;
 
-            _generators.Add(addView);
+            _motorRows.Add(addView);
             _inputTable.AddView(addView);
         }
 
@@ -92,13 +92,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         void HandleDOLHolderClick(object sender, EventArgs e)
         {
-            var but1 = (Button)((LinearLayout)((Button)sender).Parent).GetChildAt(0);
+            var dolButton = (Button)((LinearLayout)((Button)sender).Parent).GetChildAt(0);
 
-            if (but1.Text == "grey")
+            if (dolButton.Text == "grey")
             {
-                ToggleColourStateOfButton(but1);
-                var but2 = ((LinearLayout)((View)((Button)sender).Parent).Parent).FindViewById<LinearLayout>(Resource.Id.sizeHolderStartMethodStarDelta).GetChildAt(0) as Button;
-                ToggleColourStateOfButton(but2);
+                ToggleColourStateOfButton(dolButton);
+                var starDeltaButton = ((LinearLayout)((View)((Button)sender).Parent).Parent).FindViewById<LinearLayout>(Resource.Id.sizeHolderStartMethodStarDelta).GetChildAt(0) as Button;
+                ToggleColourStateOfButton(starDeltaButton);
                 Recalculate();
             }
 
@@ -106,13 +106,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         void HandleStarDeltaHolderClick(object sender, EventArgs e)
         {
-            var but1 = ((LinearLayout)((Button)sender).Parent).GetChildAt(0) as Button;
+            var starDeltaButton = ((LinearLayout)((Button)sender).Parent).GetChildAt(0) as Button;
 
-            if (but1.Text == "grey")
+            if (starDeltaButton.Text == "grey")
             {
-                ToggleColourStateOfButton(but1);
-                var but2 = ((LinearLayout)((View)((Button)sender).Parent).Parent).FindViewById<LinearLayout>(Resource.Id.sizeHolderStartMethodDOL).GetChildAt(0) as Button;
-                ToggleColourStateOfButton(but2);
+                ToggleColourStateOfButton(starDeltaButton);
+                var dolButton = ((LinearLayout)((View)((Button)sender).Parent).Parent).FindViewById<LinearLayout>(Resource.Id.sizeHolderStartMethodDOL).GetChildAt(0) as Button;
+                ToggleColourStateOfButton(dolButton);
                 Recalculate();
 
             }
@@ -135,8 +135,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         bool IsStarDeltaChosen(Android.Views.View theView)
         {
-            var but1 = theView.FindViewById<LinearLayout>(Resource.Id.sizeHolderStartMethodDOL).GetChildAt(0) as Button;
-            return but1.Text != "orange";
+            var dolButton = theView.FindViewById<LinearLayout>(Resource.Id.sizeHolderStartMethodDOL).GetChildAt(0) as Button;
+            return dolButton.Text != "orange";
         }
 
         void Recalculate()
@@ -150,22 +150,22 @@ namespace Fenvovex.ROC.Mobile.Droid
             double nonStartingRequirementKva = 0;
             double recommendedRequirementkVa = 0;
 
-            foreach (var gen in _generators)
+            foreach (var gen in _motorRows)
             {
                 if (gen.Visibility == ViewStates.Visible)
                 {
-                    var hp1 = ConvertStringToDouble(gen.FindViewById<EditText>(Resource.Id.sizeInputHPField).Text);
+                    var hp = ConvertStringToDouble(gen.FindViewById<EditText>(Resource.Id.sizeInputHPField).Text);
                     var isStarDelta = IsStarDeltaChosen(gen);
 
-                    if (hp1 < 0) continue;
+                    if (hp < 0) continue;
 
-                    var rcCurrNum = CalcRC(hp1, rcCurr);
+                    var rcCurrNum = CalcRC(hp, rcCurr);
                     if (rcCurrNum > rcMax)
                     {
                         rcMax = rcCurrNum;
                     }
 
-                    var scCurrNum = CalcSC(hp1, rcCurr, isStarDelta);
+                    var scCurrNum = CalcSC(hp, rcCurr, isStarDelta);
                     if (scCurrNum > scMax)
                     {
                         scMax = scCurrNum;
@@ -246,21 +246,21 @@ namespace Fenvovex.ROC.Mobile.Droid
             enquiryText.Append("Calculation Details");
             enquiryText.AppendLine();
 
-            for (int i = 0; i < _generators.Count; i++)
+            for (int i = 0; i < _motorRows.Count; i++)
             {
-                if (_generators[i].Visibility == ViewStates.Visible)
+                if (_motorRows[i].Visibility == ViewStates.Visible)
                 {
-                    var hp1 = ConvertStringToDouble(_generators[i].FindViewById<EditText>(Resource.Id.sizeInputHPField).Text);
-                    var isStarDelta = IsStarDeltaChosen(_generators[i]) ? "StarDelta" : "DOL";
+                    var hp = ConvertStringToDouble(_motorRows[i].FindViewById<EditText>(Resource.Id.sizeInputHPField).Text);
+                    var startMethod = IsStarDeltaChosen(_motorRows[i]) ? "StarDelta" : "DOL";
 
-                    enquiryText.AppendFormat("Motor {0}, HP: {1}, Start Method: {2}.", i.ToString(), hp1, isStarDelta);
+                    enquiryText.AppendFormat("Motor {0}, HP: {1}, Start Method: {2}.", i.ToString(), hp, startMethod);
                     enquiryText.AppendLine();
                 }
             }
 
-            Intent email = new Intent(Activity, typeof(Enquiry));
-            email.PutExtra("ContentFromSize", enquiryText.ToString());
-            StartActivity(email);
+            Intent enquiryIntent = new Intent(Activity, typeof(Enquiry));
+            enquiryIntent.PutExtra("ContentFromSize", enquiryText.ToString());
+            StartActivity(enquiryIntent);
 
         }
     }

@@ -35,8 +35,8 @@ namespace Fenvovex.ROC.Mobile
 
         public static int Annotation_Callout_Width = 280;
         public static int Annotation_Callout_Height = 100;
-        public static int Annotation_Callout_Offest_X = 122;
-        public static int Annotation_Callout_Offest_Y = 78;
+        public static int Annotation_Callout_Offset_X = 122;
+        public static int Annotation_Callout_Offset_Y = 78;
 
         public static string android_keystore_name = "Fenvovex_Remote_Monitoring";
         public static string Contact_Email = "contact@company.example";

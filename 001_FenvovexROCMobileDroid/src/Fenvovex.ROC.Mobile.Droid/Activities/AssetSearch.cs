@@ -64,9 +64,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 			waitingHelper.StartAnimation();
 			
 			var repository = new CustomerDataRepository();
-			var loginResult = await repository.GetData(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN);
+			var customerData = await repository.GetData(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN);
 			var scale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
-			var assets = loginResult != null ? loginResult.Assets(scale) : new List<Asset>();	
+			var assets = customerData != null ? customerData.Assets(scale) : new List<Asset>();	
 			
 			waitingHelper.StopAnimation();
 			waitingHelper.SpinnerView.Visibility = ViewStates.Gone;			

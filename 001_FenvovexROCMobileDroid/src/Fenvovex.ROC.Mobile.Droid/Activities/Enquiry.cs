@@ -165,13 +165,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 			    if (!string.IsNullOrEmpty(_callingType))
 			    {
-			        var calledType = Type.GetType(_callingType);
-                    var enquiryIntent = new Intent(this, calledType);
+			        var callerType = Type.GetType(_callingType);
+                    var callerIntent = new Intent(this, callerType);
 			        if (!string.IsNullOrEmpty(_caseStudyTitle))
 			        {
-			            enquiryIntent.PutExtra("CaseStudy", _caseStudyTitle);
+			            callerIntent.PutExtra("CaseStudy", _caseStudyTitle);
 			        }
-			        StartActivity(enquiryIntent);
+			        StartActivity(callerIntent);
 			    }
 			    else
 			    {

@@ -61,9 +61,9 @@ namespace Fenvovex.ROC.Mobile.Droid
         private void SetupUnitSpinner()
         {
             List<VariableEnum> units = new List<VariableEnum>();
-            units.Add(new VariableEnum() { Name = MetricUnitEnum.US_Imperial.ToString().Replace("_", " "), Value = 0 });
-            units.Add(new VariableEnum() { Name = MetricUnitEnum.Metric.ToString(), Value = 1 });
-            units.Add(new VariableEnum() { Name = MetricUnitEnum.Imperial.ToString(), Value = 2 });
+            units.Add(new VariableEnum() { Name = MetricUnitEnum.US_Imperial.ToString().Replace("_", " "), Value = (int)MetricUnitEnum.US_Imperial });
+            units.Add(new VariableEnum() { Name = MetricUnitEnum.Metric.ToString(), Value = (int)MetricUnitEnum.Metric });
+            units.Add(new VariableEnum() { Name = MetricUnitEnum.Imperial.ToString(), Value = (int)MetricUnitEnum.Imperial });
 
             var currentChoice = string.IsNullOrEmpty(_theUser.Preferences.MetricUnit) ? MetricUnitEnum.US_Imperial.ToString().Replace("_", " ") : _theUser.Preferences.MetricUnit;
 
@@ -100,7 +100,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             var item = ((SpinnerAdapter)((Spinner)sender).Adapter).GetItemAtPosition(e.Position);
 
 
-            _theUser.Preferences.MetricUnit = ((VariableEnum)item).Name;
+            _theUser.Preferences.MetricUnit = item.Name;
             _theUser.Preferences.Save();
         }
 
@@ -109,7 +109,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             var item = ((SpinnerAdapter)((Spinner)sender).Adapter).GetItemAtPosition(e.Position);
 
 
-            _theUser.Preferences.NumberOfDaysForNotifications = (int)((VariableEnum)item).Value;
+            _theUser.Preferences.NumberOfDaysForNotifications = (int)item.Value;
             _theUser.Preferences.Save();
         }
 

@@ -66,22 +66,22 @@ namespace Fenvovex.ROC.Mobile.Droid
 		void AddAssetMarkers ()
 		{
 			try {				
-				foreach (var theSite in _assets) {									
+				foreach (var theAsset in _assets) {									
 					//for each asset, set the pin and a position data					
 					MarkerOptions pin = new MarkerOptions ();
-					pin.SetPosition (new LatLng (theSite.Position.Latitude, theSite.Position.Longitude))
-						.SetTitle (theSite.Category + " " + theSite.PlantNumberNoAlias)												
-						.SetSnippet (theSite.RunStatus + "######" + theSite.PlantNumberNoAlias) //Separator
+					pin.SetPosition (new LatLng (theAsset.Position.Latitude, theAsset.Position.Longitude))
+						.SetTitle (theAsset.Category + " " + theAsset.PlantNumberNoAlias)												
+						.SetSnippet (theAsset.RunStatus + "######" + theAsset.PlantNumberNoAlias) //Separator
 						.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.pin));
 					_mList.Add (_gMap.AddMarker (pin));
 					
 					//Zoom					
-					LatLng sydney = new LatLng(theSite.Position.Latitude, theSite.Position.Longitude);					
-					_gMap.MoveCamera(CameraUpdateFactory.NewLatLng(sydney));					
+					LatLng position = new LatLng(theAsset.Position.Latitude, theAsset.Position.Longitude);					
+					_gMap.MoveCamera(CameraUpdateFactory.NewLatLng(position));					
 					_gMap.AnimateCamera(CameraUpdateFactory.ZoomTo(13));
 					
 					var cameraPosition = new CameraPosition.Builder()
-		                    .Target(sydney)
+		                    .Target(position)
 		                    .Zoom(13)                   
 		                    .Build();
 			 
@@ -118,11 +118,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 				//Zoom					
 				if (_sites != null && _sites.Count > 0) {
-					LatLng sydney = new LatLng (_sites [0].Position.Latitude, _sites [0].Position.Longitude);
-					_gMap.MoveCamera (CameraUpdateFactory.NewLatLng (sydney));
+					LatLng position = new LatLng (_sites [0].Position.Latitude, _sites [0].Position.Longitude);
+					_gMap.MoveCamera (CameraUpdateFactory.NewLatLng (position));
 
 					var cameraPosition = new CameraPosition.Builder ()
-			                    .Target (sydney)
+			                    .Target (position)
 			                    .Zoom (6)                   
 			                    .Build ();
 				 
@@ -137,9 +137,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 		public void OnInfoWindowClick (Marker marker)
 		{			
 			//Go to site
-			String name = marker.Snippet.Split (new string[]{"######"}, StringSplitOptions.RemoveEmptyEntries) [1];
+			String plantNumber = marker.Snippet.Split (new string[]{"######"}, StringSplitOptions.RemoveEmptyEntries) [1];
 			Android.Content.Intent intent = new Android.Content.Intent (this.BaseContext, typeof(SiteDetail));
-			intent.PutExtra ("ChosenAsset", name);
+			intent.PutExtra ("ChosenAsset", plantNumber);
 			this.StartActivity (intent);
 		}
 	
@@ -158,16 +158,16 @@ namespace Fenvovex.ROC.Mobile.Droid
 		async Task RefreshDataAsync ()
 		{
 			var repository = new CustomerDataRepository ();
-			var loginResult = await repository.GetData (_theUser.AUTH_TOKEN);
+			var customerData = await repository.GetData (_theUser.AUTH_TOKEN);
 
-			if (loginResult != null)
+			if (customerData != null)
 			{
 				var scale = StringHelpers.ComputeTempScale (_theUser.Preferences.MetricUnit);
 				//What do we have to show on the map?
 				if (_siteId == 0) {   //User has not clicked on an Asset listing, and so would like to see all sites.
-					_sites = loginResult.Sites (scale);	
+					_sites = customerData.Sites (scale);	
 				} else {  //Display the assets rather than the sites.
-					_assets = loginResult.Sites (scale).Find (s => s.ID == _siteId).Assets;
+					_assets = customerData.Sites (scale).Find (s => s.ID == _siteId).Assets;
 				}				
 			}
 			

@@ -69,12 +69,12 @@ namespace Fenvovex.ROC.Mobile.Droid
 				_mList.Add (_gMap.AddMarker (pin));
 				
 				//Zoom					
-				LatLng sydney = new LatLng(_theAsset.Position.Latitude, _theAsset.Position.Longitude);					
-				_gMap.MoveCamera(CameraUpdateFactory.NewLatLng(sydney));					
+				LatLng position = new LatLng(_theAsset.Position.Latitude, _theAsset.Position.Longitude);					
+				_gMap.MoveCamera(CameraUpdateFactory.NewLatLng(position));					
 				_gMap.AnimateCamera(CameraUpdateFactory.ZoomTo(14));
 				
 				var cameraPosition = new CameraPosition.Builder()
-	                    .Target(sydney)
+	                    .Target(position)
 	                    .Zoom(14)                   
 	                    .Build();
 		 
@@ -95,13 +95,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		async Task RefreshDataAsync ()
 		{
-			var assetId = Intent.GetStringExtra ("ChosenAsset");
+			var plantNumber = Intent.GetStringExtra ("ChosenAsset");
 			
 			var repository = new AssetRepository();
 			var scale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
-			var asset = await repository.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetId, scale);
-			
-			_theAsset = asset;
+			_theAsset = await repository.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, plantNumber, scale);
 			_mapFragment = FragmentManager.FindFragmentById<MapFragment> (Resource.Id.map_me);
 			_mapFragment.GetMapAsync(this);
 		}

@@ -67,7 +67,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             SetupEvents();
             await RefreshDataAsync();
-            PopulateSiteDropdown(!_receiveAllSitesSwitch.Checked);
+            PopulateSiteList(!_receiveAllSitesSwitch.Checked);
 
             NavigationHelper navigationHelper = new NavigationHelper(this);
 
@@ -94,14 +94,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private async Task RefreshDataAsync()
         {
-            CustomerDataRepository updater = new CustomerDataRepository();
+            CustomerDataRepository customerRepo = new CustomerDataRepository();
 
             //get back sites
             //use spinner
             WaitingHelper spinner = new WaitingHelper(this);
             this.AddContentView(spinner.SpinnerView, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
             spinner.StartAnimation();
-            var sites = await updater.GetData(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN);
+            var sites = await customerRepo.GetData(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN);
 
             if (sites != null)
             {
@@ -127,12 +127,10 @@ namespace Fenvovex.ROC.Mobile.Droid
             _theUser.Preferences.NotificationsForAllSites = e.IsChecked;
             _theUser.Preferences.Save();
 
-            bool isChecked = e.IsChecked;
-
-            PopulateSiteDropdown(!isChecked);
+            PopulateSiteList(!e.IsChecked);
         }
 
-        private void PopulateSiteDropdown(bool doDisplay)
+        private void PopulateSiteList(bool doDisplay)
         {
             if (doDisplay)
             {

@@ -80,9 +80,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private void ClearViews()
         {
-            foreach (var gUIView in _views)
+            foreach (var view in _views)
             {
-                gUIView.Dispose();
+                view.Dispose();
             }
 
             _views.Clear();

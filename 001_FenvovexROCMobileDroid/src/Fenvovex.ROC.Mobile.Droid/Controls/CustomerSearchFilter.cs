@@ -9,13 +9,13 @@ namespace Fenvovex.ROC.Mobile.Droid
 	public class CustomerSearchFilter : Filter
 	{
 		readonly CustomerSearchAdapter _adapter;
-		List<CustomerId> _originalContactList;
+		List<CustomerId> _originalCustomerList;
 		   
 
 		public CustomerSearchFilter(CustomerSearchAdapter adapter) : base ()
 		{
       _adapter = adapter;
-      _originalContactList = adapter.CollectionViewModel;
+      _originalCustomerList = adapter.CollectionViewModel;
 		}
 
 		protected override FilterResults PerformFiltering(Java.Lang.ICharSequence constraint)
@@ -25,8 +25,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 			var matches = new List<CustomerId>();
 
 			if (constraint == null) return returnObj;
-			if (_originalContactList != null && _originalContactList.Any()) {
-			  matches.AddRange (_originalContactList.Where (
+			if (_originalCustomerList != null && _originalCustomerList.Any()) {
+			  matches.AddRange (_originalCustomerList.Where (
 				f => f.Name.IndexOf (constraint.ToString (), StringComparison.OrdinalIgnoreCase) > -1
 				|| f.Number.IndexOf(constraint.ToString (), StringComparison.OrdinalIgnoreCase) > -1			
 			  ));

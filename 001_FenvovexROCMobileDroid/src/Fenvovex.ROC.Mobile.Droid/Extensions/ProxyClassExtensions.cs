@@ -32,11 +32,11 @@ namespace Fenvovex.ROC.Mobile
             {
                 var site = ToSite(agreementInformation, metricUnit);
 
-                foreach (var assetInformation in SiteAssets(source, site, metricUnit))
+                foreach (var asset in SiteAssets(source, site, metricUnit))
                 {
-                    if (!assets.Any(x => x.Id == assetInformation.Id))
+                    if (!assets.Any(x => x.Id == asset.Id))
                     {
-                        assets.Add(assetInformation);
+                        assets.Add(asset);
                     }
                 }
             }
@@ -101,7 +101,7 @@ namespace Fenvovex.ROC.Mobile
                     asset.BatteryVoltage = source.telemetryData.batteryVoltage.Value.ToString(CultureInfo.InvariantCulture) + "V";
 
                 if (source.telemetryData.fuelConsumptionRate != null)
-                    asset.FuelComsumptionRate = source.telemetryData.fuelConsumptionRate.ToString();
+                    asset.FuelConsumptionRate = source.telemetryData.fuelConsumptionRate.ToString();
 
                 if (source.telemetryData.hoursToRefuelPredicted != null)
                 {
@@ -114,7 +114,7 @@ namespace Fenvovex.ROC.Mobile
 
                 asset.FuelResponsibility = source.telemetryData.refuelResponsibility;
 
-                asset.Position = new GeoCoordinate(source.telemetryData.latitude != null ? (double)(double)source.telemetryData.latitude.Value : -999, source.telemetryData.longitude != null ? (double)(double)source.telemetryData.longitude.Value : -999);
+                asset.Position = new GeoCoordinate(source.telemetryData.latitude != null ? (double)source.telemetryData.latitude.Value : -999, source.telemetryData.longitude != null ? (double)source.telemetryData.longitude.Value : -999);
 
                 asset.RunStatus = source.telemetryData.runStatusText;
 
@@ -201,14 +201,14 @@ namespace Fenvovex.ROC.Mobile
 
                 if (source.asset.productLine == "Compressor")
                 {
-                    assetDetailItems.Add(new AssetDetailItem { Label = LocalizedString("assetdetails_detail_dischargeairpressure"), Value = source.telemetryData.DischargeAirPressure == null ? "-" : ComvertPressure(metricUnit, source.telemetryData.DischargeAirPressure.Value) });
+                    assetDetailItems.Add(new AssetDetailItem { Label = LocalizedString("assetdetails_detail_dischargeairpressure"), Value = source.telemetryData.DischargeAirPressure == null ? "-" : ConvertPressure(metricUnit, source.telemetryData.DischargeAirPressure.Value) });
                     assetDetailItems.Add(new AssetDetailItem { Label = LocalizedString("assetdetails_detail_diesel_exhaust_fluid_level"), Value = source.telemetryData.DieselExhaustFluidLevelPercent == null ? "-" : $"{source.telemetryData.DieselExhaustFluidLevelPercent.Value / 100:P2}" });
                 }
 
                 if (source.asset.productLine == "Dryer")
                 {
                     assetDetailItems.Add(new AssetDetailItem { Label = LocalizedString("assetdetails_detail_dew_point"), Value = source.telemetryData.DewPoint + " F" });
-                    assetDetailItems.Add(new AssetDetailItem { Label = LocalizedString("assetdetails_detail_dryer_pressure"), Value = source.telemetryData.DryerPressure == null ? "-" : ComvertPressure(metricUnit, source.telemetryData.DryerPressure.Value) });
+                    assetDetailItems.Add(new AssetDetailItem { Label = LocalizedString("assetdetails_detail_dryer_pressure"), Value = source.telemetryData.DryerPressure == null ? "-" : ConvertPressure(metricUnit, source.telemetryData.DryerPressure.Value) });
                 }
 
                 if (source.asset.productLine == "Cooling Tower")
@@ -291,7 +291,7 @@ namespace Fenvovex.ROC.Mobile
             }
         }
 
-        private static string ComvertPressure(string metricUnit, decimal valueToConvert)
+        private static string ConvertPressure(string metricUnit, decimal valueToConvert)
         {
             decimal valueConverted = valueToConvert;
             var unit = " psi";

@@ -35,8 +35,6 @@ namespace Fenvovex.ROC.Mobile.Droid
         //Decompress the file and do the bounds stuff
         Bitmap _ = await BitmapFactory.DecodeResourceAsync(_context.Resources, resourceId, options);
 
-        float height = options.OutHeight, width = options.OutWidth;
-      
         return options;
       }
 
@@ -60,8 +58,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         if (height > reqHeight || width > reqWidth)
         {
-          int halfHeight = (int)(height / 2);
-          int halfWidth = (int)(width / 2);
+          int halfHeight = height / 2;
+          int halfWidth = width / 2;
 
           // Calculate the largest inSampleSize value that is a power of 2 and
           // keeps both height and width larger than the requested height and width.

@@ -18,8 +18,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 			request.ReceivingEmailAddress = receivingEmailAddress;
 			request.EnquiryType = type;
 
-			string url = null;
-			return await new EnquiryRepository().SendEnquiry(url, request);  
+			string accessToken = null;
+			return await new EnquiryRepository().SendEnquiry(accessToken, request);  
 		}
 
 		public static bool IsEmailValid(EditText emailInput)

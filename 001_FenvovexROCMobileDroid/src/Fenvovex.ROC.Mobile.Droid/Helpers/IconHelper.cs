@@ -5,11 +5,11 @@ namespace Fenvovex.ROC.Mobile.Droid
 {
 	public static class IconHelper
 	{
-		public static Bitmap DrawTextToBitmap(Context gContext, int gResId, string gText)
+		public static Bitmap DrawTextToBitmap(Context context, int resourceId, string text)
 		{
-			var resources = gContext.Resources;
+			var resources = context.Resources;
 			float scale = resources.DisplayMetrics.Density;
-			var bitmap = BitmapFactory.DecodeResource(resources, gResId);
+			var bitmap = BitmapFactory.DecodeResource(resources, resourceId);
 			var bitmapConfig = bitmap.GetConfig();
 			if (bitmapConfig == null) {
 				bitmapConfig = Bitmap.Config.Argb8888;
@@ -22,10 +22,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 			// text size in pixels
 			paint.TextSize = (int)(14 * scale);
 			var bounds = new Rect();
-			paint.GetTextBounds(gText, 0, gText.Length, bounds);
+			paint.GetTextBounds(text, 0, text.Length, bounds);
 			int xValue = (bitmap.Width - bounds.Width())/2;
 			int yValue = (((bitmap.Height + bounds.Height())/2) + ((bitmap.Height + bounds.Height())/3))/2;
-			canvas.DrawText(gText, xValue, yValue, paint);
+			canvas.DrawText(text, xValue, yValue, paint);
 			
 			return bitmap;
 		}

@@ -11,8 +11,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 	{
 		public static int ConvertPixelsToDp(float pixelValue, float density)
 		{
-			int dp = checked((int) (pixelValue / density));
-			return dp;
+			return checked((int) (pixelValue / density));
 		}
 
 		public static void HideKeyboard(Activity activity)

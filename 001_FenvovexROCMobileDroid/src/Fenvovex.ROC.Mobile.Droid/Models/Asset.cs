@@ -28,7 +28,7 @@ namespace Fenvovex.ROC.Mobile
         public string Family { get; set; }
         public string Group { get; set; }
         public string BatteryVoltage { get; set; }
-        public string FuelComsumptionRate { get; set; }
+        public string FuelConsumptionRate { get; set; }
         public string FuelExpiryEstimate { get; set; }
         public string FuelResponsibility { get; set; }
         public string RunStatus { get; set; }

@@ -41,9 +41,9 @@ namespace Fenvovex.ROC.Mobile.Droid
             View view = convertView ?? LayoutInflater.From(parent.Context).Inflate(Resource.Layout.SiteContactItemTemplate, parent, false);
 
             //14/11/2016 - Truncate contacts
-            int _contactLength = Constants.SITE_DETAILS_CONTACT_LENGTH;
-            view.FindViewById<TextView>(Resource.Id.contactName).Text = StringHelpers.StripHtml(item.Name).Length < _contactLength ? StringHelpers.StripHtml(item.Name) : StringHelpers.StripHtml(item.Name).Substring(0, _contactLength) + "...";
-            view.FindViewById<TextView>(Resource.Id.contactRole).Text = StringHelpers.StripHtml(item.Role).Length < _contactLength ? StringHelpers.StripHtml(item.Role) : StringHelpers.StripHtml(item.Role).Substring(0, _contactLength) + "...";
+            int contactLength = Constants.SITE_DETAILS_CONTACT_LENGTH;
+            view.FindViewById<TextView>(Resource.Id.contactName).Text = StringHelpers.StripHtml(item.Name).Length < contactLength ? StringHelpers.StripHtml(item.Name) : StringHelpers.StripHtml(item.Name).Substring(0, contactLength) + "...";
+            view.FindViewById<TextView>(Resource.Id.contactRole).Text = StringHelpers.StripHtml(item.Role).Length < contactLength ? StringHelpers.StripHtml(item.Role) : StringHelpers.StripHtml(item.Role).Substring(0, contactLength) + "...";
             return view;
 
         }

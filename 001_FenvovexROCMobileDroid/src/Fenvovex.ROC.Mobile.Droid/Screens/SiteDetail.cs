@@ -54,8 +54,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             string queryString = StringHelpers.ComputeTempScale(_theUser.Preferences.MetricUnit); 
             AssetRepository assetRepo = new AssetRepository (); 
-            Task<Asset> getAssetTask = assetRepo.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetGuid, queryString, false); 
-            Asset myAsset = await getAssetTask; 
+            Asset myAsset = await assetRepo.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetGuid, queryString, false); 
 
             _theSite = myAsset.Site;
             _mapFragment.GetMapAsync(this);
@@ -114,21 +113,21 @@ namespace Fenvovex.ROC.Mobile.Droid
         private void DisplayActionDialog(object sender, AdapterView.ItemClickEventArgs e)
         {
             var inflater = LayoutInflater.From(BaseContext);
-            var webview = inflater.Inflate(Resource.Layout.CustomAlert, null);
+            var dialogView = inflater.Inflate(Resource.Layout.CustomAlert, null);
 
             SiteContact chosenContact = ((sender as ListView).Adapter as SiteContactsAdapter).GetItemAtPosition(e.Position);
 
             Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder((sender as Android.Views.View).Context, Android.App.AlertDialog.ThemeHoloLight);
-            builder.SetView(webview);
+            builder.SetView(dialogView);
 
             Android.App.AlertDialog theDialog = builder.Create();
             theDialog.Window.SetGravity(GravityFlags.Bottom);
             theDialog.SetTitle("");
 
-            Button telephoneButton = webview.FindViewById<Button>(Resource.Id.callSite);
-            Button messageButton = webview.FindViewById<Button>(Resource.Id.messageSite);
-            Button emailButton = webview.FindViewById<Button>(Resource.Id.emailSite);
-            Button cancelButton = webview.FindViewById<Button>(Resource.Id.cancelCall);
+            Button telephoneButton = dialogView.FindViewById<Button>(Resource.Id.callSite);
+            Button messageButton = dialogView.FindViewById<Button>(Resource.Id.messageSite);
+            Button emailButton = dialogView.FindViewById<Button>(Resource.Id.emailSite);
+            Button cancelButton = dialogView.FindViewById<Button>(Resource.Id.cancelCall);
 
             //14/11/2016 - Truncate contacts
             String contactName = StringHelpers.StripHtml(chosenContact.Name).Length < _contactLength ? StringHelpers.StripHtml(chosenContact.Name) : StringHelpers.StripHtml(chosenContact.Name).Substring(0, _contactLength) + "...";

@@ -103,26 +103,26 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         public void HandlePostMessage(UserMessage message)
         {
-            switch(message._type)
+            switch(message.Action)
             {
                 case 0:
-                         SetAlert(base.GetString(Resource.String.do_you_want_to_cancel),message._type,message);
+                         SetAlert(base.GetString(Resource.String.do_you_want_to_cancel),message.Action,message);
                          break;
 
                 case 1:
-                        SetAlert(base.GetString(Resource.String.do_you_want_to_resend), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_resend), message.Action, message);
                         break;
 
                 case 2:
-                        SetAlert(base.GetString(Resource.String.do_you_want_to_delete), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_delete), message.Action, message);
                         break;
 
                 case 3:
-                        SetAlert(base.GetString(Resource.String.do_you_want_to_demote), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_demote), message.Action, message);
                         break;
 
                 case 4:
-                        SetAlert(base.GetString(Resource.String.do_you_want_to_premote), message._type, message);
+                        SetAlert(base.GetString(Resource.String.do_you_want_to_premote), message.Action, message);
                         break;
 
                 default:
@@ -132,16 +132,16 @@ namespace Fenvovex.ROC.Mobile.Droid
         }
 
 
-        private void SetAlert(string sMesssage, int iType, UserMessage data)
+        private void SetAlert(string title, int action, UserMessage data)
         {
             AlertDialog.Builder alert = new AlertDialog.Builder(this);
-            alert.SetTitle(sMesssage);
+            alert.SetTitle(title);
             
 
-            int tab = ((AddUserAdapter)_listView.Adapter).IType;
+            int tab = ((AddUserAdapter)_listView.Adapter).Tab;
             alert.SetPositiveButton(GetString(Resource.String.okText), (senderAlert, args) =>
             {
-                switch (data._type)
+                switch (data.Action)
                 {
                     case 0:
                         System.Console.WriteLine("Cancel Invite");
@@ -150,14 +150,14 @@ namespace Fenvovex.ROC.Mobile.Droid
                         
 
                         System.Threading.Tasks.Task.Run(async () => {
-                            CustomerId testId = await customerRepo.GetMy(theUser.AUTH_TOKEN);
+                            CustomerId customer = await customerRepo.GetMy(theUser.AUTH_TOKEN);
 
-                            PostUserModel testmodel = new PostUserModel()
+                            PostUserModel invitation = new PostUserModel()
                             {
-                                CustomerCode = testId.Number,
-                                InvitationId = data._users.Id
+                                CustomerCode = customer.Number,
+                                InvitationId = data.User.Id
                             };
-                            await customerRepo.CancelInvite(theUser.AUTH_TOKEN, testmodel);
+                            await customerRepo.CancelInvite(theUser.AUTH_TOKEN, invitation);
 
                            await GetData(tab);
 
@@ -172,14 +172,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 
                         System.Threading.Tasks.Task.Run(async () => {
-                            CustomerId testId = await customerRepo1.GetMy(theUser1.AUTH_TOKEN);
+                            CustomerId customer = await customerRepo1.GetMy(theUser1.AUTH_TOKEN);
 
-                            PostUserModel testmodel = new PostUserModel()
+                            PostUserModel invitation = new PostUserModel()
                             {
-                                CustomerCode = testId.Number,
-                                InvitationId = data._users.Id
+                                CustomerCode = customer.Number,
+                                InvitationId = data.User.Id
                             };
-                            await customerRepo1.ResendInvite(theUser1.AUTH_TOKEN, testmodel);
+                            await customerRepo1.ResendInvite(theUser1.AUTH_TOKEN, invitation);
 
                                 await GetData(tab);
 
@@ -193,14 +193,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 
                         System.Threading.Tasks.Task.Run(async () => {
-                            CustomerId testId = await customerRepo2.GetMy(theUser2.AUTH_TOKEN);
+                            CustomerId customer = await customerRepo2.GetMy(theUser2.AUTH_TOKEN);
 
-                            UserAdminStatusModel testmodel = new UserAdminStatusModel()
+                            UserAdminStatusModel userStatus = new UserAdminStatusModel()
                             {
-                                CustomerCode = testId.Number,
-                                UserId = data._users.UserId
+                                CustomerCode = customer.Number,
+                                UserId = data.User.UserId
                             };
-                            await customerRepo2.RemoveUser(theUser2.AUTH_TOKEN, testmodel);
+                            await customerRepo2.RemoveUser(theUser2.AUTH_TOKEN, userStatus);
 
                                 await GetData(1);
 
@@ -215,14 +215,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 
                         System.Threading.Tasks.Task.Run(async () => {
-                            CustomerId testId = await customerRepo3.GetMy(theUser3.AUTH_TOKEN);
+                            CustomerId customer = await customerRepo3.GetMy(theUser3.AUTH_TOKEN);
 
-                            UserAdminStatusModel testmodel = new UserAdminStatusModel()
+                            UserAdminStatusModel userStatus = new UserAdminStatusModel()
                             {
-                                CustomerCode = testId.Number,
-                                UserId = data._users.UserId
+                                CustomerCode = customer.Number,
+                                UserId = data.User.UserId
                             };
-                            await customerRepo3.DemoteUser(theUser3.AUTH_TOKEN, testmodel);
+                            await customerRepo3.DemoteUser(theUser3.AUTH_TOKEN, userStatus);
 
                             await GetData(1);
 
@@ -236,14 +236,14 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 
                         System.Threading.Tasks.Task.Run(async () => {
-                            CustomerId testId = await customerRepo4.GetMy(theUser4.AUTH_TOKEN);
+                            CustomerId customer = await customerRepo4.GetMy(theUser4.AUTH_TOKEN);
 
-                            UserAdminStatusModel testmodel = new UserAdminStatusModel()
+                            UserAdminStatusModel userStatus = new UserAdminStatusModel()
                             {
-                                CustomerCode = testId.Number,
-                                UserId = data._users.UserId
+                                CustomerCode = customer.Number,
+                                UserId = data.User.UserId
                             };
-                            await customerRepo4.PromoteUser(theUser4.AUTH_TOKEN, testmodel);
+                            await customerRepo4.PromoteUser(theUser4.AUTH_TOKEN, userStatus);
 
                             await GetData(1);
 
@@ -294,16 +294,16 @@ namespace Fenvovex.ROC.Mobile.Droid
             await GetData(2);
         }
 
-        private async Task GetData(int iType)
+        private async Task GetData(int tab)
         {
             LoadingOverlayOn(_waitingHelper);
             UserInfo_Droid theUser = UserInfo<UserInfo_Droid>.Instance;
-            InviteRepository testRepo = new InviteRepository();
+            InviteRepository inviteRepo = new InviteRepository();
 
             CustomerInviteModel model;
             try
             {
-                model = await testRepo.GetData(theUser.AUTH_TOKEN);
+                model = await inviteRepo.GetData(theUser.AUTH_TOKEN);
             }
             catch (Exception)
             {
@@ -314,16 +314,16 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             AllUsers = model.Users;
 
-            UpdateList(model.Users, iType);
+            UpdateList(model.Users, tab);
 
 
 
         }
 
-        private void UpdateList(List<Users> list, int iType)
+        private void UpdateList(List<Users> list, int tab)
         {
 
-            switch (iType)
+            switch (tab)
             {
                 case 0:
                     UserList = list.FindAll(x => x.Accepted == false);
@@ -340,7 +340,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             }
 
 
-            this.RunOnUiThread(() => { _listView.Adapter = new AddUserAdapter(this, UserList, iType); });
+            this.RunOnUiThread(() => { _listView.Adapter = new AddUserAdapter(this, UserList, tab); });
             LoadingOverlayOff(_waitingHelper);
         }
 
@@ -350,9 +350,9 @@ namespace Fenvovex.ROC.Mobile.Droid
             CustomerDataRepository customerRepo = new CustomerDataRepository();
 
 
-            CustomerId testId = await customerRepo.GetMy(theUser.AUTH_TOKEN);
+            CustomerId customer = await customerRepo.GetMy(theUser.AUTH_TOKEN);
 
-            CustomerLabel.Text = testId?.Number + " " + testId?.Name;
+            CustomerLabel.Text = customer?.Number + " " + customer?.Name;
         }
 
         private void PostUser(object sender, EventArgs e)
@@ -400,12 +400,12 @@ namespace Fenvovex.ROC.Mobile.Droid
                 CustomerDataRepository customerRepo = new CustomerDataRepository();
 
 
-                CustomerId testId = await customerRepo.GetMy(theUser.AUTH_TOKEN);
+                CustomerId customer = await customerRepo.GetMy(theUser.AUTH_TOKEN);
 
-                CreateUserModel testmodel = new CreateUserModel()
+                CreateUserModel invite = new CreateUserModel()
                 {
-                    CustomerCode = testId.Number,
-                    CustomerName = testId.Name,
+                    CustomerCode = customer.Number,
+                    CustomerName = customer.Name,
                     InviteAsAdmin = IsAdmin,
                     RecipientEmail = Email.Text.ToLower(),
                     RecipientName = NameTextBox.Text,
@@ -424,7 +424,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                 });
 
                 IsAdmin = false;
-               var res = await customerRepo.CreateInvite(theUser.AUTH_TOKEN, testmodel);
+               var res = await customerRepo.CreateInvite(theUser.AUTH_TOKEN, invite);
                 if (res)
                 {
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
@@ -490,7 +490,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
         private readonly Activity _context;
         private List<Users> _collectionViewModel;
-        public int IType { get; set; }
+        public int Tab { get; set; }
         private ItemModel _itemModel;
         public List<Users> CollectionViewModel
         {
@@ -499,11 +499,11 @@ namespace Fenvovex.ROC.Mobile.Droid
         }
         private readonly IList<View> _views = new List<View>();
 
-        public AddUserAdapter(Activity context, List<Users> data, int iType)
+        public AddUserAdapter(Activity context, List<Users> data, int tab)
         {
             _context = context;
             _collectionViewModel = data;
-            IType = iType;
+            Tab = tab;
         }
 
         public Users GetItemAtPosition(int position)
@@ -552,16 +552,16 @@ namespace Fenvovex.ROC.Mobile.Droid
             var btnLeft = view.FindViewById<ImageView>(Resource.Id.newLeftButton);
             var btnRight = view.FindViewById<ImageView>(Resource.Id.newRightButton);
             var btnAdmin = view.FindViewById<TextView>(Resource.Id.textLabel1);
-            var bgColor = view.FindViewById<TableLayout>(Resource.Id.rowlayout);
+            var rowLayout = view.FindViewById<TableLayout>(Resource.Id.rowlayout);
 
 
             if (IsOdd(position))
             {
-                bgColor.SetBackgroundColor(Android.Graphics.Color.White);
+                rowLayout.SetBackgroundColor(Android.Graphics.Color.White);
             }
             else
             {
-                bgColor.SetBackgroundColor(Android.Graphics.Color.WhiteSmoke);
+                rowLayout.SetBackgroundColor(Android.Graphics.Color.WhiteSmoke);
             }
 
             view.FindViewById<TextView>(Resource.Id.mainLabel).Text = item.RecipientName;
@@ -570,7 +570,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             tvDateSent.Text = item.DateSent.ToString("dd/MM/yyyy");
             tvDateSent.SetTextColor(Color.Black);
-            switch (IType)
+            switch (Tab)
             {
                 case 0:
                     {
@@ -608,17 +608,17 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             }
 
-            string sValue = position.ToString() + "|" + BtnLeft.ToString() + "|" + BtnRight.ToString();
+            string rowTag = position.ToString() + "|" + BtnLeft.ToString() + "|" + BtnRight.ToString();
  
-            btnLeft.Tag  = sValue;
+            btnLeft.Tag  = rowTag;
             btnLeft.Click -= LeftImage_Click;
             btnLeft.Click += LeftImage_Click;
 
-            btnRight.Tag = sValue;
+            btnRight.Tag = rowTag;
             btnRight.Click -= RightImage_Click;
             btnRight.Click += RightImage_Click;
 
-            btnAdmin.Tag = sValue;
+            btnAdmin.Tag = rowTag;
             btnAdmin.Click -= LeftImage_Click;
             btnAdmin.Click += LeftImage_Click;
 
@@ -734,14 +734,14 @@ namespace Fenvovex.ROC.Mobile.Droid
     public class UserMessage : ITinyMessage
     {
         public object Sender { get; private set; }
-        public Users _users { get; private set; }
+        public Users User { get; private set; }
 
-        public int _type { get; private set; }
+        public int Action { get; private set; }
 
-        public UserMessage(Users user, int Type)
+        public UserMessage(Users user, int action)
         {
-            this._users = user;
-            this._type = Type;
+            this.User = user;
+            this.Action = action;
         }
     }
 

@@ -48,14 +48,14 @@ namespace Fenvovex.ROC.Mobile.Droid
                 FindViewById<TextView>(Resource.Id.reasonchosen_TextView).Text = _selected.ReasonChosen;
                 SetupVideo(_selected.YouTubeID);
                 SetupCarouselImages(_selected.CarouselImages);
-                var _tmpOtherStudies = _csRepo.GetCaseStudies().Where(f => f.Industry == _selected.Industry && f.Title != _selected.Title).ToList();
-                CaseStudy _theStudy = null;
-                if (_tmpOtherStudies != null && _tmpOtherStudies.Count > 0)
+                var otherStudies = _csRepo.GetCaseStudies().Where(f => f.Industry == _selected.Industry && f.Title != _selected.Title).ToList();
+                CaseStudy relatedStudy = null;
+                if (otherStudies != null && otherStudies.Count > 0)
                 {
-                    _theStudy = _tmpOtherStudies[0];
+                    relatedStudy = otherStudies[0];
                 }
-                _tmpOtherStudies = null;
-                SetupReleatedStudy(_theStudy);
+                otherStudies = null;
+                SetupRelatedStudy(relatedStudy);
             }
             FindViewById<Button>(Resource.Id.case_study_get_in_touch).Click += (a, c) =>
             {
@@ -107,7 +107,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             }
             _carouselTable.Visibility = _hasCarouselImage ? ViewStates.Visible : ViewStates.Gone;
         }
-        private void SetupReleatedStudy(CaseStudy theStudy)
+        private void SetupRelatedStudy(CaseStudy theStudy)
         {
             RelativeLayout relWrapper = FindViewById<RelativeLayout>(Resource.Id.pastperformance_important_row);
             TableRow tableWrapper = FindViewById<TableRow>(Resource.Id.pastperformance_important_related_layout);
@@ -147,9 +147,9 @@ namespace Fenvovex.ROC.Mobile.Droid
             if (!string.IsNullOrEmpty(youTubeID))
             {
                 _webview.SetBackgroundColor(ColorHelpers.GreyDark);
-                var Displaymetrics = this.Resources.DisplayMetrics;
-                int _width = LayoutHelper.ConvertPixelsToDp(Displaymetrics.WidthPixels, Displaymetrics.Density) * 2;
-                int _height = LayoutHelper.ConvertPixelsToDp(Displaymetrics.HeightPixels, Displaymetrics.Density);
+                var displayMetrics = this.Resources.DisplayMetrics;
+                int _width = LayoutHelper.ConvertPixelsToDp(displayMetrics.WidthPixels, displayMetrics.Density) * 2;
+                int _height = LayoutHelper.ConvertPixelsToDp(displayMetrics.HeightPixels, displayMetrics.Density);
                 string _videoHtml = string.Format(@"<html><body style='background:black;width:100%;height:100%;margin:0;padding:0;'><iframe style='background-color:black;padding:0;margin:0;' width=""{0}"" height=""{1}"" src=""https://www.youtube.com/embed/{2}?&controls=1&playsinline=1&modestbranding=1&rel=0&showinfo=0&autohide=1&html5=0&autoplay=1"" frameborder=""0"" allowfullscreen ></iframe></body></html>", _width, _height, youTubeID);
                 var _settings = _webview.Settings;
                 _settings.JavaScriptEnabled = true;
@@ -158,7 +158,6 @@ namespace Fenvovex.ROC.Mobile.Droid
                 _settings.JavaScriptCanOpenWindowsAutomatically = false;
                 _settings.DomStorageEnabled = true;
                 _settings.BuiltInZoomControls = false;
-                _settings.JavaScriptCanOpenWindowsAutomatically = false;
                 _webview.SetWebChromeClient(new WebChromeClient());
                 _settings.AllowFileAccess = true;
                 _webview.LoadDataWithBaseURL(null, _videoHtml, "text/html", "UTF-8", null);

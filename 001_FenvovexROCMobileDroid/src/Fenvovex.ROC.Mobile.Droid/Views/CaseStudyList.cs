@@ -39,15 +39,15 @@ namespace Fenvovex.ROC.Mobile.Droid
 
             SetupSpinner();
 
-            _listview = (ListView)FindViewById<ListView>(Resource.Id.list);
+            _listview = FindViewById<ListView>(Resource.Id.list);
             _listview.Adapter = new GridAdapter(this, m_items, Resource.Layout.CaseStudyListTemplate);
 
             _listview.ItemClick += (sender, args) =>
             {
-                var theStudy = _shownStudies[args.Position].Title;
-                var _detail = new Intent(this, typeof(CaseStudyDetail));
-                _detail.PutExtra("CaseStudy", theStudy);
-                this.StartActivity(_detail);
+                var studyTitle = _shownStudies[args.Position].Title;
+                var detailIntent = new Intent(this, typeof(CaseStudyDetail));
+                detailIntent.PutExtra("CaseStudy", studyTitle);
+                this.StartActivity(detailIntent);
             };
 
             if (!UserInfo<UserInfo_Droid>.Instance.Preferences.isLoggedInRoute)
@@ -83,9 +83,9 @@ namespace Fenvovex.ROC.Mobile.Droid
         }
         private void UpdateToSelectedSpinner(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            var _selected = (sender as Spinner).Adapter as SpinnerAdapter_Industry;
-            var m_sield = _selected.GetItemAtPosition(e.Position);
-            string convertedEnumString = _csHelper.TranslateEnumStackFromValue(m_sield.Text);
+            var adapter = (sender as Spinner).Adapter as SpinnerAdapter_Industry;
+            var selectedItem = adapter.GetItemAtPosition(e.Position);
+            string convertedEnumString = _csHelper.TranslateEnumStackFromValue(selectedItem.Text);
             if (convertedEnumString == CaseStudy.IndustryType.All_Industries.ToString())
             {
                 _shownStudies = _csRepo.GetCaseStudies().ToList();
@@ -106,23 +106,23 @@ namespace Fenvovex.ROC.Mobile.Droid
             List<ListViewMenuItem> items = new List<ListViewMenuItem>();
 
             //Add Items
-            List<string> _tmpClients = new List<string>();
+            List<string> studyIndustries = new List<string>();
             foreach (var c in _csRepo.GetCaseStudies())
             {
                 var _img_name = c.ImageName.Replace("CaseStudy_", "") + "_Wide";
                 int resID = (int)(typeof(Resource.Drawable).GetField(_img_name).GetValue(null));
                 items.Add(new ListViewMenuItem(c.Title, Resource.Drawable.generic_rightchevron, resID, c.Industry.ToString(), c.Title));
-                _tmpClients.Add(c.Industry.ToString());
+                studyIndustries.Add(c.Industry.ToString());
             }
             string[] industries = Enum.GetNames(typeof(CaseStudy.IndustryType));
             foreach (string enumItem in industries)
             {
                 if (enumItem == CaseStudy.IndustryType.All_Industries.ToString())
-                    _filterItems.Add(new SpinnerListItem { Text = _csHelper.TranslateEnumStack(enumItem), Count = _tmpClients.Count });
-                else if (_tmpClients.Where(f => f == enumItem).Count() > 0)
-                    _filterItems.Add(new SpinnerListItem { Text = _csHelper.TranslateEnumStack(enumItem), Count = _tmpClients.Where(f => f == enumItem).Count() });
+                    _filterItems.Add(new SpinnerListItem { Text = _csHelper.TranslateEnumStack(enumItem), Count = studyIndustries.Count });
+                else if (studyIndustries.Where(f => f == enumItem).Count() > 0)
+                    _filterItems.Add(new SpinnerListItem { Text = _csHelper.TranslateEnumStack(enumItem), Count = studyIndustries.Where(f => f == enumItem).Count() });
             }
-            _tmpClients = null;
+            studyIndustries = null;
             return items;
         }
     }

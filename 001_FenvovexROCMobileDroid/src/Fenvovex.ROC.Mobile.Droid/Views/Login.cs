@@ -122,8 +122,8 @@ namespace Fenvovex.ROC.Mobile.Droid
 					return;
 				}              
 
-				Intent intentMyGens = new Intent(this, typeof(MyAssets));
-				this.StartActivity(intentMyGens);
+				Intent myAssetsIntent = new Intent(this, typeof(MyAssets));
+				this.StartActivity(myAssetsIntent);
 			}
 		}
 

@@ -70,15 +70,15 @@ namespace Fenvovex.ROC.Mobile.Droid
 			{		
                 _mList.Clear();
                 _gMap.Clear();
-				foreach (var x in _serviceCentres.Where(f => f.Address.IndexOf(_searchInput.Text, System.StringComparison.InvariantCultureIgnoreCase) > -1 || f.Name.IndexOf(_searchInput.Text, System.StringComparison.InvariantCultureIgnoreCase) > -1))
+				foreach (var centre in _serviceCentres.Where(f => f.Address.IndexOf(_searchInput.Text, System.StringComparison.InvariantCultureIgnoreCase) > -1 || f.Name.IndexOf(_searchInput.Text, System.StringComparison.InvariantCultureIgnoreCase) > -1))
 				{
-					var t = new MarkerOptions();
-					t.SetPosition(new LatLng(x.Position.Latitude, x.Position.Longitude));
-					t.SetTitle(x.Name);
-					t.SetSnippet(x.Telephone + "######" + x.ID);
-					t.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.map_pin));
+					var pin = new MarkerOptions();
+					pin.SetPosition(new LatLng(centre.Position.Latitude, centre.Position.Longitude));
+					pin.SetTitle(centre.Name);
+					pin.SetSnippet(centre.Telephone + "######" + centre.ID);
+					pin.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.map_pin));
 
-					_mList.Add(_gMap.AddMarker(t));
+					_mList.Add(_gMap.AddMarker(pin));
 				}
 			}
 		}
@@ -124,15 +124,15 @@ namespace Fenvovex.ROC.Mobile.Droid
         {
             try
             {
-                foreach (var x in _serviceCentres)
+                foreach (var centre in _serviceCentres)
                 {
-                    MarkerOptions t = new MarkerOptions();
-                    t.SetPosition(new LatLng(x.Position.Latitude, x.Position.Longitude));
-                    t.SetTitle(x.Name);
-					t.SetSnippet(x.Telephone + "######" + x.ID);
-                    t.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.map_pin));
+                    MarkerOptions pin = new MarkerOptions();
+                    pin.SetPosition(new LatLng(centre.Position.Latitude, centre.Position.Longitude));
+                    pin.SetTitle(centre.Name);
+					pin.SetSnippet(centre.Telephone + "######" + centre.ID);
+                    pin.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.map_pin));
 
-                    _mList.Add(_gMap.AddMarker(t));
+                    _mList.Add(_gMap.AddMarker(pin));
                 }
             }
             catch (System.TimeoutException)

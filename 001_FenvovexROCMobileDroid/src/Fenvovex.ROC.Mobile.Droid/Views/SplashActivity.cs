@@ -16,8 +16,8 @@ namespace Fenvovex.ROC.Mobile.Droid
             NetworkManager.Instance.Manager = new NetworkManagerDelegate();
             SecurityManager.Instance.Manager = new SecurityManagerDelegate();
 
-            EnquirySettingRepository enquirySetting = new EnquirySettingRepository();
-            await enquirySetting.GetEnquirySettings();
+            EnquirySettingRepository enquirySettingRepo = new EnquirySettingRepository();
+            await enquirySettingRepo.GetEnquirySettings();
 
             ServiceCentreRepository serviceCentresRepo = new ServiceCentreRepository();
             await serviceCentresRepo.GetServiceCentres();

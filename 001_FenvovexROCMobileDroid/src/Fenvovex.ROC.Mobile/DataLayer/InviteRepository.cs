@@ -11,76 +11,76 @@ namespace Fenvovex.ROC.Mobile
 
         public async Task<CustomerInviteModel> GetData(string access_token)
         {
-            CustomerInviteModel customerList = new CustomerInviteModel();
+            CustomerInviteModel customerInvites = new CustomerInviteModel();
             List<Users> userList = new List<Users>();
             CustomerDataRepository customerRepo = new CustomerDataRepository();
 
-            CustomerId c = await customerRepo.GetMy(access_token);
+            CustomerId myCustomer = await customerRepo.GetMy(access_token);
             CustomerId customerModel = new CustomerId();
-            customerModel.Id = c.Id;
-            customerModel.Name = c.Name;
-            customerModel.Number = c.Number;
-            customerList.Customer = customerModel;
+            customerModel.Id = myCustomer.Id;
+            customerModel.Name = myCustomer.Name;
+            customerModel.Number = myCustomer.Number;
+            customerInvites.Customer = customerModel;
 
-            List<List<CustomerDownloadModel>> dataList = await customerRepo.GetInvites(access_token, customerModel.Number);
+            List<List<CustomerDownloadModel>> invitationGroups = await customerRepo.GetInvites(access_token, customerModel.Number);
             ActiveUsers = await customerRepo.GetActiveUsers(access_token, customerModel.Number);
-            int e = 0;
-            foreach (List<CustomerDownloadModel> a in dataList)
+            int groupIndex = 0;
+            foreach (List<CustomerDownloadModel> invitations in invitationGroups)
             {
-                if (e == 0)
+                if (groupIndex == 0)
                 {
 
-                    foreach (CustomerDownloadModel a1 in a)
+                    foreach (CustomerDownloadModel pendingInvite in invitations)
                     {
                         Users u = new Users();
-                        u.Id = a1.id;
+                        u.Id = pendingInvite.id;
                         u.UserId = 0;
                         u.Accepted = false;
-                        u.RecipientName = a1.recipientName;
-                        u.Admin = a1.inviteAsAdmin;
-                        u.DateSent = a1.lastSent;
-                        u.ExpiredDays = NumberOfDays(a1.expiryDate);
-                        u.RecipientEmail = a1.recipientEmail;
-                        u.ExpiryDate = a1.expiryDate;
-                        u.InvitationCode = a1.invitationCode;
-                        u.InvitationHash = a1.invitationHash;
-                        u.FlagForSend = a1.flagForSend;
+                        u.RecipientName = pendingInvite.recipientName;
+                        u.Admin = pendingInvite.inviteAsAdmin;
+                        u.DateSent = pendingInvite.lastSent;
+                        u.ExpiredDays = NumberOfDays(pendingInvite.expiryDate);
+                        u.RecipientEmail = pendingInvite.recipientEmail;
+                        u.ExpiryDate = pendingInvite.expiryDate;
+                        u.InvitationCode = pendingInvite.invitationCode;
+                        u.InvitationHash = pendingInvite.invitationHash;
+                        u.FlagForSend = pendingInvite.flagForSend;
                         userList.Add(u);
                     }
 
                 }
 
-                if (e == 1)
+                if (groupIndex == 1)
                 {
-                    foreach (CustomerDownloadModel a2 in a)
+                    foreach (CustomerDownloadModel acceptedInvite in invitations)
                     {
                         Users u = new Users();
-                        u.Id = a2.id;
+                        u.Id = acceptedInvite.id;
                         u.Accepted = true;
-                        u.UserId = GetUserId(a2.recipientEmail);
-                        u.RecipientName = a2.recipientName;
-                        u.Admin = GetAdminStatus(a2.recipientEmail);
-                        u.DateSent = a2.lastSent;
-                        u.ExpiredDays = NumberOfDays(a2.expiryDate);
-                        u.RecipientEmail = a2.recipientEmail;
-                        u.ExpiryDate = a2.expiryDate;
-                        u.InvitationCode = a2.invitationCode;
-                        u.InvitationHash = a2.invitationHash;
-                        u.FlagForSend = a2.flagForSend;
+                        u.UserId = GetUserId(acceptedInvite.recipientEmail);
+                        u.RecipientName = acceptedInvite.recipientName;
+                        u.Admin = GetAdminStatus(acceptedInvite.recipientEmail);
+                        u.DateSent = acceptedInvite.lastSent;
+                        u.ExpiredDays = NumberOfDays(acceptedInvite.expiryDate);
+                        u.RecipientEmail = acceptedInvite.recipientEmail;
+                        u.ExpiryDate = acceptedInvite.expiryDate;
+                        u.InvitationCode = acceptedInvite.invitationCode;
+                        u.InvitationHash = acceptedInvite.invitationHash;
+                        u.FlagForSend = acceptedInvite.flagForSend;
                         userList.Add(u);
                     }
                    
                 }
 
                     
-                    e++;
+                    groupIndex++;
 
                 }
 
-            customerList.Users = userList;
+            customerInvites.Users = userList;
         
 
-            return customerList;
+            return customerInvites;
         }
 
         private int GetUserId(string email)

@@ -23,7 +23,7 @@ namespace Fenvovex.ROC.Mobile
         {
             var url = "/enquiry";
             var response = await ServiceCaller.PostData<EnquiryRequest>(access_token, url, request);
-            return response != null ? true : false;
+            return response != null;
         }
     }
 }

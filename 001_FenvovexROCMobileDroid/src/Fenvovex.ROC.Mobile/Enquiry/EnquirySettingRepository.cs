@@ -54,7 +54,7 @@ namespace Fenvovex.ROC.Mobile
         public async Task<List<EnquirySetting>> GetEnquirySettings()
         {
             string response = string.Empty;
-            List<EnquirySetting> _enquirySettings = new List<EnquirySetting>();
+            List<EnquirySetting> enquirySettings = new List<EnquirySetting>();
 
             if (NetworkManager.Instance.HasInternetConnection())
             {
@@ -71,7 +71,7 @@ namespace Fenvovex.ROC.Mobile
                     setting.DisplayName = "North America";
                     setting.Latitude = 56.646228;
                     setting.Longitude = -111.253283;
-                    _enquirySettings.Add(setting);
+                    enquirySettings.Add(setting);
                 }
             }
 
@@ -81,7 +81,7 @@ namespace Fenvovex.ROC.Mobile
                 var settings = await ServiceCaller.GetDataFromReg<List<EnquirySetting>>(null, path);
                 if (settings != null)
                 {
-                    _enquirySettings = settings;
+                    enquirySettings = settings;
                     PutInCache(JsonConvert.SerializeObject(settings));
                 }
                 else
@@ -90,16 +90,16 @@ namespace Fenvovex.ROC.Mobile
                     response = GetFromCache(true);
                     if (response != null)
                     {
-                        _enquirySettings = JsonConvert.DeserializeObject<List<EnquirySetting>>(response);
+                        enquirySettings = JsonConvert.DeserializeObject<List<EnquirySetting>>(response);
                     }
                 }
             }
             else
             {
-                _enquirySettings = JsonConvert.DeserializeObject<List<EnquirySetting>>(GetFromCache(true));
+                enquirySettings = JsonConvert.DeserializeObject<List<EnquirySetting>>(GetFromCache(true));
             }
 
-            return _enquirySettings;
+            return enquirySettings;
         }
     }
 }

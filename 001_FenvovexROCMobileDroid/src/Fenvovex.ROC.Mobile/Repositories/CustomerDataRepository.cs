@@ -60,9 +60,9 @@ namespace Fenvovex.ROC.Mobile
             return await ServiceCaller.GetData<List<CustomerId>>(access_token, action);
         }
 
-        public async Task<List<List<CustomerDownloadModel>>> GetInvites(string access_token, string cusomerCode)
+        public async Task<List<List<CustomerDownloadModel>>> GetInvites(string access_token, string customerCode)
         {
-            var action = $"/invitation/GetAll?customerCode=" + cusomerCode;
+            var action = $"/invitation/GetAll?customerCode=" + customerCode;
             return await ServiceCaller.GetDataFromReg<List<List<CustomerDownloadModel>>>(access_token, action);
         }
         public async Task<bool> CreateInvite(string access_token, CreateUserModel customer)

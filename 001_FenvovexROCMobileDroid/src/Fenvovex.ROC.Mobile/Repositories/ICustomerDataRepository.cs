@@ -10,7 +10,7 @@ namespace Fenvovex.ROC.Mobile
         Task<CustomerData> GetData(string access_token, bool forceRefresh);
         Task<CustomerId> GetMy(string access_token);
         Task<List<CustomerId>> GetAll(string access_token);
-        Task<List<List<CustomerDownloadModel>>> GetInvites(string access_token, string cusomerCode);
+        Task<List<List<CustomerDownloadModel>>> GetInvites(string access_token, string customerCode);
         Task<bool> CreateInvite(string access_token, CreateUserModel customer);
         Task<bool> CancelInvite(string access_token, PostUserModel customer);
         Task<bool> ResendInvite(string access_token, PostUserModel customer);

@@ -49,7 +49,7 @@ namespace Fenvovex.ROC.Mobile
         public async Task<List<ServiceCentre>> GetServiceCentres()
         {
             string json_response = string.Empty;
-            List<ServiceCentre> _enquirySettings = new List<ServiceCentre>();
+            List<ServiceCentre> serviceCentres = new List<ServiceCentre>();
 
             if (NetworkManager.Instance.HasInternetConnection())
             {
@@ -74,17 +74,17 @@ namespace Fenvovex.ROC.Mobile
 
                 if (data != null)
                 {
-                    _enquirySettings = data;
+                    serviceCentres = data;
                     PutInCache(JsonConvert.SerializeObject(data));
                 }
             }
             else
             {
-                _enquirySettings = JsonConvert.DeserializeObject<List<ServiceCentre>>(GetFromCache(true));
+                serviceCentres = JsonConvert.DeserializeObject<List<ServiceCentre>>(GetFromCache(true));
             }
 
      
-            return _enquirySettings;
+            return serviceCentres;
         }
     }
 }

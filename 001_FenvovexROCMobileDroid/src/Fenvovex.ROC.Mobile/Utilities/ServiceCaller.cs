@@ -27,28 +27,27 @@ namespace Fenvovex.ROC.Mobile
 
             var path = $"{Constants.FENVOVEX_REG_API_URL}{apiPath}";
 
-            using (var request = new HttpClient())
+            using (var client = new HttpClient())
             {
                 System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
-                request.DefaultRequestHeaders.Accept.Clear();
-                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                client.DefaultRequestHeaders.Accept.Clear();
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 if (access_token != null)
                 {
-                    request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                    client.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
                 }
                 var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
-                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+                client.Timeout = TimeSpan.FromMilliseconds(milliseconds);
 
                 try
                 {
-                    var response = await request.GetAsync(path);
+                    var response = await client.GetAsync(path);
                     if (response.IsSuccessStatusCode)
                     {
                         // Get the response
                         using (var s = await response.Content.ReadAsStreamAsync())
                         {
-                            var o = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
-                            return o;
+                            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
                         }
                     }
                     else
@@ -85,32 +84,31 @@ namespace Fenvovex.ROC.Mobile
 
             var path = $"{Constants.API_URL}{apiPath}";
 
-            using (var request = new HttpClient())
+            using (var client = new HttpClient())
             {
                 System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
-                request.DefaultRequestHeaders.Accept.Clear();
-                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                client.DefaultRequestHeaders.Accept.Clear();
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 if (access_token != null)
                 {
-                    request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                    client.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
                 }
                 if (!String.IsNullOrEmpty(CustomerCode))
                 {
-                    request.DefaultRequestHeaders.Add(Constants.API_CUSTOMER, CustomerCode);
+                    client.DefaultRequestHeaders.Add(Constants.API_CUSTOMER, CustomerCode);
                 }
                 var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
-                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+                client.Timeout = TimeSpan.FromMilliseconds(milliseconds);
 
                 try
                 {
-                    var response = await request.GetAsync(path);
+                    var response = await client.GetAsync(path);
                     if (response.IsSuccessStatusCode)
                     {
                         // Get the response
                         using (var s = await response.Content.ReadAsStreamAsync())
                         {
-                            var o = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
-                            return o;
+                            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
                         }
                     }
                     else
@@ -186,30 +184,29 @@ namespace Fenvovex.ROC.Mobile
 
             var path = $"{Constants.API_URL}{apiPath}";
 
-            using (var request = new HttpClient())
+            using (var client = new HttpClient())
             {
                 System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
-                request.DefaultRequestHeaders.Accept.Clear();
-                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                client.DefaultRequestHeaders.Accept.Clear();
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                client.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
                 if (!String.IsNullOrEmpty(CustomerCode))
                 {
-                    request.DefaultRequestHeaders.Add(Constants.API_CUSTOMER, CustomerCode);
+                    client.DefaultRequestHeaders.Add(Constants.API_CUSTOMER, CustomerCode);
                 }
                 var requestBody = requestData != null ? JsonConvert.SerializeObject(requestData) : "";
                 var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
-                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+                client.Timeout = TimeSpan.FromMilliseconds(milliseconds);
 
                 try
                 {
-                    var response = await request.PostAsync(path, new StringContent(requestBody, Encoding.UTF8, "application/json"));
+                    var response = await client.PostAsync(path, new StringContent(requestBody, Encoding.UTF8, "application/json"));
                     if (response.IsSuccessStatusCode)
                     {
                         // Get the response
                         using (var s = await response.Content.ReadAsStreamAsync())
                         {
-                            var o = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
-                            return o;
+                            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(System.Json.JsonValue.Load(s).ToString());
                         }
                     }
                     else
@@ -246,19 +243,19 @@ namespace Fenvovex.ROC.Mobile
 
             var path = $"{Constants.FENVOVEX_REG_API_URL}{apiPath}";
 
-            using (var request = new HttpClient())
+            using (var client = new HttpClient())
             {
                 System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckCertPin;
-                request.DefaultRequestHeaders.Accept.Clear();
-                request.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                request.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
+                client.DefaultRequestHeaders.Accept.Clear();
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                client.DefaultRequestHeaders.Add(Constants.API_AUTHORIZATION, "Bearer " + access_token);
                 var requestBody = requestData != null ? JsonConvert.SerializeObject(requestData) : "";
                 var milliseconds = Constants.API_REQUEST_TIMEOUT_SECONDS * 1000;
-                request.Timeout = TimeSpan.FromMilliseconds(milliseconds);
+                client.Timeout = TimeSpan.FromMilliseconds(milliseconds);
 
                 try
                 {
-                    var response = await request.PostAsync(path, new StringContent(requestBody, Encoding.UTF8, "application/json"));
+                    var response = await client.PostAsync(path, new StringContent(requestBody, Encoding.UTF8, "application/json"));
                     if (response.IsSuccessStatusCode)
                     {
                         return true;

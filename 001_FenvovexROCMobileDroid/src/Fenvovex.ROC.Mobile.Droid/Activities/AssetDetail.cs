@@ -156,10 +156,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			if (!string.IsNullOrEmpty(assetName))
 			{
-				AssetRepository assets = new AssetRepository();
+				AssetRepository assetRepository = new AssetRepository();
 				string tempscale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
-				Asset theAsset = await assets.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempscale, false);
-				_theAsset = theAsset;
+				_theAsset = await assetRepository.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempscale, false);
 				// loaded after OnCreateView returned: fill the view now
 				if (_theAsset != null && View != null)
 				{
@@ -177,10 +176,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_extendhire.Click += Request_ExtendHire;
 			_offhire.Click += Request_OffHire;
 			_requestfuel.Click += Request_RequestFuel;
-			_editAlias.Click += EditAssetAlais;
+			_editAlias.Click += EditAssetAlias;
 		}
 
-		private void EditAssetAlais(object sender, EventArgs e)
+		private void EditAssetAlias(object sender, EventArgs e)
 		{
 			if(_isEditingAlias)
 			{
@@ -286,7 +285,7 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_fuelresponsibilityRow.Visibility = _theAsset.Line == "Chiller" ? ViewStates.Gone : ViewStates.Visible;
 
 			decimal parsed;
-			if (decimal.TryParse(_theAsset.FuelComsumptionRate, out parsed))
+			if (decimal.TryParse(_theAsset.FuelConsumptionRate, out parsed))
 			{
 				var pref = UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit;
 				if(pref == MetricUnitEnum.US_Imperial.ToString().Replace("_", " "))
@@ -353,10 +352,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 			_mapFragment = FragmentManager.FindFragmentById<MapFragment>(Resource.Id.asset_overview_map);
 
 			string plantNumber = Intent.GetStringExtra("ChosenAsset");
-			var assets = new AssetRepository();
+			var assetRepository = new AssetRepository();
 			string tempscale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
-			Asset theAsset = await assets.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, plantNumber, tempscale, false);
-			_theAsset = theAsset;
+			_theAsset = await assetRepository.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, plantNumber, tempscale, false);
 			
 			if (_theAsset == null)
 			{
@@ -506,10 +504,9 @@ namespace Fenvovex.ROC.Mobile.Droid
 		{
 			if (!string.IsNullOrEmpty(assetName))
 			{
-				AssetRepository assets = new AssetRepository();
+				AssetRepository assetRepository = new AssetRepository();
 				string tempscale = StringHelpers.ComputeTempScale(UserInfo<UserInfo_Droid>.Instance.Preferences.MetricUnit);
-				Asset theAsset = await assets.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempscale, false);
-				_theAsset = theAsset;
+				_theAsset = await assetRepository.GetAssetById(UserInfo<UserInfo_Droid>.Instance.AUTH_TOKEN, assetName, tempscale, false);
 				// loaded after OnCreateView returned: fill the view now
 				if (_theAsset != null && View != null)
 				{
@@ -521,10 +518,10 @@ namespace Fenvovex.ROC.Mobile.Droid
 
 		private void SetupButtons()
 		{
-			_editAlias.Click += EditAssetAlais;
+			_editAlias.Click += EditAssetAlias;
 		}
 
-		private void EditAssetAlais(object sender, EventArgs e)
+		private void EditAssetAlias(object sender, EventArgs e)
 		{
 			if (_isEditingAlias)
 			{
