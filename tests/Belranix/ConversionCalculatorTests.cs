@@ -11,11 +11,11 @@ namespace ROC.Tests.Belranix
 	{
 		readonly ConversionCalculator _calc = new ConversionCalculator();
 
-		decimal Convert(int section, string from, string to, decimal input, Dictionary<string, decimal> variables)
+		decimal Convert(int sectionIndex, string from, string to, decimal input, Dictionary<string, decimal> variables)
 		{
-			var s = _calc.GetSections()[section];
-			var conversion = s.Units.First(u => u.Name == from).Conversions.First(c => c.To == to);
-			return _calc.Convert(input, s, conversion, variables);
+			var section = _calc.GetSections()[sectionIndex];
+			var conversion = section.Units.First(u => u.Name == from).Conversions.First(c => c.To == to);
+			return _calc.Convert(input, section, conversion, variables);
 		}
 
 		[Fact]

@@ -43,8 +43,7 @@ namespace BELRANIX.Sales
 
             foreach (var sectionName in SECTION_NAMES)
             {
-                Section section = GetSectionByName(sectionName);
-                sections.Add(section);
+                sections.Add(GetSectionByName(sectionName));
             }
 
             return sections.ToArray();

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BELRANIX.Sales.Model.SalesMetric;
 
 namespace BELRANIX.Sales.Model.SalesMetric
 {
