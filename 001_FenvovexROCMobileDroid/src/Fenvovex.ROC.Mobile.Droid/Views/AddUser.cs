@@ -23,7 +23,7 @@ namespace Fenvovex.ROC.Mobile.Droid
         private CheckBox IsAdminCB;
         private TextView CustomerLabel;
         private TextView RecipientsNameLabel, RecipientsEmailLabel;
-        private EditText NameTextBox, Email;
+        private EditText NameTextBox, EmailTextBox;
         private Button ButtonCreate;
 
         private ListView _listView;
@@ -67,7 +67,7 @@ namespace Fenvovex.ROC.Mobile.Droid
             RecipientsNameLabel = FindViewById<TextView>(Resource.Id.recipientsNameLabel);
             RecipientsEmailLabel = FindViewById<TextView>(Resource.Id.recipientsEmailLabel);
             NameTextBox = FindViewById<EditText>(Resource.Id.RecipientNameTextBox);
-            Email = FindViewById<EditText>(Resource.Id.emailEditText);
+            EmailTextBox = FindViewById<EditText>(Resource.Id.emailEditText);
             IsAdminCB = FindViewById<CheckBox>(Resource.Id.addAsAdmin);
             ButtonCreate = FindViewById<Button>(Resource.Id.send_invite);
             _listView = FindViewById<ListView>(Resource.Id.search_user_listview);
@@ -367,28 +367,28 @@ namespace Fenvovex.ROC.Mobile.Droid
                 return;
             }
 
-            if (Email.Text == string.Empty)
+            if (EmailTextBox.Text == string.Empty)
             {
                 RecipientsEmailLabel.Text = base.GetString(Resource.String.please_enter_a_valid_email_address);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
-            if (AllUsers?.Find(s => s.RecipientEmail.ToLower() == Email.Text.ToLower()) != null)
+            if (AllUsers?.Find(s => s.RecipientEmail.ToLower() == EmailTextBox.Text.ToLower()) != null)
             {
                 RecipientsEmailLabel.Text = base.GetString(Resource.String.user_exists);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
-            if (Email.Text.ToLower().Contains("@fenvovex."))
+            if (EmailTextBox.Text.ToLower().Contains("@fenvovex."))
             {
                 RecipientsEmailLabel.Text = base.GetString(Resource.String.fenvovex_email);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
                 return;
             }
 
-            if (!_regex.Match(Email.Text).Success)
+            if (!_regex.Match(EmailTextBox.Text).Success)
             {
                 RecipientsEmailLabel.Text = base.GetString(Resource.String.please_enter_a_valid_email_address);
                 RecipientsEmailLabel.SetTextColor(Android.Graphics.Color.Red);
@@ -407,7 +407,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                     CustomerCode = customer.Number,
                     CustomerName = customer.Name,
                     InviteAsAdmin = IsAdmin,
-                    RecipientEmail = Email.Text.ToLower(),
+                    RecipientEmail = EmailTextBox.Text.ToLower(),
                     RecipientName = NameTextBox.Text,
                     IsMobile = true
                 };
@@ -415,7 +415,7 @@ namespace Fenvovex.ROC.Mobile.Droid
                 RunOnUiThread(() =>
                 {
                     NameTextBox.SetText("", Android.Widget.TextView.BufferType.Editable);
-                    Email.SetText("", Android.Widget.TextView.BufferType.Editable);
+                    EmailTextBox.SetText("", Android.Widget.TextView.BufferType.Editable);
                     IsAdminCB.Checked = false;
                     ButtonPending.Selected = true;
                     ButtonPending.SetBackgroundColor(Color.Black);

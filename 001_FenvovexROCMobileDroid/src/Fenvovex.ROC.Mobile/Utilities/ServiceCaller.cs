@@ -162,12 +162,12 @@ namespace Fenvovex.ROC.Mobile
             }
 
             var publicKey = certificate.GetPublicKeyString();
-            if (publicKey == Constants.THUMBNAIL || publicKey == Constants.THUMBNAIL_NEW)
+            if (publicKey == Constants.PINNED_PUBLIC_KEY || publicKey == Constants.PINNED_PUBLIC_KEY_NEW)
             {
                 return true;
             }
 
-            if (string.IsNullOrEmpty(Constants.THUMBNAIL))
+            if (string.IsNullOrEmpty(Constants.PINNED_PUBLIC_KEY))
             {
                 return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
             }
