@@ -58,7 +58,7 @@ namespace Fenvovex.ROC.Mobile
                 }
                 catch (Exception ex)
                 {
-                    foreach (Exception e in (ex as AggregateException)?.InnerExceptions ?? (IEnumerable<Exception>)new[] { ex })
+                    foreach (Exception e in InnerOrSelf(ex))
                     {
                         WebException we = e as WebException;
                         if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
@@ -145,6 +145,12 @@ namespace Fenvovex.ROC.Mobile
             }
         }
 
+        // the exceptions an AggregateException carries, or the exception itself
+        private static IEnumerable<Exception> InnerOrSelf(Exception ex)
+        {
+            return (ex as AggregateException)?.InnerExceptions ?? (IEnumerable<Exception>)new[] { ex };
+        }
+
         // HttpClient answers a 401 with its status, not an exception
         private static void HandleUnauthorisedStatus(HttpStatusCode status)
         {
@@ -217,7 +223,7 @@ namespace Fenvovex.ROC.Mobile
                 }
                 catch (Exception ex)
                 {
-                    foreach (Exception e in (ex as AggregateException)?.InnerExceptions ?? (IEnumerable<Exception>)new[] { ex })
+                    foreach (Exception e in InnerOrSelf(ex))
                     {
                         WebException we = e as WebException;
                         if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
@@ -268,7 +274,7 @@ namespace Fenvovex.ROC.Mobile
                 }
                 catch (Exception ex)
                 {
-                    foreach (Exception e in (ex as AggregateException)?.InnerExceptions ?? (IEnumerable<Exception>)new[] { ex })
+                    foreach (Exception e in InnerOrSelf(ex))
                     {
                         WebException we = e as WebException;
                         if (we != null && we.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)we.Response).StatusCode == HttpStatusCode.Unauthorized)
